@@ -1,0 +1,144 @@
+using System;
+using System.Runtime.CompilerServices;
+using Android.Runtime;
+
+namespace IO.Intercom.Android.Sdk.Spans {
+
+	// Metadata.xml XPath class reference: path="/api/package[@name='io.intercom.android.sdk.spans']/class[@name='UnorderedListSpan']"
+	[global::Android.Runtime.Register ("io/intercom/android/sdk/spans/UnorderedListSpan", DoNotGenerateAcw=true)]
+	public partial class UnorderedListSpan : global::Java.Lang.Object, global::Android.Text.Style.ILeadingMarginSpan, global::Android.Text.Style.IParagraphStyle {
+		/// <summary>
+		/// Cached JNI class handle, resolved on first access and used for every method and
+		/// constructor lookup below.
+		/// </summary>
+		internal static IntPtr java_class_handle;
+		internal new static IntPtr class_ref {
+			get {
+				return JNIEnv.FindClass ("io/intercom/android/sdk/spans/UnorderedListSpan", ref java_class_handle);
+			}
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return class_ref; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return typeof (UnorderedListSpan); }
+		}
+
+		protected UnorderedListSpan (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+
+		/// <summary>
+		/// Delegate that lets Java call drawLeadingMargin on this span. It is created lazily and
+		/// cached so it stays referenced for JNI.
+		/// </summary>
+		static Delegate cb_drawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_;
+#pragma warning disable 0169
+		static Delegate GetDrawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_Handler ()
+		{
+			if (cb_drawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_ == null)
+				cb_drawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_ = JNINativeWrapper.CreateDelegate ((Action<IntPtr, IntPtr, IntPtr, IntPtr, int, int, int, int, int, IntPtr, int, int, bool, IntPtr>) n_DrawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_);
+			return cb_drawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_;
+		}
+
+		/// <summary>
+		/// The arguments follow LeadingMarginSpan.drawLeadingMargin: canvas, paint, x, dir, top,
+		/// baseline, bottom, text, start, end, first, layout. Every object argument is borrowed
+		/// from Java with DoNotTransfer.
+		/// </summary>
+		static void n_DrawLeadingMargin_Landroid_graphics_Canvas_Landroid_graphics_Paint_IIIIILjava_lang_CharSequence_IIZLandroid_text_Layout_ (IntPtr jnienv, IntPtr native__this, IntPtr native_p0, IntPtr native_p1, int p2, int p3, int p4, int p5, int p6, IntPtr native_p7, int p8, int p9, bool p10, IntPtr native_p11)
+		{
+			global::IO.Intercom.Android.Sdk.Spans.UnorderedListSpan __this = global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Spans.UnorderedListSpan> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			global::Android.Graphics.Canvas p0 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Canvas> (native_p0, JniHandleOwnership.DoNotTransfer);
+			global::Android.Graphics.Paint p1 = global::Java.Lang.Object.GetObject<global::Android.Graphics.Paint> (native_p1, JniHandleOwnership.DoNotTransfer);
+			Java.Lang.ICharSequence p7 = global::Java.Lang.Object.GetObject<Java.Lang.ICharSequence> (native_p7, JniHandleOwnership.DoNotTransfer);
+			global::Android.Text.Layout p11 = global::Java.Lang.Object.GetObject<global::Android.Text.Layout> (native_p11, JniHandleOwnership.DoNotTransfer);
+			// Forwards to the ICharSequence overload, which is the interface implementation of
+			// this span.
+			__this.DrawLeadingMargin (p0, p1, p2, p3, p4, p5, p6, p7, p8, p9, p10, p11);
+		}
+#pragma warning restore 0169
+
+		/// <summary>
+		/// Convenience overload that takes a managed string. It wraps the string in a Java string
+		/// for the call and disposes it afterwards. A null string is passed on as null.
+		/// </summary>
+		public void DrawLeadingMargin (global::Android.Graphics.Canvas p0, global::Android.Graphics.Paint p1, int p2, int p3, int p4, int p5, int p6, string p7, int p8, int p9, bool p10, global::Android.Text.Layout p11)
+		{
+			Java.Lang.String native_p7 = p7 == null ? null : new Java.Lang.String (p7);
+			DrawLeadingMargin (p0, p1, p2, p3, p4, p5, p6, (Java.Lang.ICharSequence) native_p7, p8, p9, p10, p11);
+			if (native_p7 != null)
+				native_p7.Dispose ();
+		}
+
+		/// <summary>
+		/// Cached delegate through which Java calls getLeadingMargin.
+		/// </summary>
+		static Delegate cb_getLeadingMargin_Z;
+#pragma warning disable 0169
+		static Delegate GetGetLeadingMargin_ZHandler ()
+		{
+			if (cb_getLeadingMargin_Z == null)
+				cb_getLeadingMargin_Z = JNINativeWrapper.CreateDelegate ((Func<IntPtr, IntPtr, bool, int>) n_GetLeadingMargin_Z);
+			return cb_getLeadingMargin_Z;
+		}
+
+		/// <summary>
+		/// Java passes the first-line flag of LeadingMarginSpan.getLeadingMargin. The returned int
+		/// is the margin width.
+		/// </summary>
+		static int n_GetLeadingMargin_Z (IntPtr jnienv, IntPtr native__this, bool p0)
+		{
+			global::IO.Intercom.Android.Sdk.Spans.UnorderedListSpan __this = global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Spans.UnorderedListSpan> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
+			return __this.GetLeadingMargin (p0);
+		}
+#pragma warning restore 0169
+
+		static IntPtr id_getLeadingMargin_Z;
+		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.spans']/class[@name='UnorderedListSpan']/method[@name='getLeadingMargin' and count(parameter)=1 and parameter[1][@type='boolean']]"
+		[Register ("getLeadingMargin", "(Z)I", "GetGetLeadingMargin_ZHandler")]
+		public int GetLeadingMargin (bool p0)
+		{
+			if (id_getLeadingMargin_Z == IntPtr.Zero)
+				id_getLeadingMargin_Z = JNIEnv.GetMethodID (class_ref, "getLeadingMargin", "(Z)I");
+			// The boolean is passed to Java as an int: 1 for true, 0 for false.
+			int __ret = JNIEnv.CallIntMethod (Handle, id_getLeadingMargin_Z, new JValue (p0 ? 1 : 0));
+			return __ret;
+		}
+
+		/// <summary>
+		/// Cached constructor ID for the (int, Context) Java constructor.
+		/// </summary>
+		static IntPtr id_ctor_ILandroid_content_Context_;
+		// Metadata.xml XPath constructor reference: path="/api/package[@name='io.intercom.android.sdk.spans']/class[@name='UnorderedListSpan']/constructor[@name='UnorderedListSpan' and count(parameter)=2 and parameter[1][@type='int'] and parameter[2][@type='android.content.Context']]"
+		[Register (".ctor", "(ILandroid/content/Context;)V", "")]
+		public unsafe UnorderedListSpan (int p0, global::Android.Content.Context p1) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			// A nonzero handle means the runtime has already bound this object to a Java instance,
+			// so no second Java object is created.
+			if (Handle != IntPtr.Zero)
+				return;
+
+			// A managed subclass needs its own Java peer type, so it is created by type and
+			// signature instead of through the cached constructor ID. The Context already has a
+			// Java handle, so no temporary reference needs deleting and no try/finally is used.
+			if (GetType () != typeof (UnorderedListSpan)) {
+				SetHandle (
+						JNIEnv.StartCreateInstance (GetType (), "(ILandroid/content/Context;)V", new JValue (p0), new JValue (p1)),
+						JniHandleOwnership.TransferLocalRef);
+				JNIEnv.FinishCreateInstance (Handle, "(ILandroid/content/Context;)V", new JValue (p0), new JValue (p1));
+				return;
+			}
+
+			if (id_ctor_ILandroid_content_Context_ == IntPtr.Zero)
+				id_ctor_ILandroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "<init>", "(ILandroid/content/Context;)V");
+			SetHandle (
+					JNIEnv.StartCreateInstance (class_ref, id_ctor_ILandroid_content_Context_, new JValue (p0), new JValue (p1)),
+					JniHandleOwnership.TransferLocalRef);
+			// The Java constructor runs only after the handle is set. That way, callbacks made
+			// during construction can find this wrapper.
+			JNIEnv.FinishCreateInstance (Handle, class_ref, id_ctor_ILandroid_content_Context_, new JValue (p0), new JValue (p1));
+		}
+
+	}
+}

@@ -1,0 +1,22 @@
+/*
+ * Holds static JNI method IDs, one for each of SimpleSpringListener's four spring callbacks,
+ * shared by every instance; each starts as IntPtr.Zero.
+ */
+namespace IO.Intercom.Com.Facebook.Rebound
+{
+	using System;
+
+	using Android.Runtime;
+	using Android.Views;
+	using Android.Widget;
+	using Android.OS;
+	using Java.Interop;
+
+	public partial class SimpleSpringListener
+	{
+		static IntPtr id_onSpringActivate_Lio_intercom_com_facebook_rebound_Spring_;
+		static IntPtr id_onSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_;
+		static IntPtr id_onSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_;
+		static IntPtr id_onSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_;
+	}
+}

@@ -1,0 +1,12 @@
+using Xamarin.Forms;
+
+namespace NewsApp
+{
+	/// <summary>
+	/// Marker interface with no members.
+	/// </summary>
+	public interface FakeScrollViewAbstract
+	{
+	}
+
+}

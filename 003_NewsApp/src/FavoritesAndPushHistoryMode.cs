@@ -1,0 +1,11 @@
+namespace NewsApp
+{
+    /// <summary>
+    /// Which list a shared screen shows: favorites or push history.
+    /// </summary>
+    public enum FavoritesAndPushHistoryMode
+    {
+        Favorites,
+        Pushes
+    }
+}

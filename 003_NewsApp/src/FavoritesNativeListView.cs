@@ -1,0 +1,11 @@
+using Xamarin.Forms;
+
+namespace NewsApp
+{
+	/// <summary>
+	/// Empty subclass so a platform renderer can target this list type.
+	/// </summary>
+	public class FavoritesNativeListView : ListView
+	{
+	}
+}

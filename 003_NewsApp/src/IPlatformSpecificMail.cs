@@ -1,0 +1,10 @@
+namespace NewsApp
+{
+    /// <summary>
+    /// Opens the platform mail composer.
+    /// </summary>
+    public interface IPlatformSpecificMail
+    {
+        void ShowMailPage(string to, string subject);
+    }
+}

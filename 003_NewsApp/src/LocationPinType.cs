@@ -1,0 +1,12 @@
+namespace NewsApp
+{
+    /// <summary>
+    /// Colors for map pins.
+    /// </summary>
+    public enum LocationPinType
+    {
+        Green,
+        Purple,
+        Red
+    }
+}

@@ -1,0 +1,12 @@
+namespace NewsApp
+{
+    /// <summary>
+    /// Placeholder content view for the map.
+    /// </summary>
+    public class MapView : Xamarin.Forms.ContentView
+    {
+        public MapView()
+        {
+        }
+    }
+}

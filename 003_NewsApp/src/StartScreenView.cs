@@ -1,0 +1,11 @@
+/*
+ * Declares an empty ContentView subtype with no behaviour of its own.
+ */
+using Xamarin.Forms;
+
+namespace NewsApp
+{
+    public class StartScreenView : ContentView
+    {
+    }
+}

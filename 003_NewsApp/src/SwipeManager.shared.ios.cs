@@ -1,0 +1,25 @@
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.iOS;
+using CoreGraphics;
+using UIKit;
+using NewsApp;
+
+[assembly: Xamarin.Forms.ExportRenderer (typeof (DragGestureRecognizer), typeof (SomethingBeautifulRenderer))]
+namespace NewsApp
+{
+	/// <summary>
+	/// Registered through ExportRenderer for DragGestureRecognizer. OnElementChanged only calls its
+	/// base.
+	/// </summary>
+	public class SomethingBeautifulRenderer : ViewRenderer<DragGestureRecognizer, UIView>
+	{
+		public SomethingBeautifulRenderer()
+		{
+		}
+
+		protected override void OnElementChanged(ElementChangedEventArgs<DragGestureRecognizer> e)
+		{
+			base.OnElementChanged(e);
+		}
+	}
+}

@@ -1,0 +1,15 @@
+using Xamarin.Forms;
+
+namespace NewsApp
+{
+    public partial class ZentaRelWishListView : ContentView
+    {
+        /// <summary>
+        /// Builds the view declared in the XAML.
+        /// </summary>
+        public ZentaRelWishListView()
+        {
+            InitializeComponent();
+        }
+    }
+}
