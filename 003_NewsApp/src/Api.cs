@@ -261,7 +261,7 @@ namespace NewsApp
 					ProfileRootObject rootObject = Newtonsoft.Json.JsonConvert.DeserializeObject<ProfileRootObject>(responseString);
 					Profile tempProfile = rootObject.Profile;
 					
-					if (tempProfile.Error.Code == ErrorCode.None)
+					if (tempProfile.Error.Code == ErrorCode.NoError)
 					{
 						//only save changes if no error occurs
 						App.Storage.profileStorage.profile = tempProfile;					
@@ -380,7 +380,7 @@ namespace NewsApp
 				{
 					ProfileRootObject rootObject = Newtonsoft.Json.JsonConvert.DeserializeObject<ProfileRootObject>(responseString);
 					Profile tempProfile = rootObject.Profile;
-					if (tempProfile.Error.Code == ErrorCode.None)
+					if (tempProfile.Error.Code == ErrorCode.NoError)
 					{
                         //only save changes if no error occurs
                         tempProfile.IntercomID = profile.IntercomID;
@@ -451,7 +451,7 @@ namespace NewsApp
             return content;
         }
 
-        private string GetRequestUrl(string server, string url)
+        internal static string GetRequestUrl(string server, string url)
         {
             return string.Format(
 				"{0}?{1}&nh_b={2}&nh_h={3}&nh_pl={4}&nh_pv={5}&nh_d=x86_64&nh_av={6}",

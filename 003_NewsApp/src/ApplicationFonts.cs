@@ -19,9 +19,9 @@ namespace NewsApp
         /// These are read once when the class is first used, so the theme must be set before then;
         /// a later change is not picked up.
         /// </summary>
-        public static string RobotoCondensedLight = ApplicationSettings.AppTheme == AppTheme.PelroFen ? "OpenSans-Light" : "RobotoCondensed-Light";
-        public static string RobotoCondensedRegular = ApplicationSettings.AppTheme == AppTheme.PelroFen ? "OpenSans" : "RobotoCondensed-Regular";
-        public static string RobotoCondensedBold = ApplicationSettings.AppTheme == AppTheme.PelroFen ? "OpenSans-Bold" : "RobotoCondensed-Bold";
+        public static string RobotoCondensedLight = ApplicationSettings.AppTheme == AppTheme.TempBerg ? "OpenSans-Light" : "RobotoCondensed-Light";
+        public static string RobotoCondensedRegular = ApplicationSettings.AppTheme == AppTheme.TempBerg ? "OpenSans" : "RobotoCondensed-Regular";
+        public static string RobotoCondensedBold = ApplicationSettings.AppTheme == AppTheme.TempBerg ? "OpenSans-Bold" : "RobotoCondensed-Bold";
         /// <summary>
         /// RobotoBold stays the same in every theme.
         /// </summary>

@@ -622,12 +622,12 @@ namespace NewsApp
 		/// comments. A first call reads only the cache. Any other call only checks the server for a
 		/// newer version.
 		/// </summary>
-		public async Task<bool> LoadData(bool isRefresh, bool isFirstCall = false)
+		public async Task<bool> LoadData(bool reload = false, bool reloadFromCacheFirst = false)
 		{
 			IsLoading = true;
 
 			//Wird die Ansicht nach dem Passwortabfrage geöffnet muss kontrolliert werden ob es neue Daten gibt
-			if (isRefresh)
+			if (reload)
 			{
 				//Neuen Beitrag herunterladen, wenn verfügbar
 				await UpdateArticleIfNeed();
@@ -637,7 +637,7 @@ namespace NewsApp
 
 				return true;
 			}
-			else if (isFirstCall)
+			else if (reloadFromCacheFirst)
 			{
 				return await LoadArticle();
 			}

@@ -29,7 +29,7 @@ namespace NewsApp
 		/// </summary>
 		public override string GetRequestUrl(string server)
 		{
-			return base.GetRequestUrl("https://appservice.example/");
+			return base.GetRequestUrl(App.Config.CentralServiceUrl ?? "https://appservice.example/");
 		}
 
 		protected override BackendSettings GetData (BackendSettingsRootObject root)

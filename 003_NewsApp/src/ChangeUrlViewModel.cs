@@ -157,7 +157,7 @@ namespace NewsApp
                     IsLoading = false;
                     Error = "A problem occured - please make sure that you have the Draravia WordPress plugin installed and your URL is correct!";
                 });
-            acc.GetAll(api, updateTimestamp: true, appId: App.Config.AppId);
+            acc.GetAll(api, isIgnoreCache: true, appId: App.Config.AppId);
         }
 
         /// <summary>
@@ -186,7 +186,7 @@ namespace NewsApp
                 IsLoading = false;
                 Error = "A problem occured - please make sure that you have the Draravia WordPress plugin installed and your URL is correct!";
             });
-            acc.GetAll(api, updateTimestamp: true, appId: App.Config.AppId);
+            acc.GetAll(api, isIgnoreCache: true, appId: App.Config.AppId);
         }
     }
 }

@@ -25,6 +25,11 @@ namespace NewsApp
         public string CountlyServer { get; set; }
         public bool CountlyIsActive { get; set; }
         public Dictionary<string,string> LocalUrls { get; set; }
+        /// <summary>
+        /// The central app service of backend settings and push history; the requests fall back to
+        /// their own address when it is not set.
+        /// </summary>
+        public string CentralServiceUrl { get; set; }
         public int AppId { get; set; }
         public bool Chat_IsActive { get; set; }
         public string IntercomAppId { get; set; }

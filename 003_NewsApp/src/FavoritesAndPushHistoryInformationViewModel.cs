@@ -8,8 +8,6 @@ using Xamarin.Forms;
 using NewsApp.Resources;
 using NewsApp.Navigation;
 using System.Net;
-using NewsApp.Requests;
-using NewsApp.Models.Settings.Pushes;
 
 namespace NewsApp
 {
@@ -282,7 +280,7 @@ namespace NewsApp
                 i.IsRead = true;
             }
 
-            if (viewModel.ItemType == ItemType.Post)
+            if (viewModel.ItemType == ItemType.Article)
             {
                 var viewModelArticle = CreateArticleViewModel(viewModel.Id, viewModel.CategoryId, viewModel.Title);
 
@@ -335,7 +333,7 @@ namespace NewsApp
 
                 // A Post is stored through LoadArticle, which first fetches the image and excerpt
                 // and then rebuilds the list from storage. The early return skips the Event path.
-                if (viewModel.ItemType == ItemType.Post)
+                if (viewModel.ItemType == ItemType.Article)
                 {
                     LoadArticle(viewModel);
                     return;
@@ -348,7 +346,7 @@ namespace NewsApp
             {
                 // Storage removal applies only to Post and Event types. The row and the push flags
                 // are cleared for every type.
-                if (viewModel.ItemType == ItemType.Post || viewModel.ItemType == ItemType.Event)
+                if (viewModel.ItemType == ItemType.Article || viewModel.ItemType == ItemType.Event)
                 {
                     App.Storage.Favorites.Remove(viewModel.Id);
                 }

@@ -61,10 +61,10 @@ namespace NewsApp
         public async Task LoadArticle(long articleID)
         {
             Article article = await _articleService.GetArticleInfo (
-                                  articleID: articleID,
-                                  loadPagedContent: false,
-                                  loadMorePageNumber: 0,
-                                  forceUpdate: true);
+                                  articleId: articleID,
+                                  fromCache: false,
+                                  timestamp: 0,
+                                  noCacheLoadFromWeb: true);
             
             if (article != null) {
                 var storage = GetStorage ();

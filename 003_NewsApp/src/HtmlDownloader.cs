@@ -39,7 +39,7 @@ namespace NewsApp
             if (useCache)
             {
                 var cacheResult = _cache.Get(url);
-                // Only a fresh hit returns early. NotFound or Expire falls through to a network
+                // Only a fresh hit returns early. NotFound or Expired falls through to a network
                 // fetch, so an expired copy is never returned here.
                 if (cacheResult.Result == CacheResult.Ok)
                 {
@@ -98,7 +98,7 @@ namespace NewsApp
 
                 var lastWriteTime = _io.GetLastFileWriteTimeUt(cacheFilePath);
                 var diffUtc = DateTime.UtcNow - lastWriteTime;
-                item.Result = diffUtc.TotalMilliseconds > _duration ? CacheResult.Expire : CacheResult.Ok;
+                item.Result = diffUtc.TotalMilliseconds > _duration ? CacheResult.Expired : CacheResult.Ok;
                 item.Content = _io.ReadAllTextFromFile(cacheFilePath);
             }
 

@@ -7,7 +7,7 @@ namespace NewsApp
     /// </summary>
     public interface ILoginService
     {
-        Task Login(string email, string password, string baseURL, string param);
+        Task Login(string email, string password, string baseURL, string param = null);
 
         Task Login(string password, string baseURL);
     }

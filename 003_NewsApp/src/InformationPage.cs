@@ -1,5 +1,4 @@
 using System;
-using NewsApp.Cards;
 using NewsApp.Navigation;
 using NewsApp.Resources;
 using Xamarin.Forms;

@@ -419,7 +419,7 @@ namespace NewsApp
 
 		#region FactoryMethods
 
-		protected ArticleInformationAsyncViewModel CreateArticleViewModel ( long articleId, long? categoryId, string title )
+		protected ArticleInformationAsyncViewModel CreateArticleViewModel ( long articleId, long? categoryId, string title = null )
 		{
 			return new ArticleInformationAsyncViewModel ( articleId, categoryId, title, Settings, _categories, this.MainPage, _navigation );
 		}

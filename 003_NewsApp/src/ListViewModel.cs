@@ -15,8 +15,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Xamarin.Forms;
 using System.Collections;
-using BasePlatform.Helpers;
-using NewsApp.Themes;
 using NewsApp.Resources;
 namespace NewsApp
 {
@@ -302,7 +300,7 @@ namespace NewsApp
     /// </summary>
     public static class ItemTypeUtils
     {
-        public static ItemType GetItemType(string type)
+        public static ItemType GetItemType(this string type)
         {
             // Matching is exact and case-sensitive, so "Article" would fall through to Unknown.
             switch (type)

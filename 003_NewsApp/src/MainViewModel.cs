@@ -1,12 +1,7 @@
 using System;
 using System.Windows.Input;
-using NewsApp.Messaging;
-using NewsApp.Modules;
-using NewsApp.Modules.Settings;
-using NewsApp.Modules.TwitterOauth;
 using NewsApp.Navigation;
 using NewsApp.Resources;
-using NewsApp.Utils;
 using Newtonsoft.Json;
 using Xamarin.Forms;
 

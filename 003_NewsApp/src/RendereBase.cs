@@ -1,4 +1,6 @@
+using System;
 using System.ComponentModel;
+using System.Linq.Expressions;
 using Xamarin.Forms;
 
 namespace NewsApp
@@ -11,6 +13,11 @@ namespace NewsApp
     {
         private TViewModel _viewModel;
         private VisualElement _element;
+
+        protected static string GetPropertyName<T>(Expression<Func<T>> property)
+        {
+            return ViewModelBase.GetPropertyName(property);
+        }
 
         protected TViewModel ViewModel
         {

@@ -1,6 +1,6 @@
 /*
  * Caches API response text on disk, one file per URL under the "api" subfolder of the device cache
- * folder, named by the MD5 string of the URL. Get reports NotFound, Expire or Ok from the file's
+ * folder, named by the MD5 string of the URL. Get reports NotFound, Expired or Ok from the file's
  * last write time and still returns the stored text when it has expired, so a caller can fall back
  * to stale data. Put overwrites the file, and one lock object guards reading and writing file
  * contents.
@@ -41,9 +41,9 @@ namespace NewsApp
 
             var lastWriteTime = _io.GetLastFileWriteTimeUt(cacheFilePath);
             var diffUtc = DateTime.UtcNow - lastWriteTime;
-            // Example: a file written 7000 ms ago gives 7000 > 5000, so Expire; at exactly 5000 ms
+            // Example: a file written 7000 ms ago gives 7000 > 5000, so Expired; at exactly 5000 ms
             // the result is still Ok.
-            item.Result = diffUtc.TotalMilliseconds > _duration ? CacheResult.Expire : CacheResult.Ok;
+            item.Result = diffUtc.TotalMilliseconds > _duration ? CacheResult.Expired : CacheResult.Ok;
 
             lock (_lock)
             {

@@ -11,12 +11,8 @@ using Plugin.Settings.Abstractions;
 using Xamarin.Forms;
 using System.Runtime.CompilerServices;
 
-using NewsApp.Mapping;
 using NewsApp.Navigation;
-using NewsApp.Services.Api;
-using NewsApp.Services.News;
 using NewsApp.Resources;
-using NewsApp.Data.Carousel;
 
 
 namespace NewsApp

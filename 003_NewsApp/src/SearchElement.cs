@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using NewsApp.Utils;
 using Newtonsoft.Json;
 
 namespace NewsApp

@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using NewsApp.Utils;
 using Newtonsoft.Json;
 
 namespace NewsApp

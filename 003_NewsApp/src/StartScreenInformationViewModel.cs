@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
-using NewsApp.Misc.Mvvm;
 using NewsApp.Navigation;
 using NewsApp.Resources.PlatformSpecific;
 using Xamarin.Forms;
@@ -138,7 +137,7 @@ namespace NewsApp
 				});
 			// The teaser is awaited before the tiles start, so the two requests never overlap.
 			await App.Api.LoadFromCacheAndNetwork (request);
-			if (Settings.HomeScreenType == HomeScreenType.Start)
+			if (Settings.HomeScreenType == HomeScreenType.Homepresets)
 			{
 				var homepresetsrequest = new HomePresetsRequest (
 					(homepresets) => 

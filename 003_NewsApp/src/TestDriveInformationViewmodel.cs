@@ -160,7 +160,7 @@ namespace NewsApp
 			// UI thread and marshals itself back.
 			await Task.Run(async () =>
 			{
-				await App.Api.LoadFromCacheAndNetwork<DealerInfoRequest>(new DealerInfoRequest(DealerInfoLoaded));
+				await App.Api.LoadFromCacheAndNetwork(new DealerInfoRequest(DealerInfoLoaded));
 			});
 		}
 

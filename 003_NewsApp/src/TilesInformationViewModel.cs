@@ -5,7 +5,6 @@ using System.Linq;
 using System.Threading.Tasks;
 
 using Newtonsoft.Json;
-using NewsApp.Controls.GroupedTiles;
 using System.Runtime.CompilerServices;
 using ModernHttpClient;
 

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using Xamarin.Forms;
 using NewsApp.Helpers;
 using NewsApp.Resources;
-using NewsApp.DealerLocator;
 using System.Collections.ObjectModel;
 
 using System.Windows.Input;

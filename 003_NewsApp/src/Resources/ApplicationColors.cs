@@ -1,5 +1,3 @@
-using NewsApp.Models;
-using NewsApp.Managers;
 using Xamarin.Forms;
 
 namespace NewsApp.Resources {

@@ -7,7 +7,7 @@ namespace NewsApp.Services
     {
         void Create();
 
-        void OnPageAppear(string title, string appUriFragment, string webUri);
+        void OnPageAppear(string title, string appUriFragment, string webUri = null);
 
         void OnPageDisappear(string appUriFragment);
     }
