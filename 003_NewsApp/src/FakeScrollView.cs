@@ -1,4 +1,3 @@
-using NewsApp.Resources.PlatformSpecific;
 using Point = Xamarin.Forms.Point;
 using Rectangle = Xamarin.Forms.Rectangle;
 

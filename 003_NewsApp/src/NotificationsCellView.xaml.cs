@@ -10,9 +10,9 @@ namespace NewsApp
 	{
 		[Obsolete]
 		public static readonly BindableProperty
-			IsFavoritedProperty = BindableProperty.Create<FavoriteCellView, bool> (p => p.IsFavorited, false, defaultBindingMode: BindingMode.TwoWay, propertyChanged: OnIsFavoritedChanged),
-			IsPushModeProperty = BindableProperty.Create<FavoriteCellView, bool> (p => p.IsPushMode, false, defaultBindingMode: BindingMode.OneWay),
-			IsReadProperty=BindableProperty.Create<FavoriteCellView, bool> (p => p.IsRead, defaultBindingMode: BindingMode.TwoWay, propertyChanged: OnIsReadChanged,defaultValue:true);
+			IsFavoritedProperty = BindableProperty.Create<NotificationsCellView, bool> (p => p.IsFavorited, false, defaultBindingMode: BindingMode.TwoWay, propertyChanged: OnIsFavoritedChanged),
+			IsPushModeProperty = BindableProperty.Create<NotificationsCellView, bool> (p => p.IsPushMode, false, defaultBindingMode: BindingMode.OneWay),
+			IsReadProperty=BindableProperty.Create<NotificationsCellView, bool> (p => p.IsRead, defaultBindingMode: BindingMode.TwoWay, propertyChanged: OnIsReadChanged,defaultValue:true);
 
 		[Obsolete]
 		public bool IsFavorited {

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using System.Windows.Input;
 using NewsApp.Navigation;
-using NewsApp.Resources.PlatformSpecific;
 using Xamarin.Forms;
 
 namespace NewsApp

@@ -15,6 +15,12 @@ namespace Java.Lang
 	{
 		IntPtr handle;
 
+		/// <summary>Makes the Java peer: an instance of the Java class that the type registers.</summary>
+		public Object ()
+		{
+			SetHandle (JNIEnv.StartCreateInstance (GetType (), "()V"), JniHandleOwnership.TransferLocalRef);
+		}
+
 		public Object (IntPtr handle, JniHandleOwnership transfer)
 		{
 			if (handle != IntPtr.Zero)

@@ -194,12 +194,18 @@ namespace Xamarin.Forms.Platform.Text
         Action Close(TextLine dialog, Action answer) => () => { _dialogs.Remove(dialog); answer(); };
         Action<string> Close(TextLine dialog, Action<string> answer) => text => { _dialogs.Remove(dialog); answer(text); };
 
-        /// <summary>The hardware back button: dismisses a dialog, else goes back in the modal page or navigation stack.</summary>
+        /// <summary>The hardware back button: dismisses a dialog, closes a flyout, else goes back in the modal page or navigation stack.</summary>
         void Back()
         {
             if (_dialogs.Count > 0)
             {
                 Close(_dialogs.Last(), _dialogs.Last().Tap)();
+                return;
+            }
+            var flyout = Chain().OfType<FlyoutPage>().FirstOrDefault(f => f.IsPresented);
+            if (flyout != null)
+            {
+                flyout.IsPresented = false;   // as the drawer closes on Android
                 return;
             }
             var main = Application.Current?.MainPage;
@@ -226,13 +232,12 @@ namespace Xamarin.Forms.Platform.Text
             return chain;
         }
 
-#pragma warning disable CS0618 // MasterDetailPage is obsolete in Forms 5 but still used
+        /// <summary>The page shown inside a page (MasterDetailPage is a FlyoutPage in Forms 5).</summary>
         static Page Inner(Page page)
         {
             switch (page)
             {
                 case FlyoutPage f: return f.IsPresented ? f.Flyout : f.Detail;
-                case MasterDetailPage m: return m.IsPresented ? m.Master : m.Detail;
                 case IPageContainer<Page> container: return container.CurrentPage;
                 default: return null;
             }
@@ -243,11 +248,9 @@ namespace Xamarin.Forms.Platform.Text
             switch (page)
             {
                 case FlyoutPage f: return new TextLine("Menu " + (f.IsPresented ? "(close)" : "(open)"), () => f.IsPresented = !f.IsPresented);
-                case MasterDetailPage m: return new TextLine("Menu " + (m.IsPresented ? "(close)" : "(open)"), () => m.IsPresented = !m.IsPresented);
                 default: return null;
             }
         }
-#pragma warning restore CS0618
 
         static IEnumerable<Page> Reachable(Page page) =>
             new[] { page }.Concat(page.LogicalChildren.OfType<Page>().SelectMany(Reachable));
@@ -302,7 +305,10 @@ namespace Xamarin.Forms.Platform.Text
             {
                 var dialog = _dialogs.Last();
                 _printedTop = dialog;
-                text.AppendLine("-- " + dialog.Text + " --");
+                var parts = dialog.Text.Split(new[] { '\n' }, 2);
+                text.AppendLine("-- " + parts[0] + " --");
+                if (parts.Length > 1)
+                    text.AppendLine(parts[1]);
                 _dialogButtons[dialog].ForEach(Add);
                 return text.ToString();
             }

@@ -131,6 +131,20 @@ namespace IO.Intercom.Okhttp3
             return __ret;
         }
 
+        [Register ("authenticate", "(Lio/intercom/okhttp3/Route;Lio/intercom/okhttp3/Response;)Lio/intercom/okhttp3/Request;", "GetAuthenticate_Lio_intercom_okhttp3_Route_Lio_intercom_okhttp3_Response_Handler")]
+        public unsafe global::IO.Intercom.Okhttp3.Request Authenticate (global::IO.Intercom.Okhttp3.Route p0, global::IO.Intercom.Okhttp3.Response p1)
+        {
+            if (id_authenticate_Lio_intercom_okhttp3_Route_Lio_intercom_okhttp3_Response_ == IntPtr.Zero)
+                id_authenticate_Lio_intercom_okhttp3_Route_Lio_intercom_okhttp3_Response_ = JNIEnv.GetMethodID (class_ref, "authenticate", "(Lio/intercom/okhttp3/Route;Lio/intercom/okhttp3/Response;)Lio/intercom/okhttp3/Request;");
+            try {
+                JValue* __args = stackalloc JValue [2];
+                __args [0] = new JValue (p0);
+                __args [1] = new JValue (p1);
+                return global::Java.Lang.Object.GetObject<global::IO.Intercom.Okhttp3.Request> (JNIEnv.CallObjectMethod  (Handle, id_authenticate_Lio_intercom_okhttp3_Route_Lio_intercom_okhttp3_Response_, __args), JniHandleOwnership.TransferLocalRef);
+            } finally {
+            }
+        }
+
         IntPtr id_authenticate_Lio_intercom_okhttp3_Route_Lio_intercom_okhttp3_Response_;
         /// <summary>
         /// Used by Validate to check handles passed to the constructor.

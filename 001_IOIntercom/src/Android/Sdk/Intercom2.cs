@@ -222,6 +222,29 @@ namespace IO.Intercom.Android.Sdk
 		}
 
 		static IntPtr id_initialize_Landroid_app_Application_Ljava_lang_String_Ljava_lang_String_;
+		/// <summary>
+		/// Starts the SDK for the app with its Intercom app id (p1) and API key (p2); call it once,
+		/// before Client ().
+		/// </summary>
+		[Register ("initialize", "(Landroid/app/Application;Ljava/lang/String;Ljava/lang/String;)V", "")]
+		public static unsafe void Initialize (global::Android.App.Application p0, string p1, string p2)
+		{
+			if (id_initialize_Landroid_app_Application_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_initialize_Landroid_app_Application_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetStaticMethodID (class_ref, "initialize", "(Landroid/app/Application;Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [3];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (native_p1);
+				__args [2] = new JValue (native_p2);
+				JNIEnv.CallStaticVoidMethod  (class_ref, id_initialize_Landroid_app_Application_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p1);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
+
 		static Delegate cb_logEvent_Ljava_lang_String_;
 		static Delegate GetLogEvent_Ljava_lang_String_Handler ()
 		{

@@ -129,5 +129,177 @@ namespace IO.Intercom.Android.Sdk {
 			JNIEnv.CallVoidMethod (Handle, id_reset);
 		}
 
+		[Register ("addUnreadConversationCountListener", "(Lio/intercom/android/sdk/UnreadConversationCountListener;)V", "GetAddUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_Handler")]
+		public override unsafe void AddUnreadConversationCountListener (global::IO.Intercom.Android.Sdk.IUnreadConversationCountListener p0)
+		{
+			if (id_addUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_ == IntPtr.Zero)
+				id_addUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_ = JNIEnv.GetMethodID (Intercom.class_ref, "addUnreadConversationCountListener", "(Lio/intercom/android/sdk/UnreadConversationCountListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_addUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("displayMessageComposer", "(Ljava/lang/String;)V", "GetDisplayMessageComposer_Ljava_lang_String_Handler")]
+		public override unsafe void DisplayMessageComposer (string p0)
+		{
+			if (id_displayMessageComposer_Ljava_lang_String_ == IntPtr.Zero)
+				id_displayMessageComposer_Ljava_lang_String_ = JNIEnv.GetMethodID (Intercom.class_ref, "displayMessageComposer", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod  (Handle, id_displayMessageComposer_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("handlePushMessage", "(Landroid/app/TaskStackBuilder;)V", "GetHandlePushMessage_Landroid_app_TaskStackBuilder_Handler")]
+		public override unsafe void HandlePushMessage (global::Android.App.TaskStackBuilder p0)
+		{
+			if (id_handlePushMessage_Landroid_app_TaskStackBuilder_ == IntPtr.Zero)
+				id_handlePushMessage_Landroid_app_TaskStackBuilder_ = JNIEnv.GetMethodID (Intercom.class_ref, "handlePushMessage", "(Landroid/app/TaskStackBuilder;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_handlePushMessage_Landroid_app_TaskStackBuilder_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("logEvent", "(Ljava/lang/String;)V", "GetLogEvent_Ljava_lang_String_Handler")]
+		public override unsafe void LogEvent (string p0)
+		{
+			if (id_logEvent_Ljava_lang_String_ == IntPtr.Zero)
+				id_logEvent_Ljava_lang_String_ = JNIEnv.GetMethodID (Intercom.class_ref, "logEvent", "(Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod  (Handle, id_logEvent_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
+		[Register ("logEvent", "(Ljava/lang/String;Ljava/util/Map;)V", "GetLogEvent_Ljava_lang_String_Ljava_util_Map_Handler")]
+		public override unsafe void LogEvent (string p0, global::System.Collections.Generic.IDictionary<string, object> p1)
+		{
+			if (id_logEvent_Ljava_lang_String_Ljava_util_Map_ == IntPtr.Zero)
+				id_logEvent_Ljava_lang_String_Ljava_util_Map_ = JNIEnv.GetMethodID (Intercom.class_ref, "logEvent", "(Ljava/lang/String;Ljava/util/Map;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, object>.ToLocalJniHandle (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_logEvent_Ljava_lang_String_Ljava_util_Map_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("openGcmMessage", "(Landroid/app/TaskStackBuilder;)V", "GetOpenGcmMessage_Landroid_app_TaskStackBuilder_Handler")]
+		public override unsafe void OpenGcmMessage (global::Android.App.TaskStackBuilder p0)
+		{
+			if (id_openGcmMessage_Landroid_app_TaskStackBuilder_ == IntPtr.Zero)
+				id_openGcmMessage_Landroid_app_TaskStackBuilder_ = JNIEnv.GetMethodID (Intercom.class_ref, "openGcmMessage", "(Landroid/app/TaskStackBuilder;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_openGcmMessage_Landroid_app_TaskStackBuilder_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V", "GetRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
+		public override unsafe void RegisterIdentifiedUser (global::IO.Intercom.Android.Sdk.Identity.Registration p0)
+		{
+			if (id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ == IntPtr.Zero)
+				id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ = JNIEnv.GetMethodID (Intercom.class_ref, "registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("removeUnreadConversationCountListener", "(Lio/intercom/android/sdk/UnreadConversationCountListener;)V", "GetRemoveUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_Handler")]
+		public override unsafe void RemoveUnreadConversationCountListener (global::IO.Intercom.Android.Sdk.IUnreadConversationCountListener p0)
+		{
+			if (id_removeUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_ == IntPtr.Zero)
+				id_removeUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_ = JNIEnv.GetMethodID (Intercom.class_ref, "removeUnreadConversationCountListener", "(Lio/intercom/android/sdk/UnreadConversationCountListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_removeUnreadConversationCountListener_Lio_intercom_android_sdk_UnreadConversationCountListener_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setInAppMessageVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V", "GetSetInAppMessageVisibility_Lio_intercom_android_sdk_Intercom_Visibility_Handler")]
+		public override unsafe void SetInAppMessageVisibility (global::IO.Intercom.Android.Sdk.Intercom.Visibility p0)
+		{
+			if (id_setInAppMessageVisibility_Lio_intercom_android_sdk_Intercom_Visibility_ == IntPtr.Zero)
+				id_setInAppMessageVisibility_Lio_intercom_android_sdk_Intercom_Visibility_ = JNIEnv.GetMethodID (Intercom.class_ref, "setInAppMessageVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setInAppMessageVisibility_Lio_intercom_android_sdk_Intercom_Visibility_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setLauncherVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V", "GetSetLauncherVisibility_Lio_intercom_android_sdk_Intercom_Visibility_Handler")]
+		public override unsafe void SetLauncherVisibility (global::IO.Intercom.Android.Sdk.Intercom.Visibility p0)
+		{
+			if (id_setLauncherVisibility_Lio_intercom_android_sdk_Intercom_Visibility_ == IntPtr.Zero)
+				id_setLauncherVisibility_Lio_intercom_android_sdk_Intercom_Visibility_ = JNIEnv.GetMethodID (Intercom.class_ref, "setLauncherVisibility", "(Lio/intercom/android/sdk/Intercom$Visibility;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_setLauncherVisibility_Lio_intercom_android_sdk_Intercom_Visibility_, __args);
+			} finally {
+			}
+		}
+
+		[Register ("setSecureMode", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetSecureMode_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public override unsafe void SetSecureMode (string p0, string p1)
+		{
+			if (id_setSecureMode_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setSecureMode_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (Intercom.class_ref, "setSecureMode", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+				JNIEnv.CallVoidMethod  (Handle, id_setSecureMode_Ljava_lang_String_Ljava_lang_String_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
+
+		[Register ("updateUser", "(Ljava/util/Map;)V", "GetUpdateUser_Ljava_util_Map_Handler")]
+		public override unsafe void UpdateUser (global::System.Collections.Generic.IDictionary<string, object> p0)
+		{
+			if (id_updateUser_Ljava_util_Map_ == IntPtr.Zero)
+				id_updateUser_Ljava_util_Map_ = JNIEnv.GetMethodID (Intercom.class_ref, "updateUser", "(Ljava/util/Map;)V");
+			IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, object>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (native_p0);
+				JNIEnv.CallVoidMethod  (Handle, id_updateUser_Ljava_util_Map_, __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 	}
 }

@@ -107,6 +107,24 @@ namespace IO.Intercom.Android.Sdk {
 			__this.OnActivityCreated (p0, p1);
 		}
 
+		[Register ("onActivityCreated", "(Landroid/app/Activity;Landroid/os/Bundle;)V", "GetOnActivityCreated_Landroid_app_Activity_Landroid_os_Bundle_Handler")]
+		public virtual unsafe void OnActivityCreated (global::Android.App.Activity p0, global::Android.OS.Bundle p1)
+		{
+			if (id_onActivityCreated_Landroid_app_Activity_Landroid_os_Bundle_ == IntPtr.Zero)
+				id_onActivityCreated_Landroid_app_Activity_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "onActivityCreated", "(Landroid/app/Activity;Landroid/os/Bundle;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityCreated_Landroid_app_Activity_Landroid_os_Bundle_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityCreated", "(Landroid/app/Activity;Landroid/os/Bundle;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetOnActivityDestroyed_Landroid_app_Activity_Handler ()
 		{
 			if (cb_onActivityDestroyed_Landroid_app_Activity_ == null)
@@ -119,6 +137,23 @@ namespace IO.Intercom.Android.Sdk {
 			IntercomLifecycleTracker __this = Java.Lang.Object.GetObject<IntercomLifecycleTracker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Activity p0 = Java.Lang.Object.GetObject<Activity> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnActivityDestroyed (p0);
+		}
+
+		[Register ("onActivityDestroyed", "(Landroid/app/Activity;)V", "GetOnActivityDestroyed_Landroid_app_Activity_Handler")]
+		public virtual unsafe void OnActivityDestroyed (global::Android.App.Activity p0)
+		{
+			if (id_onActivityDestroyed_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityDestroyed_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "onActivityDestroyed", "(Landroid/app/Activity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityDestroyed_Landroid_app_Activity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityDestroyed", "(Landroid/app/Activity;)V"), __args);
+			} finally {
+			}
 		}
 
 		static Delegate GetOnActivityPaused_Landroid_app_Activity_Handler ()
@@ -135,6 +170,23 @@ namespace IO.Intercom.Android.Sdk {
 			__this.OnActivityPaused (p0);
 		}
 
+		[Register ("onActivityPaused", "(Landroid/app/Activity;)V", "GetOnActivityPaused_Landroid_app_Activity_Handler")]
+		public virtual unsafe void OnActivityPaused (global::Android.App.Activity p0)
+		{
+			if (id_onActivityPaused_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityPaused_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "onActivityPaused", "(Landroid/app/Activity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityPaused_Landroid_app_Activity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityPaused", "(Landroid/app/Activity;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetOnActivityResumed_Landroid_app_Activity_Handler ()
 		{
 			if (cb_onActivityResumed_Landroid_app_Activity_ == null)
@@ -147,6 +199,23 @@ namespace IO.Intercom.Android.Sdk {
 			IntercomLifecycleTracker __this = Java.Lang.Object.GetObject<IntercomLifecycleTracker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Activity p0 = Java.Lang.Object.GetObject<Activity> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnActivityResumed (p0);
+		}
+
+		[Register ("onActivityResumed", "(Landroid/app/Activity;)V", "GetOnActivityResumed_Landroid_app_Activity_Handler")]
+		public virtual unsafe void OnActivityResumed (global::Android.App.Activity p0)
+		{
+			if (id_onActivityResumed_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityResumed_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "onActivityResumed", "(Landroid/app/Activity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityResumed_Landroid_app_Activity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityResumed", "(Landroid/app/Activity;)V"), __args);
+			} finally {
+			}
 		}
 
 		static Delegate GetOnActivitySaveInstanceState_Landroid_app_Activity_Landroid_os_Bundle_Handler ()
@@ -168,6 +237,24 @@ namespace IO.Intercom.Android.Sdk {
 			__this.OnActivitySaveInstanceState (p0, p1);
 		}
 
+		[Register ("onActivitySaveInstanceState", "(Landroid/app/Activity;Landroid/os/Bundle;)V", "GetOnActivitySaveInstanceState_Landroid_app_Activity_Landroid_os_Bundle_Handler")]
+		public virtual unsafe void OnActivitySaveInstanceState (global::Android.App.Activity p0, global::Android.OS.Bundle p1)
+		{
+			if (id_onActivitySaveInstanceState_Landroid_app_Activity_Landroid_os_Bundle_ == IntPtr.Zero)
+				id_onActivitySaveInstanceState_Landroid_app_Activity_Landroid_os_Bundle_ = JNIEnv.GetMethodID (class_ref, "onActivitySaveInstanceState", "(Landroid/app/Activity;Landroid/os/Bundle;)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivitySaveInstanceState_Landroid_app_Activity_Landroid_os_Bundle_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivitySaveInstanceState", "(Landroid/app/Activity;Landroid/os/Bundle;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetOnActivityStarted_Landroid_app_Activity_Handler ()
 		{
 			if (cb_onActivityStarted_Landroid_app_Activity_ == null)
@@ -182,6 +269,23 @@ namespace IO.Intercom.Android.Sdk {
 			__this.OnActivityStarted (p0);
 		}
 
+		[Register ("onActivityStarted", "(Landroid/app/Activity;)V", "GetOnActivityStarted_Landroid_app_Activity_Handler")]
+		public virtual unsafe void OnActivityStarted (global::Android.App.Activity p0)
+		{
+			if (id_onActivityStarted_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityStarted_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "onActivityStarted", "(Landroid/app/Activity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityStarted_Landroid_app_Activity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityStarted", "(Landroid/app/Activity;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate GetOnActivityStopped_Landroid_app_Activity_Handler ()
 		{
 			if (cb_onActivityStopped_Landroid_app_Activity_ == null)
@@ -194,6 +298,23 @@ namespace IO.Intercom.Android.Sdk {
 			IntercomLifecycleTracker __this = Java.Lang.Object.GetObject<IntercomLifecycleTracker> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			Activity p0 = Java.Lang.Object.GetObject<Activity> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnActivityStopped (p0);
+		}
+
+		[Register ("onActivityStopped", "(Landroid/app/Activity;)V", "GetOnActivityStopped_Landroid_app_Activity_Handler")]
+		public virtual unsafe void OnActivityStopped (global::Android.App.Activity p0)
+		{
+			if (id_onActivityStopped_Landroid_app_Activity_ == IntPtr.Zero)
+				id_onActivityStopped_Landroid_app_Activity_ = JNIEnv.GetMethodID (class_ref, "onActivityStopped", "(Landroid/app/Activity;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onActivityStopped_Landroid_app_Activity_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onActivityStopped", "(Landroid/app/Activity;)V"), __args);
+			} finally {
+			}
 		}
 	}
 }

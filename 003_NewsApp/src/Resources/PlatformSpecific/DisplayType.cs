@@ -1,6 +1,6 @@
 using Xamarin.Forms;
 
-namespace NewsApp.Resources.PlatformSpecific
+namespace NewsApp.Resources
 {
 	/// <summary>
 	/// Screen density buckets, with separate members for specific device families.

@@ -151,6 +151,30 @@ public partial class Api : global::Java.Lang.Object {
 		__this.AttachmentReply (p0, p1, p2, p3);
 	}
 
+	[Register ("attachmentReply", "(Ljava/lang/String;IILjava/lang/String;)V", "GetAttachmentReply_Ljava_lang_String_IILjava_lang_String_Handler")]
+	public virtual unsafe void AttachmentReply (string p0, int p1, int p2, string p3)
+	{
+		if (id_attachmentReply_Ljava_lang_String_IILjava_lang_String_ == IntPtr.Zero)
+			id_attachmentReply_Ljava_lang_String_IILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "attachmentReply", "(Ljava/lang/String;IILjava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_p3 = JNIEnv.NewString (p3);
+		try {
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (p2);
+			__args [3] = new JValue (native_p3);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_attachmentReply_Ljava_lang_String_IILjava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "attachmentReply", "(Ljava/lang/String;IILjava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p3);
+		}
+	}
+
 	static Delegate GetGetConversation_Ljava_lang_String_Handler ()
 	{
 		if (cb_getConversation_Ljava_lang_String_ == null)
@@ -163,6 +187,25 @@ public partial class Api : global::Java.Lang.Object {
 		Api __this = global::Java.Lang.Object.GetObject<Api> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.GetConversation (p0);
+	}
+
+	[Register ("getConversation", "(Ljava/lang/String;)V", "GetGetConversation_Ljava_lang_String_Handler")]
+	public virtual unsafe void GetConversation (string p0)
+	{
+		if (id_getConversation_Ljava_lang_String_ == IntPtr.Zero)
+			id_getConversation_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "getConversation", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_getConversation_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversation", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 	}
 
 	static Delegate GetGetInboxHandler ()
@@ -211,6 +254,23 @@ public partial class Api : global::Java.Lang.Object {
 		__this.GetInboxBefore (p0);
 	}
 
+	[Register ("getInboxBefore", "(J)V", "GetGetInboxBefore_JHandler")]
+	public virtual unsafe void GetInboxBefore (long p0)
+	{
+		if (id_getInboxBefore_J == IntPtr.Zero)
+			id_getInboxBefore_J = JNIEnv.GetMethodID (class_ref, "getInboxBefore", "(J)V");
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_getInboxBefore_J, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getInboxBefore", "(J)V"), __args);
+		} finally {
+		}
+	}
+
 	static Delegate GetGetUnreadConversationsHandler ()
 	{
 		if (cb_getUnreadConversations == null)
@@ -257,6 +317,26 @@ public partial class Api : global::Java.Lang.Object {
 		__this.GetVideo (p0, p1);
 	}
 
+	[Register ("getVideo", "(Ljava/lang/String;Lio/intercom/okhttp3/Callback;)V", "GetGetVideo_Ljava_lang_String_Lio_intercom_okhttp3_Callback_Handler")]
+	public virtual unsafe void GetVideo (string p0, global::IO.Intercom.Okhttp3.ICallback p1)
+	{
+		if (id_getVideo_Ljava_lang_String_Lio_intercom_okhttp3_Callback_ == IntPtr.Zero)
+			id_getVideo_Ljava_lang_String_Lio_intercom_okhttp3_Callback_ = JNIEnv.GetMethodID (class_ref, "getVideo", "(Ljava/lang/String;Lio/intercom/okhttp3/Callback;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (p1);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_getVideo_Ljava_lang_String_Lio_intercom_okhttp3_Callback_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getVideo", "(Ljava/lang/String;Lio/intercom/okhttp3/Callback;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+	}
+
 	static Delegate GetHitTrackingUrl_Ljava_lang_String_Handler ()
 	{
 		if (cb_hitTrackingUrl_Ljava_lang_String_ == null)
@@ -269,6 +349,25 @@ public partial class Api : global::Java.Lang.Object {
 		Api __this = global::Java.Lang.Object.GetObject<Api> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.HitTrackingUrl (p0);
+	}
+
+	[Register ("hitTrackingUrl", "(Ljava/lang/String;)V", "GetHitTrackingUrl_Ljava_lang_String_Handler")]
+	public virtual unsafe void HitTrackingUrl (string p0)
+	{
+		if (id_hitTrackingUrl_Ljava_lang_String_ == IntPtr.Zero)
+			id_hitTrackingUrl_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "hitTrackingUrl", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_hitTrackingUrl_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "hitTrackingUrl", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 	}
 
 	static Delegate GetLogEvent_Ljava_lang_String_Ljava_util_Map_Handler ()
@@ -289,6 +388,28 @@ public partial class Api : global::Java.Lang.Object {
 		__this.LogEvent (p0, p1);
 	}
 
+	[Register ("logEvent", "(Ljava/lang/String;Ljava/util/Map;)V", "GetLogEvent_Ljava_lang_String_Ljava_util_Map_Handler")]
+	public virtual unsafe void LogEvent (string p0, global::System.Collections.Generic.IDictionary<string, object> p1)
+	{
+		if (id_logEvent_Ljava_lang_String_Ljava_util_Map_ == IntPtr.Zero)
+			id_logEvent_Ljava_lang_String_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "logEvent", "(Ljava/lang/String;Ljava/util/Map;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_p1 = global::Android.Runtime.JavaDictionary<string, object>.ToLocalJniHandle (p1);
+		try {
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_logEvent_Ljava_lang_String_Ljava_util_Map_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "logEvent", "(Ljava/lang/String;Ljava/util/Map;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+		}
+	}
+
 	static Delegate GetMarkConversationAsDismissed_Ljava_lang_String_Handler ()
 	{
 		if (cb_markConversationAsDismissed_Ljava_lang_String_ == null)
@@ -303,6 +424,25 @@ public partial class Api : global::Java.Lang.Object {
 		__this.MarkConversationAsDismissed (p0);
 	}
 
+	[Register ("markConversationAsDismissed", "(Ljava/lang/String;)V", "GetMarkConversationAsDismissed_Ljava_lang_String_Handler")]
+	public virtual unsafe void MarkConversationAsDismissed (string p0)
+	{
+		if (id_markConversationAsDismissed_Ljava_lang_String_ == IntPtr.Zero)
+			id_markConversationAsDismissed_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "markConversationAsDismissed", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_markConversationAsDismissed_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "markConversationAsDismissed", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+	}
+
 	static Delegate GetMarkConversationAsRead_Ljava_lang_String_Handler ()
 	{
 		if (cb_markConversationAsRead_Ljava_lang_String_ == null)
@@ -315,6 +455,25 @@ public partial class Api : global::Java.Lang.Object {
 		Api __this = global::Java.Lang.Object.GetObject<Api> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.MarkConversationAsRead (p0);
+	}
+
+	[Register ("markConversationAsRead", "(Ljava/lang/String;)V", "GetMarkConversationAsRead_Ljava_lang_String_Handler")]
+	public virtual unsafe void MarkConversationAsRead (string p0)
+	{
+		if (id_markConversationAsRead_Ljava_lang_String_ == IntPtr.Zero)
+			id_markConversationAsRead_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "markConversationAsRead", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_markConversationAsRead_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "markConversationAsRead", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 	}
 
 	static Delegate GetPingHandler ()
@@ -360,6 +519,26 @@ public partial class Api : global::Java.Lang.Object {
 		__this.ReactToConversation (p0, p1);
 	}
 
+	[Register ("reactToConversation", "(Ljava/lang/String;I)V", "GetReactToConversation_Ljava_lang_String_IHandler")]
+	public virtual unsafe void ReactToConversation (string p0, int p1)
+	{
+		if (id_reactToConversation_Ljava_lang_String_I == IntPtr.Zero)
+			id_reactToConversation_Ljava_lang_String_I = JNIEnv.GetMethodID (class_ref, "reactToConversation", "(Ljava/lang/String;I)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (p1);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_reactToConversation_Ljava_lang_String_I, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "reactToConversation", "(Ljava/lang/String;I)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+	}
+
 	static Delegate GetRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler ()
 	{
 		if (cb_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ == null)
@@ -374,6 +553,23 @@ public partial class Api : global::Java.Lang.Object {
 		// owns the reference.
 		global::IO.Intercom.Android.Sdk.Identity.Registration p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Identity.Registration> (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.RegisterIdentifiedUser (p0);
+	}
+
+	[Register ("registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V", "GetRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
+	public virtual unsafe void RegisterIdentifiedUser (global::IO.Intercom.Android.Sdk.Identity.Registration p0)
+	{
+		if (id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ == IntPtr.Zero)
+			id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ = JNIEnv.GetMethodID (class_ref, "registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V");
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V"), __args);
+		} finally {
+		}
 	}
 
 	static Delegate GetRegisterUnidentifiedUserHandler ()
@@ -419,6 +615,25 @@ public partial class Api : global::Java.Lang.Object {
 		__this.RemoveGcmDeviceToken (p0);
 	}
 
+	[Register ("removeGcmDeviceToken", "(Ljava/lang/String;)V", "GetRemoveGcmDeviceToken_Ljava_lang_String_Handler")]
+	public virtual unsafe void RemoveGcmDeviceToken (string p0)
+	{
+		if (id_removeGcmDeviceToken_Ljava_lang_String_ == IntPtr.Zero)
+			id_removeGcmDeviceToken_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "removeGcmDeviceToken", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_removeGcmDeviceToken_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "removeGcmDeviceToken", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
+	}
+
 	static Delegate GetRetriableUpdateUser_Ljava_util_Map_Ljava_lang_String_Handler ()
 	{
 		if (cb_retriableUpdateUser_Ljava_util_Map_Ljava_lang_String_ == null)
@@ -436,6 +651,28 @@ public partial class Api : global::Java.Lang.Object {
 		__this.RetriableUpdateUser (p0, p1);
 	}
 
+	[Register ("retriableUpdateUser", "(Ljava/util/Map;Ljava/lang/String;)V", "GetRetriableUpdateUser_Ljava_util_Map_Ljava_lang_String_Handler")]
+	public virtual unsafe void RetriableUpdateUser (global::System.Collections.Generic.IDictionary<string, global::Java.Lang.Object> p0, string p1)
+	{
+		if (id_retriableUpdateUser_Ljava_util_Map_Ljava_lang_String_ == IntPtr.Zero)
+			id_retriableUpdateUser_Ljava_util_Map_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "retriableUpdateUser", "(Ljava/util/Map;Ljava/lang/String;)V");
+		IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, global::Java.Lang.Object>.ToLocalJniHandle (p0);
+		IntPtr native_p1 = JNIEnv.NewString (p1);
+		try {
+			JValue* __args = stackalloc JValue [2];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_retriableUpdateUser_Ljava_util_Map_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "retriableUpdateUser", "(Ljava/util/Map;Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+		}
+	}
+
 	static Delegate GetSetDeviceToken_Ljava_lang_String_Handler ()
 	{
 		if (cb_setDeviceToken_Ljava_lang_String_ == null)
@@ -448,6 +685,25 @@ public partial class Api : global::Java.Lang.Object {
 		Api __this = global::Java.Lang.Object.GetObject<Api> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.SetDeviceToken (p0);
+	}
+
+	[Register ("setDeviceToken", "(Ljava/lang/String;)V", "GetSetDeviceToken_Ljava_lang_String_Handler")]
+	public virtual unsafe void SetDeviceToken (string p0)
+	{
+		if (id_setDeviceToken_Ljava_lang_String_ == IntPtr.Zero)
+			id_setDeviceToken_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setDeviceToken", "(Ljava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_setDeviceToken_Ljava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setDeviceToken", "(Ljava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 	}
 
 	static Delegate GetStartNewAttachmentConversation_IILjava_lang_String_Handler ()
@@ -468,6 +724,27 @@ public partial class Api : global::Java.Lang.Object {
 		__this.StartNewAttachmentConversation (p0, p1, p2);
 	}
 
+	[Register ("startNewAttachmentConversation", "(IILjava/lang/String;)V", "GetStartNewAttachmentConversation_IILjava_lang_String_Handler")]
+	public virtual unsafe void StartNewAttachmentConversation (int p0, int p1, string p2)
+	{
+		if (id_startNewAttachmentConversation_IILjava_lang_String_ == IntPtr.Zero)
+			id_startNewAttachmentConversation_IILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startNewAttachmentConversation", "(IILjava/lang/String;)V");
+		IntPtr native_p2 = JNIEnv.NewString (p2);
+		try {
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (native_p2);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_startNewAttachmentConversation_IILjava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startNewAttachmentConversation", "(IILjava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p2);
+		}
+	}
+
 	static Delegate GetStartNewConversation_Ljava_lang_String_ILjava_lang_String_Handler ()
 	{
 		if (cb_startNewConversation_Ljava_lang_String_ILjava_lang_String_ == null)
@@ -481,6 +758,29 @@ public partial class Api : global::Java.Lang.Object {
 		string p0 = JNIEnv.GetString (native_p0, JniHandleOwnership.DoNotTransfer);
 		string p2 = JNIEnv.GetString (native_p2, JniHandleOwnership.DoNotTransfer);
 		__this.StartNewConversation (p0, p1, p2);
+	}
+
+	[Register ("startNewConversation", "(Ljava/lang/String;ILjava/lang/String;)V", "GetStartNewConversation_Ljava_lang_String_ILjava_lang_String_Handler")]
+	public virtual unsafe void StartNewConversation (string p0, int p1, string p2)
+	{
+		if (id_startNewConversation_Ljava_lang_String_ILjava_lang_String_ == IntPtr.Zero)
+			id_startNewConversation_Ljava_lang_String_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "startNewConversation", "(Ljava/lang/String;ILjava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_p2 = JNIEnv.NewString (p2);
+		try {
+			JValue* __args = stackalloc JValue [3];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (p1);
+			__args [2] = new JValue (native_p2);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_startNewConversation_Ljava_lang_String_ILjava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startNewConversation", "(Ljava/lang/String;ILjava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p2);
+		}
 	}
 
 	static Delegate GetTextReply_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_Handler ()
@@ -501,6 +801,32 @@ public partial class Api : global::Java.Lang.Object {
 		string p1 = JNIEnv.GetString (native_p1, JniHandleOwnership.DoNotTransfer);
 		string p3 = JNIEnv.GetString (native_p3, JniHandleOwnership.DoNotTransfer);
 		__this.TextReply (p0, p1, p2, p3);
+	}
+
+	[Register ("textReply", "(Ljava/lang/String;Ljava/lang/String;ILjava/lang/String;)V", "GetTextReply_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_Handler")]
+	public virtual unsafe void TextReply (string p0, string p1, int p2, string p3)
+	{
+		if (id_textReply_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_ == IntPtr.Zero)
+			id_textReply_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_ = JNIEnv.GetMethodID (class_ref, "textReply", "(Ljava/lang/String;Ljava/lang/String;ILjava/lang/String;)V");
+		IntPtr native_p0 = JNIEnv.NewString (p0);
+		IntPtr native_p1 = JNIEnv.NewString (p1);
+		IntPtr native_p3 = JNIEnv.NewString (p3);
+		try {
+			JValue* __args = stackalloc JValue [4];
+			__args [0] = new JValue (native_p0);
+			__args [1] = new JValue (native_p1);
+			__args [2] = new JValue (p2);
+			__args [3] = new JValue (native_p3);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_textReply_Ljava_lang_String_Ljava_lang_String_ILjava_lang_String_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "textReply", "(Ljava/lang/String;Ljava/lang/String;ILjava/lang/String;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+			JNIEnv.DeleteLocalRef (native_p1);
+			JNIEnv.DeleteLocalRef (native_p3);
+		}
 	}
 
 	static Delegate GetUpdateMaxRequestsHandler ()
@@ -544,6 +870,25 @@ public partial class Api : global::Java.Lang.Object {
 		Api __this = global::Java.Lang.Object.GetObject<Api> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 		IDictionary<string, object> p0 = JavaDictionary<string, object>.FromJniHandle (native_p0, JniHandleOwnership.DoNotTransfer);
 		__this.UpdateUser (p0);
+	}
+
+	[Register ("updateUser", "(Ljava/util/Map;)V", "GetUpdateUser_Ljava_util_Map_Handler")]
+	public virtual unsafe void UpdateUser (global::System.Collections.Generic.IDictionary<string, object> p0)
+	{
+		if (id_updateUser_Ljava_util_Map_ == IntPtr.Zero)
+			id_updateUser_Ljava_util_Map_ = JNIEnv.GetMethodID (class_ref, "updateUser", "(Ljava/util/Map;)V");
+		IntPtr native_p0 = global::Android.Runtime.JavaDictionary<string, object>.ToLocalJniHandle (p0);
+		try {
+			JValue* __args = stackalloc JValue [1];
+			__args [0] = new JValue (native_p0);
+
+			if (GetType () == ThresholdType)
+				JNIEnv.CallVoidMethod  (Handle, id_updateUser_Ljava_util_Map_, __args);
+			else
+				JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "updateUser", "(Ljava/util/Map;)V"), __args);
+		} finally {
+			JNIEnv.DeleteLocalRef (native_p0);
+		}
 	}
 
 	/// <summary>

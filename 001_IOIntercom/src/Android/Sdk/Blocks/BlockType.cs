@@ -299,5 +299,22 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 		protected override global::System.Type ThresholdType {
 			get { return typeof (BlockTypeInvoker); }
 		}
+
+		[Register ("generateView", "(Lio/intercom/android/sdk/blocks/BlocksViewHolder;Lio/intercom/android/sdk/blocks/models/Block;Landroid/view/ViewGroup;ZZ)Landroid/view/View;", "GetGenerateView_Lio_intercom_android_sdk_blocks_BlocksViewHolder_Lio_intercom_android_sdk_blocks_models_Block_Landroid_view_ViewGroup_ZZHandler")]
+		public override unsafe global::Android.Views.View GenerateView (global::IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder p0, global::IO.Intercom.Android.Sdk.Blocks.Models.Block p1, global::Android.Views.ViewGroup p2, bool p3, bool p4)
+		{
+			if (id_generateView_Lio_intercom_android_sdk_blocks_BlocksViewHolder_Lio_intercom_android_sdk_blocks_models_Block_Landroid_view_ViewGroup_ZZ == IntPtr.Zero)
+				id_generateView_Lio_intercom_android_sdk_blocks_BlocksViewHolder_Lio_intercom_android_sdk_blocks_models_Block_Landroid_view_ViewGroup_ZZ = JNIEnv.GetMethodID (BlockType.class_ref, "generateView", "(Lio/intercom/android/sdk/blocks/BlocksViewHolder;Lio/intercom/android/sdk/blocks/models/Block;Landroid/view/ViewGroup;ZZ)Landroid/view/View;");
+			try {
+				JValue* __args = stackalloc JValue [5];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				__args [4] = new JValue (p4);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_generateView_Lio_intercom_android_sdk_blocks_BlocksViewHolder_Lio_intercom_android_sdk_blocks_models_Block_Landroid_view_ViewGroup_ZZ, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 	};
 }

@@ -65,5 +65,25 @@ namespace IO.Intercom.Android.Sdk.Blocks
 		}
 #pragma warning restore 0169
 
+		[Register ("createBlocks", "(Ljava/util/List;Lio/intercom/android/sdk/blocks/BlocksViewHolder;)Landroid/view/View;", "GetCreateBlocks_Ljava_util_List_Lio_intercom_android_sdk_blocks_BlocksViewHolder_Handler")]
+		public virtual unsafe global::Android.Views.View CreateBlocks (global::System.Collections.Generic.IList<global::IO.Intercom.Android.Sdk.Blocks.Models.Block> p0, global::IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder p1)
+		{
+			if (id_createBlocks_Ljava_util_List_Lio_intercom_android_sdk_blocks_BlocksViewHolder_ == IntPtr.Zero)
+				id_createBlocks_Ljava_util_List_Lio_intercom_android_sdk_blocks_BlocksViewHolder_ = JNIEnv.GetMethodID (class_ref, "createBlocks", "(Ljava/util/List;Lio/intercom/android/sdk/blocks/BlocksViewHolder;)Landroid/view/View;");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<global::IO.Intercom.Android.Sdk.Blocks.Models.Block>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_createBlocks_Ljava_util_List_Lio_intercom_android_sdk_blocks_BlocksViewHolder_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "createBlocks", "(Ljava/util/List;Lio/intercom/android/sdk/blocks/BlocksViewHolder;)Landroid/view/View;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 	}
 }

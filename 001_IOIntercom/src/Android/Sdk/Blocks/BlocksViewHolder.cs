@@ -162,6 +162,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setAttachmentList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/AttachmentListBlock;)V", "GetSetAttachmentList_Lio_intercom_android_sdk_blocks_blockInterfaces_AttachmentListBlock_Handler")]
+			set {
+				if (id_setAttachmentList_Lio_intercom_android_sdk_blocks_blockInterfaces_AttachmentListBlock_ == IntPtr.Zero)
+					id_setAttachmentList_Lio_intercom_android_sdk_blocks_blockInterfaces_AttachmentListBlock_ = JNIEnv.GetMethodID (class_ref, "setAttachmentList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/AttachmentListBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setAttachmentList_Lio_intercom_android_sdk_blocks_blockInterfaces_AttachmentListBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setAttachmentList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/AttachmentListBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -216,6 +231,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IButtonBlock> (JNIEnv.CallObjectMethod (Handle, id_getButton), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IButtonBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getButton", "()Lio/intercom/android/sdk/blocks/blockInterfaces/ButtonBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ButtonBlock;)V", "GetSetButton_Lio_intercom_android_sdk_blocks_blockInterfaces_ButtonBlock_Handler")]
+			set {
+				if (id_setButton_Lio_intercom_android_sdk_blocks_blockInterfaces_ButtonBlock_ == IntPtr.Zero)
+					id_setButton_Lio_intercom_android_sdk_blocks_blockInterfaces_ButtonBlock_ = JNIEnv.GetMethodID (class_ref, "setButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ButtonBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setButton_Lio_intercom_android_sdk_blocks_blockInterfaces_ButtonBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ButtonBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -275,6 +305,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setCode", "(Lio/intercom/android/sdk/blocks/blockInterfaces/CodeBlock;)V", "GetSetCode_Lio_intercom_android_sdk_blocks_blockInterfaces_CodeBlock_Handler")]
+			set {
+				if (id_setCode_Lio_intercom_android_sdk_blocks_blockInterfaces_CodeBlock_ == IntPtr.Zero)
+					id_setCode_Lio_intercom_android_sdk_blocks_blockInterfaces_CodeBlock_ = JNIEnv.GetMethodID (class_ref, "setCode", "(Lio/intercom/android/sdk/blocks/blockInterfaces/CodeBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setCode_Lio_intercom_android_sdk_blocks_blockInterfaces_CodeBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setCode", "(Lio/intercom/android/sdk/blocks/blockInterfaces/CodeBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -325,6 +370,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IFacebookBlock> (JNIEnv.CallObjectMethod (Handle, id_getFacebookButton), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IFacebookBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFacebookButton", "()Lio/intercom/android/sdk/blocks/blockInterfaces/FacebookBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setFacebookButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/FacebookBlock;)V", "GetSetFacebookButton_Lio_intercom_android_sdk_blocks_blockInterfaces_FacebookBlock_Handler")]
+			set {
+				if (id_setFacebookButton_Lio_intercom_android_sdk_blocks_blockInterfaces_FacebookBlock_ == IntPtr.Zero)
+					id_setFacebookButton_Lio_intercom_android_sdk_blocks_blockInterfaces_FacebookBlock_ = JNIEnv.GetMethodID (class_ref, "setFacebookButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/FacebookBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setFacebookButton_Lio_intercom_android_sdk_blocks_blockInterfaces_FacebookBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setFacebookButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/FacebookBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -381,6 +441,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setHeading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/HeadingBlock;)V", "GetSetHeading_Lio_intercom_android_sdk_blocks_blockInterfaces_HeadingBlock_Handler")]
+			set {
+				if (id_setHeading_Lio_intercom_android_sdk_blocks_blockInterfaces_HeadingBlock_ == IntPtr.Zero)
+					id_setHeading_Lio_intercom_android_sdk_blocks_blockInterfaces_HeadingBlock_ = JNIEnv.GetMethodID (class_ref, "setHeading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/HeadingBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setHeading_Lio_intercom_android_sdk_blocks_blockInterfaces_HeadingBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setHeading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/HeadingBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -431,6 +506,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IImageBlock> (JNIEnv.CallObjectMethod (Handle, id_getImage), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IImageBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getImage", "()Lio/intercom/android/sdk/blocks/blockInterfaces/ImageBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ImageBlock;)V", "GetSetImage_Lio_intercom_android_sdk_blocks_blockInterfaces_ImageBlock_Handler")]
+			set {
+				if (id_setImage_Lio_intercom_android_sdk_blocks_blockInterfaces_ImageBlock_ == IntPtr.Zero)
+					id_setImage_Lio_intercom_android_sdk_blocks_blockInterfaces_ImageBlock_ = JNIEnv.GetMethodID (class_ref, "setImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ImageBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setImage_Lio_intercom_android_sdk_blocks_blockInterfaces_ImageBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ImageBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -496,6 +586,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setLayout", "(I)V", "GetSetLayout_IHandler")]
+			set {
+				if (id_setLayout_I == IntPtr.Zero)
+					id_setLayout_I = JNIEnv.GetMethodID (class_ref, "setLayout", "(I)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLayout_I, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLayout", "(I)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -549,6 +654,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setLocalAttachment", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalAttachmentBlock;)V", "GetSetLocalAttachment_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalAttachmentBlock_Handler")]
+			set {
+				if (id_setLocalAttachment_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalAttachmentBlock_ == IntPtr.Zero)
+					id_setLocalAttachment_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalAttachmentBlock_ = JNIEnv.GetMethodID (class_ref, "setLocalAttachment", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalAttachmentBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLocalAttachment_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalAttachmentBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocalAttachment", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalAttachmentBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -599,6 +719,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ILocalImageBlock> (JNIEnv.CallObjectMethod (Handle, id_getLocalImage), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ILocalImageBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getLocalImage", "()Lio/intercom/android/sdk/blocks/blockInterfaces/LocalImageBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setLocalImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalImageBlock;)V", "GetSetLocalImage_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalImageBlock_Handler")]
+			set {
+				if (id_setLocalImage_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalImageBlock_ == IntPtr.Zero)
+					id_setLocalImage_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalImageBlock_ = JNIEnv.GetMethodID (class_ref, "setLocalImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalImageBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLocalImage_Lio_intercom_android_sdk_blocks_blockInterfaces_LocalImageBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLocalImage", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LocalImageBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -656,6 +791,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setLwr", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LightWeightReplyBlock;)V", "GetSetLwr_Lio_intercom_android_sdk_blocks_blockInterfaces_LightWeightReplyBlock_Handler")]
+			set {
+				if (id_setLwr_Lio_intercom_android_sdk_blocks_blockInterfaces_LightWeightReplyBlock_ == IntPtr.Zero)
+					id_setLwr_Lio_intercom_android_sdk_blocks_blockInterfaces_LightWeightReplyBlock_ = JNIEnv.GetMethodID (class_ref, "setLwr", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LightWeightReplyBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setLwr_Lio_intercom_android_sdk_blocks_blockInterfaces_LightWeightReplyBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setLwr", "(Lio/intercom/android/sdk/blocks/blockInterfaces/LightWeightReplyBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -706,6 +856,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IOrderedListBlock> (JNIEnv.CallObjectMethod (Handle, id_getOrderedList), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IOrderedListBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getOrderedList", "()Lio/intercom/android/sdk/blocks/blockInterfaces/OrderedListBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setOrderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/OrderedListBlock;)V", "GetSetOrderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_OrderedListBlock_Handler")]
+			set {
+				if (id_setOrderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_OrderedListBlock_ == IntPtr.Zero)
+					id_setOrderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_OrderedListBlock_ = JNIEnv.GetMethodID (class_ref, "setOrderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/OrderedListBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setOrderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_OrderedListBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setOrderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/OrderedListBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -762,6 +927,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setParagraph", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ParagraphBlock;)V", "GetSetParagraph_Lio_intercom_android_sdk_blocks_blockInterfaces_ParagraphBlock_Handler")]
+			set {
+				if (id_setParagraph_Lio_intercom_android_sdk_blocks_blockInterfaces_ParagraphBlock_ == IntPtr.Zero)
+					id_setParagraph_Lio_intercom_android_sdk_blocks_blockInterfaces_ParagraphBlock_ = JNIEnv.GetMethodID (class_ref, "setParagraph", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ParagraphBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setParagraph_Lio_intercom_android_sdk_blocks_blockInterfaces_ParagraphBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setParagraph", "(Lio/intercom/android/sdk/blocks/blockInterfaces/ParagraphBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -812,6 +992,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ISubheadingBlock> (JNIEnv.CallObjectMethod (Handle, id_getSubheading), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ISubheadingBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getSubheading", "()Lio/intercom/android/sdk/blocks/blockInterfaces/SubheadingBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setSubheading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/SubheadingBlock;)V", "GetSetSubheading_Lio_intercom_android_sdk_blocks_blockInterfaces_SubheadingBlock_Handler")]
+			set {
+				if (id_setSubheading_Lio_intercom_android_sdk_blocks_blockInterfaces_SubheadingBlock_ == IntPtr.Zero)
+					id_setSubheading_Lio_intercom_android_sdk_blocks_blockInterfaces_SubheadingBlock_ = JNIEnv.GetMethodID (class_ref, "setSubheading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/SubheadingBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setSubheading_Lio_intercom_android_sdk_blocks_blockInterfaces_SubheadingBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSubheading", "(Lio/intercom/android/sdk/blocks/blockInterfaces/SubheadingBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -868,6 +1063,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 				} finally {
 				}
 			}
+			[Register ("setTwitterButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/TwitterBlock;)V", "GetSetTwitterButton_Lio_intercom_android_sdk_blocks_blockInterfaces_TwitterBlock_Handler")]
+			set {
+				if (id_setTwitterButton_Lio_intercom_android_sdk_blocks_blockInterfaces_TwitterBlock_ == IntPtr.Zero)
+					id_setTwitterButton_Lio_intercom_android_sdk_blocks_blockInterfaces_TwitterBlock_ = JNIEnv.GetMethodID (class_ref, "setTwitterButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/TwitterBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setTwitterButton_Lio_intercom_android_sdk_blocks_blockInterfaces_TwitterBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setTwitterButton", "(Lio/intercom/android/sdk/blocks/blockInterfaces/TwitterBlock;)V"), __args);
+				} finally {
+				}
+			}
 		}
 
 		/// <summary>
@@ -918,6 +1128,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IUnorderedListBlock> (JNIEnv.CallObjectMethod (Handle, id_getUnorderedList), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IUnorderedListBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getUnorderedList", "()Lio/intercom/android/sdk/blocks/blockInterfaces/UnorderedListBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setUnorderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/UnorderedListBlock;)V", "GetSetUnorderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_UnorderedListBlock_Handler")]
+			set {
+				if (id_setUnorderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_UnorderedListBlock_ == IntPtr.Zero)
+					id_setUnorderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_UnorderedListBlock_ = JNIEnv.GetMethodID (class_ref, "setUnorderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/UnorderedListBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setUnorderedList_Lio_intercom_android_sdk_blocks_blockInterfaces_UnorderedListBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setUnorderedList", "(Lio/intercom/android/sdk/blocks/blockInterfaces/UnorderedListBlock;)V"), __args);
 				} finally {
 				}
 			}
@@ -973,6 +1198,21 @@ namespace IO.Intercom.Android.Sdk.Blocks {
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IVideoBlock> (JNIEnv.CallObjectMethod (Handle, id_getVideo), JniHandleOwnership.TransferLocalRef);
 					else
 						return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IVideoBlock> (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getVideo", "()Lio/intercom/android/sdk/blocks/blockInterfaces/VideoBlock;")), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
+			[Register ("setVideo", "(Lio/intercom/android/sdk/blocks/blockInterfaces/VideoBlock;)V", "GetSetVideo_Lio_intercom_android_sdk_blocks_blockInterfaces_VideoBlock_Handler")]
+			set {
+				if (id_setVideo_Lio_intercom_android_sdk_blocks_blockInterfaces_VideoBlock_ == IntPtr.Zero)
+					id_setVideo_Lio_intercom_android_sdk_blocks_blockInterfaces_VideoBlock_ = JNIEnv.GetMethodID (class_ref, "setVideo", "(Lio/intercom/android/sdk/blocks/blockInterfaces/VideoBlock;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (value);
+
+					if (GetType () == ThresholdType)
+						JNIEnv.CallVoidMethod  (Handle, id_setVideo_Lio_intercom_android_sdk_blocks_blockInterfaces_VideoBlock_, __args);
+					else
+						JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setVideo", "(Lio/intercom/android/sdk/blocks/blockInterfaces/VideoBlock;)V"), __args);
 				} finally {
 				}
 			}

@@ -321,6 +321,23 @@ namespace IO.Intercom.Android.Sdk.Identity
 			return __ret;
 		}
 
+		[Register ("canRegisterIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)Z", "GetCanRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
+		public virtual unsafe bool CanRegisterIdentifiedUser (global::IO.Intercom.Android.Sdk.Identity.Registration p0)
+		{
+			if (id_canRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ == IntPtr.Zero)
+				id_canRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ = JNIEnv.GetMethodID (class_ref, "canRegisterIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_canRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "canRegisterIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)Z"), __args);
+			} finally {
+			}
+		}
+
 		static IntPtr id_canRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_;
 
 		static Delegate cb_canRegisterUnidentifiedUser;
@@ -423,6 +440,23 @@ namespace IO.Intercom.Android.Sdk.Identity
 			__this.RegisterIdentifiedUser (p0);
 		}
 
+		[Register ("registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V", "GetRegisterIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_Handler")]
+		public virtual unsafe void RegisterIdentifiedUser (global::IO.Intercom.Android.Sdk.Identity.Registration p0)
+		{
+			if (id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ == IntPtr.Zero)
+				id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_ = JNIEnv.GetMethodID (class_ref, "registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registerIdentifiedUser", "(Lio/intercom/android/sdk/identity/Registration;)V"), __args);
+			} finally {
+			}
+		}
+
 		static IntPtr id_registerIdentifiedUser_Lio_intercom_android_sdk_identity_Registration_;
 
 		static Delegate cb_registerUnidentifiedUser;
@@ -483,6 +517,23 @@ namespace IO.Intercom.Android.Sdk.Identity
 			global::IO.Intercom.Android.Sdk.Identity.Registration p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Identity.Registration> (native_p0, JniHandleOwnership.DoNotTransfer);
 			bool __ret = __this.RegistrationHasAttributes (p0);
 			return __ret;
+		}
+
+		[Register ("registrationHasAttributes", "(Lio/intercom/android/sdk/identity/Registration;)Z", "GetRegistrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_Handler")]
+		public virtual unsafe bool RegistrationHasAttributes (global::IO.Intercom.Android.Sdk.Identity.Registration p0)
+		{
+			if (id_registrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_ == IntPtr.Zero)
+				id_registrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_ = JNIEnv.GetMethodID (class_ref, "registrationHasAttributes", "(Lio/intercom/android/sdk/identity/Registration;)Z");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.CallBooleanMethod  (Handle, id_registrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_, __args);
+				else
+					return JNIEnv.CallNonvirtualBooleanMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registrationHasAttributes", "(Lio/intercom/android/sdk/identity/Registration;)Z"), __args);
+			} finally {
+			}
 		}
 
 		static IntPtr id_registrationHasAttributes_Lio_intercom_android_sdk_identity_Registration_;
@@ -547,6 +598,28 @@ namespace IO.Intercom.Android.Sdk.Identity
 			__this.SetSecureMode (p0, p1);
 		}
 #pragma warning restore 0169
+
+		[Register ("setSecureMode", "(Ljava/lang/String;Ljava/lang/String;)V", "GetSetSecureMode_Ljava_lang_String_Ljava_lang_String_Handler")]
+		public virtual unsafe void SetSecureMode (string p0, string p1)
+		{
+			if (id_setSecureMode_Ljava_lang_String_Ljava_lang_String_ == IntPtr.Zero)
+				id_setSecureMode_Ljava_lang_String_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "setSecureMode", "(Ljava/lang/String;Ljava/lang/String;)V");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p1 = JNIEnv.NewString (p1);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (native_p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setSecureMode_Ljava_lang_String_Ljava_lang_String_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setSecureMode", "(Ljava/lang/String;Ljava/lang/String;)V"), __args);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p1);
+			}
+		}
 
 		static IntPtr id_setSecureMode_Ljava_lang_String_Ljava_lang_String_;
 

@@ -256,6 +256,24 @@ namespace IO.Intercom.Android.Sdk.Nexus {
 			return __ret;
 		}
 
+		static IntPtr id_toJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_;
+		[Register ("toJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Lorg/json/JSONObject;", "GetToJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_Handler")]
+		public virtual unsafe global::Org.Json.JSONObject ToJsonObject (global::IO.Intercom.Android.Sdk.Nexus.NexusEvent p0)
+		{
+			if (id_toJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_ == IntPtr.Zero)
+				id_toJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_ = JNIEnv.GetMethodID (class_ref, "toJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Lorg/json/JSONObject;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallObjectMethod  (Handle, id_toJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Org.Json.JSONObject> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Lorg/json/JSONObject;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// Cached delegate for toStringEncodedJsonObject, created lazily in the same way as the
 		/// toJsonObject delegate above.
@@ -280,6 +298,24 @@ namespace IO.Intercom.Android.Sdk.Nexus {
 			return __ret;
 		}
 #pragma warning restore 0169
+
+		static IntPtr id_toStringEncodedJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_;
+		[Register ("toStringEncodedJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Ljava/lang/String;", "GetToStringEncodedJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_Handler")]
+		public virtual unsafe string ToStringEncodedJsonObject (global::IO.Intercom.Android.Sdk.Nexus.NexusEvent p0)
+		{
+			if (id_toStringEncodedJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_ == IntPtr.Zero)
+				id_toStringEncodedJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_ = JNIEnv.GetMethodID (class_ref, "toStringEncodedJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Ljava/lang/String;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_toStringEncodedJsonObject_Lio_intercom_android_sdk_nexus_NexusEvent_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "toStringEncodedJsonObject", "(Lio/intercom/android/sdk/nexus/NexusEvent;)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		/// <summary>
 		/// Cached method ID for the static values() method, resolved on first call.

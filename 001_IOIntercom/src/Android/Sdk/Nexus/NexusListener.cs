@@ -4,24 +4,6 @@ using Android.Runtime;
 namespace IO.Intercom.Android.Sdk.Nexus
 {
 
-	// Metadata.xml XPath interface reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/interface[@name='NexusListener']"
-	[Register ("io/intercom/android/sdk/nexus/NexusListener", "", "IO.Intercom.Android.Sdk.Nexus.INexusListenerInvoker")]
-	internal partial interface INexusListener : IJavaObject {
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/interface[@name='NexusListener']/method[@name='notifyEvent' and count(parameter)=1 and parameter[1][@type='io.intercom.android.sdk.nexus.NexusEvent']]"
-		[Register ("notifyEvent", "(Lio/intercom/android/sdk/nexus/NexusEvent;)V", "GetNotifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_Handler:IO.Intercom.Android.Sdk.Nexus.INexusListenerInvoker, IntercomForXamarinAndroidBase")]
-		void NotifyEvent (global::IO.Intercom.Android.Sdk.Nexus.NexusEvent p0);
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/interface[@name='NexusListener']/method[@name='onConnect' and count(parameter)=0]"
-		[Register ("onConnect", "()V", "GetOnConnectHandler:IO.Intercom.Android.Sdk.Nexus.INexusListenerInvoker, IntercomForXamarinAndroidBase")]
-		void OnConnect ();
-
-		// Metadata.xml XPath method reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/interface[@name='NexusListener']/method[@name='onConnectFailed' and count(parameter)=0]"
-		[Register ("onConnectFailed", "()V", "GetOnConnectFailedHandler:IO.Intercom.Android.Sdk.Nexus.INexusListenerInvoker, IntercomForXamarinAndroidBase")]
-		void OnConnectFailed ();
-
-	}
-
 	[global::Android.Runtime.Register ("io/intercom/android/sdk/nexus/NexusListener", DoNotGenerateAcw=true)]
 	internal partial class INexusListenerInvoker : global::Java.Lang.Object, INexusListener {
 
@@ -98,6 +80,19 @@ namespace IO.Intercom.Android.Sdk.Nexus
 			__this.NotifyEvent (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("notifyEvent", "(Lio/intercom/android/sdk/nexus/NexusEvent;)V", "GetNotifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_Handler")]
+		public unsafe void NotifyEvent (global::IO.Intercom.Android.Sdk.Nexus.NexusEvent p0)
+		{
+			if (id_notifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_ == IntPtr.Zero)
+				id_notifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_ = JNIEnv.GetMethodID (class_ref, "notifyEvent", "(Lio/intercom/android/sdk/nexus/NexusEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_notifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_, __args);
+			} finally {
+			}
+		}
 
 		IntPtr id_notifyEvent_Lio_intercom_android_sdk_nexus_NexusEvent_;
 

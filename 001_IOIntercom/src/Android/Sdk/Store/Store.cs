@@ -76,6 +76,23 @@ namespace IO.Intercom.Android.Sdk.Store {
 		}
 #pragma warning restore 0169
 
+		[Register ("dispatch", "(Lio/intercom/android/sdk/actions/Action;)Ljava/lang/Object;", "GetDispatch_Lio_intercom_android_sdk_actions_Action_Handler")]
+		public virtual unsafe global::Java.Lang.Object Dispatch (global::IO.Intercom.Android.Sdk.Actions.Action p0)
+		{
+			if (id_dispatch_Lio_intercom_android_sdk_actions_Action_ == IntPtr.Zero)
+				id_dispatch_Lio_intercom_android_sdk_actions_Action_ = JNIEnv.GetMethodID (class_ref, "dispatch", "(Lio/intercom/android/sdk/actions/Action;)Ljava/lang/Object;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod  (Handle, id_dispatch_Lio_intercom_android_sdk_actions_Action_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "dispatch", "(Lio/intercom/android/sdk/actions/Action;)Ljava/lang/Object;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		static IntPtr id_dispatch_Lio_intercom_android_sdk_actions_Action_;
 
 		static Delegate cb_subscribe_Ljava_lang_Runnable_;
@@ -97,6 +114,23 @@ namespace IO.Intercom.Android.Sdk.Store {
 			return __ret;
 		}
 #pragma warning restore 0169
+
+		[Register ("subscribe", "(Ljava/lang/Runnable;)Ljava/lang/Object;", "GetSubscribe_Ljava_lang_Runnable_Handler")]
+		public virtual unsafe global::Java.Lang.Object Subscribe (global::Java.Lang.IRunnable p0)
+		{
+			if (id_subscribe_Ljava_lang_Runnable_ == IntPtr.Zero)
+				id_subscribe_Ljava_lang_Runnable_ = JNIEnv.GetMethodID (class_ref, "subscribe", "(Ljava/lang/Runnable;)Ljava/lang/Object;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod  (Handle, id_subscribe_Ljava_lang_Runnable_, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "subscribe", "(Ljava/lang/Runnable;)Ljava/lang/Object;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		static IntPtr id_subscribe_Ljava_lang_Runnable_;
 
@@ -210,6 +244,21 @@ namespace IO.Intercom.Android.Sdk.Store {
 			}
 #pragma warning restore 0169
 
+			[Register ("dispatch", "(Lio/intercom/android/sdk/store/Store;Lio/intercom/android/sdk/actions/Action;Lio/intercom/android/sdk/store/Store$NextDispatcher;)V", "GetDispatch_Lio_intercom_android_sdk_store_Store_Lio_intercom_android_sdk_actions_Action_Lio_intercom_android_sdk_store_Store_NextDispatcher_Handler")]
+			public unsafe void Dispatch (global::IO.Intercom.Android.Sdk.Store.Store p0, global::IO.Intercom.Android.Sdk.Actions.Action p1, global::IO.Intercom.Android.Sdk.Store.Store.INextDispatcher p2)
+			{
+				if (id_dispatch_Lio_intercom_android_sdk_store_Store_Lio_intercom_android_sdk_actions_Action_Lio_intercom_android_sdk_store_Store_NextDispatcher_ == IntPtr.Zero)
+					id_dispatch_Lio_intercom_android_sdk_store_Store_Lio_intercom_android_sdk_actions_Action_Lio_intercom_android_sdk_store_Store_NextDispatcher_ = JNIEnv.GetMethodID (class_ref, "dispatch", "(Lio/intercom/android/sdk/store/Store;Lio/intercom/android/sdk/actions/Action;Lio/intercom/android/sdk/store/Store$NextDispatcher;)V");
+				try {
+					JValue* __args = stackalloc JValue [3];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					__args [2] = new JValue (p2);
+					JNIEnv.CallVoidMethod  (Handle, id_dispatch_Lio_intercom_android_sdk_store_Store_Lio_intercom_android_sdk_actions_Action_Lio_intercom_android_sdk_store_Store_NextDispatcher_, __args);
+				} finally {
+				}
+			}
+
 			IntPtr id_dispatch_Lio_intercom_android_sdk_store_Store_Lio_intercom_android_sdk_actions_Action_Lio_intercom_android_sdk_store_Store_NextDispatcher_;
 		}
 
@@ -280,6 +329,19 @@ namespace IO.Intercom.Android.Sdk.Store {
 				__this.Dispatch (p0);
 			}
 #pragma warning restore 0169
+
+			[Register ("dispatch", "(Lio/intercom/android/sdk/actions/Action;)V", "GetDispatch_Lio_intercom_android_sdk_actions_Action_Handler")]
+			public unsafe void Dispatch (global::IO.Intercom.Android.Sdk.Actions.Action p0)
+			{
+				if (id_dispatch_Lio_intercom_android_sdk_actions_Action_ == IntPtr.Zero)
+					id_dispatch_Lio_intercom_android_sdk_actions_Action_ = JNIEnv.GetMethodID (class_ref, "dispatch", "(Lio/intercom/android/sdk/actions/Action;)V");
+				try {
+					JValue* __args = stackalloc JValue [1];
+					__args [0] = new JValue (p0);
+					JNIEnv.CallVoidMethod  (Handle, id_dispatch_Lio_intercom_android_sdk_actions_Action_, __args);
+				} finally {
+				}
+			}
 
 			IntPtr id_dispatch_Lio_intercom_android_sdk_actions_Action_;
 		}
@@ -354,6 +416,20 @@ namespace IO.Intercom.Android.Sdk.Store {
 				return __ret;
 			}
 #pragma warning restore 0169
+
+			[Register ("reduce", "(Lio/intercom/android/sdk/actions/Action;Ljava/lang/Object;)Ljava/lang/Object;", "GetReduce_Lio_intercom_android_sdk_actions_Action_Ljava_lang_Object_Handler")]
+			public unsafe global::Java.Lang.Object Reduce (global::IO.Intercom.Android.Sdk.Actions.Action p0, global::Java.Lang.Object p1)
+			{
+				if (id_reduce_Lio_intercom_android_sdk_actions_Action_Ljava_lang_Object_ == IntPtr.Zero)
+					id_reduce_Lio_intercom_android_sdk_actions_Action_Ljava_lang_Object_ = JNIEnv.GetMethodID (class_ref, "reduce", "(Lio/intercom/android/sdk/actions/Action;Ljava/lang/Object;)Ljava/lang/Object;");
+				try {
+					JValue* __args = stackalloc JValue [2];
+					__args [0] = new JValue (p0);
+					__args [1] = new JValue (p1);
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.Object> (JNIEnv.CallObjectMethod  (Handle, id_reduce_Lio_intercom_android_sdk_actions_Action_Ljava_lang_Object_, __args), JniHandleOwnership.TransferLocalRef);
+				} finally {
+				}
+			}
 
 			IntPtr id_reduce_Lio_intercom_android_sdk_actions_Action_Ljava_lang_Object_;
 		}

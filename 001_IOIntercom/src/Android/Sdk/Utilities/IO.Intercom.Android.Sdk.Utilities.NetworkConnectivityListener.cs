@@ -253,6 +253,24 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		}
 #pragma warning restore 0169
 
+		[Register ("registerHandler", "(Landroid/os/Handler;I)V", "GetRegisterHandler_Landroid_os_Handler_IHandler")]
+		public virtual unsafe void RegisterHandler (global::Android.OS.Handler p0, int p1)
+		{
+			if (id_registerHandler_Landroid_os_Handler_I == IntPtr.Zero)
+				id_registerHandler_Landroid_os_Handler_I = JNIEnv.GetMethodID (class_ref, "registerHandler", "(Landroid/os/Handler;I)V");
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_registerHandler_Landroid_os_Handler_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "registerHandler", "(Landroid/os/Handler;I)V"), __args);
+			} finally {
+			}
+		}
+
 		/// <summary>
 		/// These method IDs and callback delegates have no managed method calling them here, so
 		/// RegisterHandler, StartListening and UnregisterHandler are reached only from Java or from
@@ -276,6 +294,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			__this.StartListening (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("startListening", "(Landroid/content/Context;)V", "GetStartListening_Landroid_content_Context_Handler")]
+		public virtual unsafe void StartListening (global::Android.Content.Context p0)
+		{
+			if (id_startListening_Landroid_content_Context_ == IntPtr.Zero)
+				id_startListening_Landroid_content_Context_ = JNIEnv.GetMethodID (class_ref, "startListening", "(Landroid/content/Context;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_startListening_Landroid_content_Context_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "startListening", "(Landroid/content/Context;)V"), __args);
+			} finally {
+			}
+		}
 
 		static IntPtr id_startListening_Landroid_content_Context_;
 
@@ -330,6 +365,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			__this.UnregisterHandler (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("unregisterHandler", "(Landroid/os/Handler;)V", "GetUnregisterHandler_Landroid_os_Handler_Handler")]
+		public virtual unsafe void UnregisterHandler (global::Android.OS.Handler p0)
+		{
+			if (id_unregisterHandler_Landroid_os_Handler_ == IntPtr.Zero)
+				id_unregisterHandler_Landroid_os_Handler_ = JNIEnv.GetMethodID (class_ref, "unregisterHandler", "(Landroid/os/Handler;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_unregisterHandler_Landroid_os_Handler_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "unregisterHandler", "(Landroid/os/Handler;)V"), __args);
+			} finally {
+			}
+		}
 
 		static IntPtr id_unregisterHandler_Landroid_os_Handler_;
 

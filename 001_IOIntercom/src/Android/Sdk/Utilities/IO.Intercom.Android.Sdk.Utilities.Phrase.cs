@@ -69,6 +69,18 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		static IntPtr id_from_Landroid_content_res_Resources_I;
 		static IntPtr id_from_Landroid_view_View_I;
 		static IntPtr id_from_Ljava_lang_CharSequence_;
+		[Register ("from", "(Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;", "")]
+		public static unsafe global::IO.Intercom.Android.Sdk.Utilities.Phrase From (global::Java.Lang.ICharSequence p0)
+		{
+			if (id_from_Ljava_lang_CharSequence_ == IntPtr.Zero)
+				id_from_Ljava_lang_CharSequence_ = JNIEnv.GetStaticMethodID (class_ref, "from", "(Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Utilities.Phrase> (JNIEnv.CallStaticObjectMethod  (class_ref, id_from_Ljava_lang_CharSequence_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
 
 		public unsafe Phrase Put (string p0, string p1)
 		{
@@ -83,8 +95,38 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		static IntPtr id_into_Landroid_widget_TextView_;
 		static IntPtr id_put_Ljava_lang_String_I;
 		static IntPtr id_put_Ljava_lang_String_Ljava_lang_CharSequence_;
+		[Register ("put", "(Ljava/lang/String;Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;", "")]
+		public unsafe global::IO.Intercom.Android.Sdk.Utilities.Phrase Put (string p0, global::Java.Lang.ICharSequence p1)
+		{
+			if (id_put_Ljava_lang_String_Ljava_lang_CharSequence_ == IntPtr.Zero)
+				id_put_Ljava_lang_String_Ljava_lang_CharSequence_ = JNIEnv.GetMethodID (class_ref, "put", "(Ljava/lang/String;Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Utilities.Phrase> (JNIEnv.CallObjectMethod  (Handle, id_put_Ljava_lang_String_Ljava_lang_CharSequence_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 		static IntPtr id_putOptional_Ljava_lang_String_I;
 		static IntPtr id_putOptional_Ljava_lang_String_Ljava_lang_CharSequence_;
+		[Register ("putOptional", "(Ljava/lang/String;Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;", "")]
+		public unsafe global::IO.Intercom.Android.Sdk.Utilities.Phrase PutOptional (string p0, global::Java.Lang.ICharSequence p1)
+		{
+			if (id_putOptional_Ljava_lang_String_Ljava_lang_CharSequence_ == IntPtr.Zero)
+				id_putOptional_Ljava_lang_String_Ljava_lang_CharSequence_ = JNIEnv.GetMethodID (class_ref, "putOptional", "(Ljava/lang/String;Ljava/lang/CharSequence;)Lio/intercom/android/sdk/utilities/Phrase;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [2];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Utilities.Phrase> (JNIEnv.CallObjectMethod  (Handle, id_putOptional_Ljava_lang_String_Ljava_lang_CharSequence_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 
 		/// <summary>
 		/// The same wrap-then-dispose pattern as Put, applied to the optional-key variant.

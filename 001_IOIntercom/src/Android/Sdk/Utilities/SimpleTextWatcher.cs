@@ -92,6 +92,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			__this.AfterTextChanged (p0);
 		}
 
+		[Register ("afterTextChanged", "(Landroid/text/Editable;)V", "GetAfterTextChanged_Landroid_text_Editable_Handler")]
+		public virtual unsafe void AfterTextChanged (global::Android.Text.IEditable p0)
+		{
+			if (id_afterTextChanged_Landroid_text_Editable_ == IntPtr.Zero)
+				id_afterTextChanged_Landroid_text_Editable_ = JNIEnv.GetMethodID (class_ref, "afterTextChanged", "(Landroid/text/Editable;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_afterTextChanged_Landroid_text_Editable_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "afterTextChanged", "(Landroid/text/Editable;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_beforeTextChanged_Ljava_lang_CharSequence_III;
 		static IntPtr id_beforeTextChanged_Ljava_lang_CharSequence_III;
 
@@ -107,6 +124,26 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			var __this = global::Java.Lang.Object.GetObject<SimpleTextWatcher> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.BeforeTextChanged (p0, p1, p2, p3);
+		}
+
+		[Register ("beforeTextChanged", "(Ljava/lang/CharSequence;III)V", "GetBeforeTextChanged_Ljava_lang_CharSequence_IIIHandler")]
+		public virtual unsafe void BeforeTextChanged (global::Java.Lang.ICharSequence p0, int p1, int p2, int p3)
+		{
+			if (id_beforeTextChanged_Ljava_lang_CharSequence_III == IntPtr.Zero)
+				id_beforeTextChanged_Ljava_lang_CharSequence_III = JNIEnv.GetMethodID (class_ref, "beforeTextChanged", "(Ljava/lang/CharSequence;III)V");
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_beforeTextChanged_Ljava_lang_CharSequence_III, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "beforeTextChanged", "(Ljava/lang/CharSequence;III)V"), __args);
+			} finally {
+			}
 		}
 
 		/// <summary>
@@ -136,6 +173,26 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			var __this = global::Java.Lang.Object.GetObject<SimpleTextWatcher> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnTextChanged (p0, p1, p2, p3);
+		}
+
+		[Register ("onTextChanged", "(Ljava/lang/CharSequence;III)V", "GetOnTextChanged_Ljava_lang_CharSequence_IIIHandler")]
+		public virtual unsafe void OnTextChanged (global::Java.Lang.ICharSequence p0, int p1, int p2, int p3)
+		{
+			if (id_onTextChanged_Ljava_lang_CharSequence_III == IntPtr.Zero)
+				id_onTextChanged_Ljava_lang_CharSequence_III = JNIEnv.GetMethodID (class_ref, "onTextChanged", "(Ljava/lang/CharSequence;III)V");
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onTextChanged_Ljava_lang_CharSequence_III, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onTextChanged", "(Ljava/lang/CharSequence;III)V"), __args);
+			} finally {
+			}
 		}
 
 		/// <summary>

@@ -50,6 +50,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			return JNIEnv.NewString (__this.GetAbsoluteDate (p0));
 		}
 
+		[Register ("getAbsoluteDate", "(J)Ljava/lang/String;", "GetGetAbsoluteDate_JHandler")]
+		public virtual unsafe string GetAbsoluteDate (long p0)
+		{
+			if (id_getAbsoluteDate_J == IntPtr.Zero)
+				id_getAbsoluteDate_J = JNIEnv.GetMethodID (class_ref, "getAbsoluteDate", "(J)Ljava/lang/String;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getAbsoluteDate_J, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAbsoluteDate", "(J)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		static Delegate cb_getAbsoluteTime_J;
 		static IntPtr id_getAbsoluteTime_J;
 
@@ -64,6 +81,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		{
 			var __this = global::Java.Lang.Object.GetObject<TimeFormatter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return JNIEnv.NewString (__this.GetAbsoluteTime (p0));
+		}
+
+		[Register ("getAbsoluteTime", "(J)Ljava/lang/String;", "GetGetAbsoluteTime_JHandler")]
+		public virtual unsafe string GetAbsoluteTime (long p0)
+		{
+			if (id_getAbsoluteTime_J == IntPtr.Zero)
+				id_getAbsoluteTime_J = JNIEnv.GetMethodID (class_ref, "getAbsoluteTime", "(J)Ljava/lang/String;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return JNIEnv.GetString (JNIEnv.CallObjectMethod  (Handle, id_getAbsoluteTime_J, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAbsoluteTime", "(J)Ljava/lang/String;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 		static Delegate cb_getAdminActiveStatus_J;
@@ -82,6 +116,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 			// The status comes back as an ICharSequence. ToLocalJniHandle hands Java a local
 			// reference and not a managed string.
 			return CharSequence.ToLocalJniHandle (__this.GetAdminActiveStatusFormatted (p0));
+		}
+
+		[Register ("getAdminActiveStatus", "(J)Ljava/lang/CharSequence;", "GetGetAdminActiveStatus_JHandler")]
+		public virtual unsafe global::Java.Lang.ICharSequence GetAdminActiveStatusFormatted (long p0)
+		{
+			if (id_getAdminActiveStatus_J == IntPtr.Zero)
+				id_getAdminActiveStatus_J = JNIEnv.GetMethodID (class_ref, "getAdminActiveStatus", "(J)Ljava/lang/CharSequence;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (JNIEnv.CallObjectMethod  (Handle, id_getAdminActiveStatus_J, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getAdminActiveStatus", "(J)Ljava/lang/CharSequence;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 		/// <summary>
@@ -108,6 +159,23 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		{
 			var __this = global::Java.Lang.Object.GetObject<TimeFormatter> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			return CharSequence.ToLocalJniHandle (__this.GetFormattedTimeFormatted (p0));
+		}
+
+		[Register ("getFormattedTime", "(J)Ljava/lang/CharSequence;", "GetGetFormattedTime_JHandler")]
+		public virtual unsafe global::Java.Lang.ICharSequence GetFormattedTimeFormatted (long p0)
+		{
+			if (id_getFormattedTime_J == IntPtr.Zero)
+				id_getFormattedTime_J = JNIEnv.GetMethodID (class_ref, "getFormattedTime", "(J)Ljava/lang/CharSequence;");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (JNIEnv.CallObjectMethod  (Handle, id_getFormattedTime_J, __args), JniHandleOwnership.TransferLocalRef);
+				else
+					return global::Java.Lang.Object.GetObject<global::Java.Lang.ICharSequence> (JNIEnv.CallNonvirtualObjectMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getFormattedTime", "(J)Ljava/lang/CharSequence;"), __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
 		}
 
 		/// <summary>

@@ -93,6 +93,23 @@ namespace IO.Intercom.Android.Sdk.Views {
 			__this.CancelTypingAnimation (p0);
 		}
 
+		[Register ("cancelTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/CancelAdminTypingEvent;)V", "GetCancelTypingAnimation_Lio_intercom_android_sdk_conversation_events_CancelAdminTypingEvent_Handler")]
+		public virtual unsafe void CancelTypingAnimation (global::IO.Intercom.Android.Sdk.Conversation.Events.CancelAdminTypingEvent p0)
+		{
+			if (id_cancelTypingAnimation_Lio_intercom_android_sdk_conversation_events_CancelAdminTypingEvent_ == IntPtr.Zero)
+				id_cancelTypingAnimation_Lio_intercom_android_sdk_conversation_events_CancelAdminTypingEvent_ = JNIEnv.GetMethodID (class_ref, "cancelTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/CancelAdminTypingEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_cancelTypingAnimation_Lio_intercom_android_sdk_conversation_events_CancelAdminTypingEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "cancelTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/CancelAdminTypingEvent;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_renewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_;
 		static IntPtr id_renewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_;
 
@@ -112,6 +129,23 @@ namespace IO.Intercom.Android.Sdk.Views {
 			var __this = global::Java.Lang.Object.GetObject<AdminIsTypingView> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			var p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Conversation.Events.AdminIsTypingEvent> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.RenewTypingAnimation (p0);
+		}
+
+		[Register ("renewTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/AdminIsTypingEvent;)V", "GetRenewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_Handler")]
+		public virtual unsafe void RenewTypingAnimation (global::IO.Intercom.Android.Sdk.Conversation.Events.AdminIsTypingEvent p0)
+		{
+			if (id_renewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_ == IntPtr.Zero)
+				id_renewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_ = JNIEnv.GetMethodID (class_ref, "renewTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/AdminIsTypingEvent;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_renewTypingAnimation_Lio_intercom_android_sdk_conversation_events_AdminIsTypingEvent_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "renewTypingAnimation", "(Lio/intercom/android/sdk/conversation/events/AdminIsTypingEvent;)V"), __args);
+			} finally {
+			}
 		}
 	}
 }

@@ -106,6 +106,23 @@ namespace IO.Intercom.Android.Sdk.Views {
 		}
 #pragma warning restore 0169
 
+		[Register ("uploadNotice", "(B)V", "GetUploadNotice_BHandler")]
+		public virtual unsafe void UploadNotice (sbyte p0)
+		{
+			if (id_uploadNotice_B == IntPtr.Zero)
+				id_uploadNotice_B = JNIEnv.GetMethodID (class_ref, "uploadNotice", "(B)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_uploadNotice_B, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "uploadNotice", "(B)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_uploadStarted;
 #pragma warning disable 0169
 		static Delegate GetUploadStartedHandler ()

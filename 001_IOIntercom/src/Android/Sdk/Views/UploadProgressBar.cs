@@ -120,6 +120,23 @@ namespace IO.Intercom.Android.Sdk.Views
 		}
 #pragma warning restore 0169
 
+		[Register ("setProgress", "(I)V", "GetSetProgress_IHandler")]
+		public virtual unsafe void SetProgress (int p0)
+		{
+			if (id_setProgress_I == IntPtr.Zero)
+				id_setProgress_I = JNIEnv.GetMethodID (class_ref, "setProgress", "(I)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_setProgress_I, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "setProgress", "(I)V"), __args);
+			} finally {
+			}
+		}
+
 		static IntPtr id_setProgress_I;
 
 		static Delegate cb_smoothEndAnimation;
@@ -175,6 +192,23 @@ namespace IO.Intercom.Android.Sdk.Views
 			__this.SmoothEndAnimation (p0);
 		}
 #pragma warning restore 0169
+
+		[Register ("smoothEndAnimation", "(Landroid/animation/Animator$AnimatorListener;)V", "GetSmoothEndAnimation_Landroid_animation_Animator_AnimatorListener_Handler")]
+		public virtual unsafe void SmoothEndAnimation (global::Android.Animation.Animator.IAnimatorListener p0)
+		{
+			if (id_smoothEndAnimation_Landroid_animation_Animator_AnimatorListener_ == IntPtr.Zero)
+				id_smoothEndAnimation_Landroid_animation_Animator_AnimatorListener_ = JNIEnv.GetMethodID (class_ref, "smoothEndAnimation", "(Landroid/animation/Animator$AnimatorListener;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_smoothEndAnimation_Landroid_animation_Animator_AnimatorListener_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "smoothEndAnimation", "(Landroid/animation/Animator$AnimatorListener;)V"), __args);
+			} finally {
+			}
+		}
 
 		static IntPtr id_smoothEndAnimation_Landroid_animation_Animator_AnimatorListener_;
 

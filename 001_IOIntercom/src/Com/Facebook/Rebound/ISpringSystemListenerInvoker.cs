@@ -96,6 +96,19 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			__this.OnAfterIntegrate (p0);
 		}
 
+		[Register ("onAfterIntegrate", "(Lio/intercom/com/facebook/rebound/BaseSpringSystem;)V", "GetOnAfterIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_Handler")]
+		public unsafe void OnAfterIntegrate (global::IO.Intercom.Com.Facebook.Rebound.BaseSpringSystem p0)
+		{
+			if (id_onAfterIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_ == IntPtr.Zero)
+				id_onAfterIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_ = JNIEnv.GetMethodID (class_ref, "onAfterIntegrate", "(Lio/intercom/com/facebook/rebound/BaseSpringSystem;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_onAfterIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_, __args);
+			} finally {
+			}
+		}
+
 		IntPtr id_onAfterIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_;
 		#pragma warning disable 0169
 
@@ -115,6 +128,19 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			global::IO.Intercom.Com.Facebook.Rebound.ISpringSystemListener __this = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.ISpringSystemListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::IO.Intercom.Com.Facebook.Rebound.BaseSpringSystem p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.BaseSpringSystem> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnBeforeIntegrate (p0);
+		}
+
+		[Register ("onBeforeIntegrate", "(Lio/intercom/com/facebook/rebound/BaseSpringSystem;)V", "GetOnBeforeIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_Handler")]
+		public unsafe void OnBeforeIntegrate (global::IO.Intercom.Com.Facebook.Rebound.BaseSpringSystem p0)
+		{
+			if (id_onBeforeIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_ == IntPtr.Zero)
+				id_onBeforeIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_ = JNIEnv.GetMethodID (class_ref, "onBeforeIntegrate", "(Lio/intercom/com/facebook/rebound/BaseSpringSystem;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+				JNIEnv.CallVoidMethod  (Handle, id_onBeforeIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_, __args);
+			} finally {
+			}
 		}
 
 		IntPtr id_onBeforeIntegrate_Lio_intercom_com_facebook_rebound_BaseSpringSystem_;

@@ -6,10 +6,10 @@ namespace IO.Intercom.Com.Facebook.Rebound
 {
 	using System;
 
-	using Android.Runtime;
-	using Android.Views;
-	using Android.Widget;
-	using Android.OS;
+	using global::Android.Runtime;
+	using global::Android.Views;
+	using global::Android.Widget;
+	using global::Android.OS;
 	using Java.Interop;
 
 	public partial class SimpleSpringListener

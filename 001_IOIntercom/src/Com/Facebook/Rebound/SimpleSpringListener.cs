@@ -108,6 +108,23 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			__this.OnSpringActivate (p0);
 		}
 
+		[Register ("onSpringActivate", "(Lio/intercom/com/facebook/rebound/Spring;)V", "GetOnSpringActivate_Lio_intercom_com_facebook_rebound_Spring_Handler")]
+		public virtual unsafe void OnSpringActivate (global::IO.Intercom.Com.Facebook.Rebound.Spring p0)
+		{
+			if (id_onSpringActivate_Lio_intercom_com_facebook_rebound_Spring_ == IntPtr.Zero)
+				id_onSpringActivate_Lio_intercom_com_facebook_rebound_Spring_ = JNIEnv.GetMethodID (class_ref, "onSpringActivate", "(Lio/intercom/com/facebook/rebound/Spring;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSpringActivate_Lio_intercom_com_facebook_rebound_Spring_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSpringActivate", "(Lio/intercom/com/facebook/rebound/Spring;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_onSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_;
 
 		static Delegate GetOnSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_Handler ()
@@ -123,6 +140,23 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			global::IO.Intercom.Com.Facebook.Rebound.SimpleSpringListener __this = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.SimpleSpringListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::IO.Intercom.Com.Facebook.Rebound.Spring p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.Spring> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnSpringAtRest (p0);
+		}
+
+		[Register ("onSpringAtRest", "(Lio/intercom/com/facebook/rebound/Spring;)V", "GetOnSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_Handler")]
+		public virtual unsafe void OnSpringAtRest (global::IO.Intercom.Com.Facebook.Rebound.Spring p0)
+		{
+			if (id_onSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_ == IntPtr.Zero)
+				id_onSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_ = JNIEnv.GetMethodID (class_ref, "onSpringAtRest", "(Lio/intercom/com/facebook/rebound/Spring;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSpringAtRest_Lio_intercom_com_facebook_rebound_Spring_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSpringAtRest", "(Lio/intercom/com/facebook/rebound/Spring;)V"), __args);
+			} finally {
+			}
 		}
 
 		static Delegate cb_onSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_;
@@ -142,6 +176,23 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			__this.OnSpringEndStateChange (p0);
 		}
 
+		[Register ("onSpringEndStateChange", "(Lio/intercom/com/facebook/rebound/Spring;)V", "GetOnSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_Handler")]
+		public virtual unsafe void OnSpringEndStateChange (global::IO.Intercom.Com.Facebook.Rebound.Spring p0)
+		{
+			if (id_onSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_ == IntPtr.Zero)
+				id_onSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_ = JNIEnv.GetMethodID (class_ref, "onSpringEndStateChange", "(Lio/intercom/com/facebook/rebound/Spring;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSpringEndStateChange_Lio_intercom_com_facebook_rebound_Spring_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSpringEndStateChange", "(Lio/intercom/com/facebook/rebound/Spring;)V"), __args);
+			} finally {
+			}
+		}
+
 		static Delegate cb_onSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_;
 
 		static Delegate GetOnSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_Handler ()
@@ -158,6 +209,23 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			global::IO.Intercom.Com.Facebook.Rebound.SimpleSpringListener __this = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.SimpleSpringListener> (jnienv, native__this, JniHandleOwnership.DoNotTransfer);
 			global::IO.Intercom.Com.Facebook.Rebound.Spring p0 = global::Java.Lang.Object.GetObject<global::IO.Intercom.Com.Facebook.Rebound.Spring> (native_p0, JniHandleOwnership.DoNotTransfer);
 			__this.OnSpringUpdate (p0);
+		}
+
+		[Register ("onSpringUpdate", "(Lio/intercom/com/facebook/rebound/Spring;)V", "GetOnSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_Handler")]
+		public virtual unsafe void OnSpringUpdate (global::IO.Intercom.Com.Facebook.Rebound.Spring p0)
+		{
+			if (id_onSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_ == IntPtr.Zero)
+				id_onSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_ = JNIEnv.GetMethodID (class_ref, "onSpringUpdate", "(Lio/intercom/com/facebook/rebound/Spring;)V");
+			try {
+				JValue* __args = stackalloc JValue [1];
+				__args [0] = new JValue (p0);
+
+				if (GetType () == ThresholdType)
+					JNIEnv.CallVoidMethod  (Handle, id_onSpringUpdate_Lio_intercom_com_facebook_rebound_Spring_, __args);
+				else
+					JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onSpringUpdate", "(Lio/intercom/com/facebook/rebound/Spring;)V"), __args);
+			} finally {
+			}
 		}
 
 	}

@@ -109,6 +109,24 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
+
+		[Register ("addUnorderedList", "(Ljava/util/List;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddUnorderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_Handler")]
+		public unsafe global::Android.Views.View AddUnorderedList (global::System.Collections.Generic.IList<string> p0, bool p1, bool p2, global::Android.Views.ViewGroup p3)
+		{
+			if (id_addUnorderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_addUnorderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addUnorderedList", "(Ljava/util/List;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
+			IntPtr native_p0 = global::Android.Runtime.JavaList<string>.ToLocalJniHandle (p0);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_addUnorderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
 	}
 
 	// Metadata.xml XPath interface reference: path="/api/package[@name='io.intercom.android.sdk.blocks.blockInterfaces']/interface[@name='VideoBlock']"
@@ -199,5 +217,27 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 			return JNIEnv.ToLocalJniHandle (__ret);
 		}
 #pragma warning restore 0169
+
+		[Register ("addVideo", "(Ljava/lang/String;Lio/intercom/android/sdk/blocks/VideoProvider;Ljava/lang/String;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddVideo_Ljava_lang_String_Lio_intercom_android_sdk_blocks_VideoProvider_Ljava_lang_String_ZZLandroid_view_ViewGroup_Handler")]
+		public unsafe global::Android.Views.View AddVideo (string p0, global::IO.Intercom.Android.Sdk.Blocks.VideoProvider p1, string p2, bool p3, bool p4, global::Android.Views.ViewGroup p5)
+		{
+			if (id_addVideo_Ljava_lang_String_Lio_intercom_android_sdk_blocks_VideoProvider_Ljava_lang_String_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_addVideo_Ljava_lang_String_Lio_intercom_android_sdk_blocks_VideoProvider_Ljava_lang_String_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addVideo", "(Ljava/lang/String;Lio/intercom/android/sdk/blocks/VideoProvider;Ljava/lang/String;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			IntPtr native_p2 = JNIEnv.NewString (p2);
+			try {
+				JValue* __args = stackalloc JValue [6];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (native_p2);
+				__args [3] = new JValue (p3);
+				__args [4] = new JValue (p4);
+				__args [5] = new JValue (p5);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_addVideo_Ljava_lang_String_Lio_intercom_android_sdk_blocks_VideoProvider_Ljava_lang_String_ZZLandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p2);
+			}
+		}
 	}
 }

@@ -76,6 +76,22 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		}
 #pragma warning restore 0169
 
+		[Register ("addCode", "(Landroid/text/Spanned;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddCode_Landroid_text_Spanned_ZZLandroid_view_ViewGroup_Handler")]
+		public unsafe global::Android.Views.View AddCode (global::Android.Text.ISpanned p0, bool p1, bool p2, global::Android.Views.ViewGroup p3)
+		{
+			if (id_addCode_Landroid_text_Spanned_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_addCode_Landroid_text_Spanned_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addCode", "(Landroid/text/Spanned;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_addCode_Landroid_text_Spanned_ZZLandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+			}
+		}
+
 		IntPtr id_addCode_Landroid_text_Spanned_ZZLandroid_view_ViewGroup_;
 
 		static IntPtr java_class_ref = JNIEnv.FindClass ("io/intercom/android/sdk/blocks/blockInterfaces/CodeBlock");

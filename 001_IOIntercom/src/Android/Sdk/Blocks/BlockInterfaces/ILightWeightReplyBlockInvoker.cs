@@ -75,6 +75,24 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		}
 #pragma warning restore 0169
 
+		[Register ("addLWR", "(Ljava/lang/String;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddLWR_Ljava_lang_String_ZZLandroid_view_ViewGroup_Handler")]
+		public unsafe global::Android.Views.View AddLWR (string p0, bool p1, bool p2, global::Android.Views.ViewGroup p3)
+		{
+			if (id_addLWR_Ljava_lang_String_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
+				id_addLWR_Ljava_lang_String_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addLWR", "(Ljava/lang/String;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
+			IntPtr native_p0 = JNIEnv.NewString (p0);
+			try {
+				JValue* __args = stackalloc JValue [4];
+				__args [0] = new JValue (native_p0);
+				__args [1] = new JValue (p1);
+				__args [2] = new JValue (p2);
+				__args [3] = new JValue (p3);
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View> (JNIEnv.CallObjectMethod  (Handle, id_addLWR_Ljava_lang_String_ZZLandroid_view_ViewGroup_, __args), JniHandleOwnership.TransferLocalRef);
+			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+			}
+		}
+
 		IntPtr id_addLWR_Ljava_lang_String_ZZLandroid_view_ViewGroup_;
 
 		static IntPtr java_class_ref = JNIEnv.FindClass ("io/intercom/android/sdk/blocks/blockInterfaces/LightWeightReplyBlock");

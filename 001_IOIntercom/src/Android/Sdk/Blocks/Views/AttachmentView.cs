@@ -64,5 +64,23 @@ namespace IO.Intercom.Android.Sdk.Blocks.Views
             __this.OnClick (p0);
         }
         #pragma warning restore 0169
+
+        static IntPtr id_onClick_Landroid_view_View_;
+        [Register ("onClick", "(Landroid/view/View;)V", "GetOnClick_Landroid_view_View_Handler")]
+        public virtual unsafe void OnClick (global::Android.Views.View p0)
+        {
+            if (id_onClick_Landroid_view_View_ == IntPtr.Zero)
+                id_onClick_Landroid_view_View_ = JNIEnv.GetMethodID (class_ref, "onClick", "(Landroid/view/View;)V");
+            try {
+                JValue* __args = stackalloc JValue [1];
+                __args [0] = new JValue (p0);
+
+                if (GetType () == ThresholdType)
+                    JNIEnv.CallVoidMethod  (Handle, id_onClick_Landroid_view_View_, __args);
+                else
+                    JNIEnv.CallNonvirtualVoidMethod  (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "onClick", "(Landroid/view/View;)V"), __args);
+            } finally {
+            }
+        }
     }
 }
