@@ -18,6 +18,14 @@ namespace NewsApp.Host
 {
     public static class Program
     {
+        static bool _registered;
+
+        /// <summary>
+        /// The bundled config, and the folder of the response cache.
+        /// </summary>
+        public static string ConfigPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "config.json");
+        public static string CacheFolder { get; set; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NewsApp", "cache");
+
         public static int Main(string[] args)
         {
             var push = Array.IndexOf(args, "--push");
@@ -36,9 +44,13 @@ namespace NewsApp.Host
         public static TextPlatform Start(string launchUrl, Action<App> created = null)
         {
             var platform = TextPlatform.Init();
-            platform.Invoke(RegisterServices);
-            AppTextRenderers.Register();
-            Chat.Initialize();
+            if (!_registered)
+            {
+                platform.Invoke(RegisterServices);
+                AppTextRenderers.Register();
+                Chat.Initialize();
+                _registered = true;
+            }
             platform.Start(() =>
             {
                 var app = new App(launchUrl);
@@ -50,9 +62,8 @@ namespace NewsApp.Host
 
         static void RegisterServices()
         {
-            var dataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NewsApp");
-            DependencyService.RegisterSingleton<IConfigLoader>(new ConfigLoader(Path.Combine(AppContext.BaseDirectory, "config.json")));
-            DependencyService.RegisterSingleton<IIOService>(new IOService(Path.Combine(dataFolder, "cache")));
+            DependencyService.RegisterSingleton<IConfigLoader>(new ConfigLoader(ConfigPath));
+            DependencyService.RegisterSingleton<IIOService>(new IOService(CacheFolder));
             DependencyService.Register<IDeviceAppInfoProvider, DeviceAppInfoProvider>();
             DependencyService.Register<IUuidGenerator, UuidGenerator>();
             DependencyService.Register<IReachabilityService, ReachabilityService>();

@@ -1,0 +1,116 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using Backend;
+using Microsoft.AspNetCore.Builder;
+using Newtonsoft.Json.Linq;
+using Plugin.Settings;
+using Xamarin.Forms;
+using Xamarin.Forms.Platform.Text;
+using Xunit;
+
+namespace NewsApp.Tests
+{
+    [CollectionDefinition("App")]
+    public class AppCollection : ICollectionFixture<AppHarness>
+    {
+    }
+
+    /// <summary>
+    /// The backend stand-in on a free loopback port, and the app started as the Host starts it,
+    /// driven through the text platform: Screen, Tap (by the text of a numbered line), Type.
+    /// </summary>
+    public sealed class AppHarness : IDisposable
+    {
+        readonly string _folder = Path.Combine(Path.GetTempPath(), "newsapp-tests-" + Guid.NewGuid().ToString("N"));
+
+        public WebApplication Backend { get; }
+        public Site Site => Backend.GetSite();
+        public string Url { get; }
+        public TextPlatform Platform { get; private set; }
+        public App App { get; private set; }
+
+        public AppHarness()
+        {
+            Directory.CreateDirectory(_folder);
+            Backend = BackendServer.Start("http://127.0.0.1:0");
+            Url = Backend.Urls.First().TrimEnd('/') + "/";
+            var config = JObject.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "config.json")));
+            config["LocalUrls"] = new JObject { ["de"] = Url };
+            config["CentralServiceUrl"] = Url;
+            config["CountlyServer"] = Url.TrimEnd('/');
+            NewsApp.Host.Program.ConfigPath = Path.Combine(_folder, "config.json");
+            NewsApp.Host.Program.CacheFolder = Path.Combine(_folder, "cache");
+            File.WriteAllText(NewsApp.Host.Program.ConfigPath, config.ToString());
+        }
+
+        /// <summary>
+        /// Starts a new app on fresh settings (or on the previous run's, to test a restart) and
+        /// waits until it is idle; the previous app stops listening.
+        /// </summary>
+        public string Start(string launchUrl = null, bool keepSettings = false, Action<App> created = null)
+        {
+            if (App != null)
+                Retire(App);
+            if (!keepSettings)
+            {
+                CrossSettings.Current = new JsonFileSettings(Path.Combine(_folder, Guid.NewGuid().ToString("N") + ".json"));
+                if (Directory.Exists(NewsApp.Host.Program.CacheFolder))
+                    Directory.Delete(NewsApp.Host.Program.CacheFolder, true);
+            }
+            Platform = NewsApp.Host.Program.Start(launchUrl, app => { App = app; created?.Invoke(app); });
+            Platform.WaitIdle();
+            return Screen();
+        }
+
+        public string Screen() => Platform.Screen();
+
+        /// <summary>
+        /// Taps the first numbered line that holds the text, and gives the screen after it.
+        /// </summary>
+        public string Tap(string text) => Command(Number(text).ToString());
+
+        public string Type(string text, string value) => Command(Number(text) + " " + value);
+
+        public string Command(string command)
+        {
+            Platform.Command(command);
+            Platform.WaitIdle();
+            return Screen();
+        }
+
+        int Number(string text)
+        {
+            var match = Screen().Split('\n').Select(l => Regex.Match(l, @"^\s*\[(\d+)\]\s*(.*)$"))
+                .FirstOrDefault(m => m.Success && m.Groups[2].Value.Contains(text));
+            Assert.True(match != null, "no line \"" + text + "\" on\n" + Screen());
+            return int.Parse(match.Groups[1].Value);
+        }
+
+        /// <summary>
+        /// The old app's subscriptions would otherwise answer for the new one.
+        /// </summary>
+        static void Retire(App app)
+        {
+            foreach (var message in new[] { "ReloadInformation", "DeleteCacheAndReloadInformation", "LogoutAndReload" })
+                MessagingCenter.Unsubscribe<object>(app, message);
+            var presenter = DependencyService.Get<ILoginPresenter>();
+            foreach (var field in presenter.GetType().GetFields(System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
+                .Where(f => typeof(Delegate).IsAssignableFrom(f.FieldType)))
+            {
+                var handlers = (Delegate)field.GetValue(presenter);
+                foreach (var handler in handlers?.GetInvocationList() ?? new Delegate[0])
+                    if (handler.Target == app || handler.Target?.GetType().GetFields().Any(f => f.GetValue(handler.Target) == app) == true)
+                        handlers = Delegate.Remove(handlers, handler);
+                field.SetValue(presenter, handlers);
+            }
+        }
+
+        public void Dispose()
+        {
+            Backend.StopAsync().Wait();
+            try { Directory.Delete(_folder, true); } catch (IOException) { }
+        }
+    }
+}
