@@ -59,12 +59,24 @@ namespace NewsApp.Tests
                 if (Directory.Exists(NewsApp.Host.Program.CacheFolder))
                     Directory.Delete(NewsApp.Host.Program.CacheFolder, true);
             }
-            Platform = NewsApp.Host.Program.Start(launchUrl, app => { App = app; created?.Invoke(app); });
+            var loaded = new System.Threading.ManualResetEventSlim();
+            Platform = NewsApp.Host.Program.Start(launchUrl, app => { App = app; app.Loaded += loaded.Set; created?.Invoke(app); });
             Platform.WaitIdle();
+            // The start ends with a pause before its reachability check; a started app waits for it.
+            if (Platform.Invoke(() => App.MainPage is NavigationPage))
+                loaded.Wait(5000);
             return Screen();
         }
 
-        public string Screen() => Platform.Screen();
+        /// <summary>
+        /// The screen once what its drawing started (the first page of a list) has loaded.
+        /// </summary>
+        public string Screen()
+        {
+            Platform.Screen();
+            Platform.WaitIdle();
+            return Platform.Screen();
+        }
 
         /// <summary>
         /// Taps the first numbered line that holds the text, and gives the screen after it.

@@ -1,3 +1,6 @@
+using System.Linq;
+using Backend;
+using Xamarin.Forms;
 using Xunit;
 
 namespace NewsApp.Tests
@@ -18,8 +21,81 @@ namespace NewsApp.Tests
             var screen = _app.Start();
             Assert.Contains("Teaser: Weihnachtsaktion", screen);
             Assert.Contains("Tile: Aktuelles", screen);
+            Assert.Contains(_app.Site.Analytics, call => call.Contains("begin_session=1"));
             screen = _app.Tap("Tile: Aktuelles");
-            Assert.Contains("Button: back", screen);
+            Assert.Contains("Button: back.png", screen);
+        }
+
+        [Fact]
+        public void SideMenuListsSettingsAndBackendItemsAndOpensOne()
+        {
+            _app.Start();
+            var screen = _app.Tap("Button: menu");
+            foreach (var title in new[] { "Aktuelles", "Newsfeed", "Merkliste", "Server wechseln" })
+                Assert.Contains("Menu: " + title, screen);
+            screen = _app.Tap("Menu: Newsfeed");
+            Assert.Contains("Title: Newsfeed", screen);
+        }
+
+        [Fact]
+        public void TitleDropdownSwitchesCategory()
+        {
+            _app.Start();
+            _app.Tap("Tile: Aktuelles");
+            _app.Tap("(categories)");
+            var screen = _app.Tap("Category: Gebrauchtwagen");
+            Assert.Contains("Title: Gebrauchtwagen", screen);
+        }
+
+        [Fact]
+        public void RefreshAndResumeReloadTheStartScreen()
+        {
+            _app.Start();
+            var teasers = _app.Site.Data["teaser"].AsArray();
+            var added = new System.Text.Json.Nodes.JsonObject { ["type"] = "events", ["id"] = 0, ["title"] = "Adventsmarkt" };
+            try
+            {
+                teasers.Add(added);
+                Assert.Contains("Teaser: Adventsmarkt", _app.Tap("Button: refresh"));
+                added["title"] = "Neujahrsempfang";
+                _app.Platform.Invoke(() => _app.App.SendResume());
+                _app.Platform.WaitIdle();
+                Assert.Contains("Teaser: Neujahrsempfang", _app.Screen());
+            }
+            finally
+            {
+                teasers.Remove(added);
+            }
+        }
+
+        [Fact]
+        public void LaunchUrlOpensTheSiteItNames()
+        {
+            var launch = _app.Url + "yna/";
+            var screen = _app.Start(launch);
+            Assert.Equal(launch, App.Api.Server);
+            Assert.Contains("Tile: Aktuelles", screen);
+        }
+
+        [Fact]
+        public void StartWithTheSiteDownWarnsAndTryAgainLoadsOnceItIsBack()
+        {
+            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            port.Start();
+            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/yna/";
+            port.Stop();
+            var screen = _app.Start(url);
+            Assert.Contains("Please check your connection", screen);
+            var site = BackendServer.Start(url.Replace("yna/", ""));
+            try
+            {
+                screen = _app.Tap("Try again");
+                Assert.Contains("Tile: Aktuelles", screen);
+            }
+            finally
+            {
+                site.StopAsync().Wait();
+            }
         }
     }
 }

@@ -19,6 +19,8 @@ namespace Xamarin.Forms.Platform.Text
             TextRenderers.Register<InformationPage>(RenderInformationPage);
             TextRenderers.Register<StartScreenView>(v => RenderStartScreen(v.BindingContext as StartScreenInformationViewModel));
             TextRenderers.Register<TilesView>(v => Tiles((v.BindingContext as TilesInformationViewModel)?.Tiles));
+            TextRenderers.Register<CategoryListView>(list => (list.ItemsSource as IEnumerable<Category> ?? new List<Category>())
+                .Select(c => new TextLine((c.ParentId != 0 ? "  " : "") + "Category: " + c.Title, () => { list.Command?.Execute(c.Id); list.Collapse(); })));
             RegisterReadingViews();
             RegisterPlaceViews();
             RegisterProfileViews();
@@ -43,24 +45,24 @@ namespace Xamarin.Forms.Platform.Text
         {
             var vm = page.ViewModel;
             if (page.IsMenuShown)
-                return TextRenderers.Render(Field<Grid>(page, "_menuItems"))
+                return Line(NewsApp.Resources.ApplicationLanguage.Menu)
+                    .Concat((vm?.Menu?.Items ?? new List<MenuItemViewModel>()).Select(item => new TextLine("Menu: " + item.Title, Run(item.OpenCommand))))
                     .Concat(Line("Button: close menu", () => Field<Button>(page, "_closeMenuButton").SendClicked()));
             var lines = new List<TextLine>();
             var bar = vm?.NavigationBar;
             if (bar != null)
             {
                 lines.Add(new TextLine("Button: " + bar.LeftButton?.Image, Run(bar.LeftButton?.Command)));
-                if (bar.IsTitleVisible)
-                {
-                    var logo = Field<BoxView>(page, "_logo");
-                    lines.Add(new TextLine("Title: " + bar.Title + (string.IsNullOrEmpty(bar.DropdownImage) ? "" : " (categories)"),
-                        () => logo.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(logo))));
-                }
+                var logo = Field<BoxView>(page, "_logo");
+                lines.Add(new TextLine((bar.IsTitleVisible ? "Title: " + bar.Title : "Logo: " + bar.LogoImageUrl) + " (categories)",
+                    () => logo.GestureRecognizers.OfType<TapGestureRecognizer>().ToList().ForEach(t => t.SendTapped(logo))));
                 if (!string.IsNullOrEmpty(bar.RightButton?.Image))
                     lines.Add(new TextLine("Button: " + bar.RightButton.Image, Run(bar.RightButton.Command)));
             }
             if (page.IsCategoriesListShown)
                 lines.AddRange(TextRenderers.Render(Field<CategoryListView>(page, "_categoryList")));
+            if (vm != null)
+                lines.Add(new TextLine("Button: refresh (pull down)", Run(vm.RefreshCommand)));
             var mainBlock = Field<Grid>(page, "_mainBlock");
             lines.AddRange(TextRenderers.Render(mainBlock.Children.OfType<InformationBlockViewSelector>().First()));
             return lines;
@@ -91,6 +93,13 @@ namespace Xamarin.Forms.Platform.Text
                 if (group.Header != null)
                     yield return new TextLine("== " + group.Header.Title);
                 var pending = group.IsEndless && !group.IsCompleted;
+                if (pending && group.Count == 1)
+                {
+                    // An empty endless list shows its placeholder row at once, which loads the first page.
+                    var _ = group[0];
+                    yield return new TextLine("(loading...)");
+                    continue;
+                }
                 for (var i = 0; i < group.Count - (pending ? 1 : 0); i++)
                 {
                     var tile = group[i];

@@ -79,6 +79,7 @@ namespace Xamarin.Forms.Platform.Text
         /// <summary>Creates the application on the main thread, makes it current and sends it its start.</summary>
         public TApp Start<TApp>(Func<TApp> create) where TApp : Application => MainThread.Invoke(() =>
         {
+            _dialogs.Clear();   // a new start shows no dialog of an earlier one
             var app = create();
             Application.Current = app;
             app.SendStart();
