@@ -10,6 +10,9 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Text;
 using Xunit;
 
+// The app, the Forms platform and the chat SDK's call record are one per process.
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
 namespace NewsApp.Tests
 {
     [CollectionDefinition("App")]

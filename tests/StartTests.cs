@@ -48,7 +48,7 @@ namespace NewsApp.Tests
         }
 
         [Fact]
-        public void RefreshAndResumeReloadTheStartScreen()
+        public void RefreshAndSleepAndResumeReloadTheStartScreen()
         {
             _app.Start();
             var teasers = _app.Site.Data["teaser"].AsArray();
@@ -58,6 +58,9 @@ namespace NewsApp.Tests
                 teasers.Add(added);
                 Assert.Contains("Teaser: Adventsmarkt", _app.Tap("Button: refresh"));
                 added["title"] = "Neujahrsempfang";
+                _app.Platform.Invoke(() => _app.App.SendSleep());
+                _app.Platform.WaitIdle();
+                Assert.Contains(_app.Site.Analytics, call => call.Contains("end_session=1"));
                 _app.Platform.Invoke(() => _app.App.SendResume());
                 _app.Platform.WaitIdle();
                 Assert.Contains("Teaser: Neujahrsempfang", _app.Screen());
