@@ -104,10 +104,11 @@ namespace NewsApp.Tests
         }
 
         /// <summary>
-        /// The old app's subscriptions would otherwise answer for the new one.
+        /// The old app goes to sleep, and its subscriptions would otherwise answer for the new one.
         /// </summary>
-        static void Retire(App app)
+        void Retire(App app)
         {
+            Platform.Invoke(app.SendSleep);   // stops its analytics session timer
             foreach (var message in new[] { "ReloadInformation", "DeleteCacheAndReloadInformation", "LogoutAndReload" })
                 MessagingCenter.Unsubscribe<object>(app, message);
             var presenter = DependencyService.Get<ILoginPresenter>();

@@ -2,12 +2,14 @@
  * The app's chat (IChatServices) over the chat SDK's Android binding, as the Android head joins
  * them: the SDK is initialised at the start when the config turns the chat on, and the user is
  * registered by the stored profile's chat id, else unidentified. A prefilled message hands the
- * request's details to the SDK as an event and opens the composer with the text.
+ * request's details to the SDK as an event and opens the composer with the text, then tells the
+ * request's page that it is handled.
  */
 using System.Collections.Generic;
 using IO.Intercom.Android.Sdk;
 using IO.Intercom.Android.Sdk.Identity;
 using Newtonsoft.Json.Linq;
+using Xamarin.Forms;
 
 namespace NewsApp.Host
 {
@@ -48,6 +50,9 @@ namespace NewsApp.Host
                 details[property.Name] = property.Value.ToString();
             Intercom.Client().LogEvent(requesttype ?? "request", details);
             Intercom.Client().DisplayMessageComposer(prefillText);
+            // The request is handed on: its page hides the spinner and goes back, as the callers wait for.
+            MessagingCenter.Send<object>(this, "hideActivityIndicator");
+            MessagingCenter.Send<object>(this, "navigateBack");
         }
 
         public void setLauncher(bool visible)

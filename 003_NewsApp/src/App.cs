@@ -448,6 +448,8 @@ namespace NewsApp
         {
             viewModel.Canceled -= OnUrlChangeCanceled;
             viewModel.Completed -= OnUrlChangeCompleted;
+            // A failed check has already put its address into Config.Url; the old site is kept.
+            Config.Url = Storage.AppSettings.BackendUrl;
             _page = null;
             Run(_settings, _backendSettings, _categories);
         }

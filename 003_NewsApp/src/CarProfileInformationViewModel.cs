@@ -118,9 +118,10 @@ namespace NewsApp
             }
             else
             {
-                // With no stored profile, edits go into a new empty profile whose Vehicles is
-                // still null.
+                // With no stored profile, edits go into a new empty profile. Mended: its Vehicles
+                // was left null, so saving the first car threw.
                 _storedProfile = new Profile();
+                _storedProfile.Vehicles = new List<Vehicle>();
             }
         }
 

@@ -482,6 +482,8 @@ namespace NewsApp
 			}
 			else {
 				_storedProfile = new Profile();
+				// Mended: the add-car button had no title until a profile was stored.
+				addCarButtonTitle = "Fahrzeug hinzufügen";
 			}
 				
 		}

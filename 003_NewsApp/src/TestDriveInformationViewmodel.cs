@@ -45,6 +45,8 @@ namespace NewsApp
 			NavigationBar.Title = title;
 			NavigationBar.LeftButton.Image = EmbededImages.BackButtonMask;
 			NavigationBar.ShowTitle();
+			// Mended: the date started unset (1.1.0001) while the picker showed the minimum date.
+			selectedDate = minimumDate.Date;
 		}
 
 		public ICommand SaveCommand { get; set; }

@@ -137,6 +137,8 @@ namespace Backend
                 case "save":
                     if (body == null)
                         return ProfileReply(null, Site.Error(30, "Die Profildaten fehlen."));
+                    if (!string.IsNullOrEmpty((string)body["mail"]) && !System.Text.RegularExpressions.Regex.IsMatch((string)body["mail"], @"^[^@\s]+@[^@\s]+\.[^@\s]+$"))
+                        return ProfileReply(profile, Site.Error(30, "Bitte geben Sie eine gültige E-Mail-Adresse an."));
                     if (action == "add" && profile != null)
                         return ProfileReply(null, Site.Error(30, "Dieses Profil existiert bereits."));
                     if (action == "save" && profile == null)
@@ -218,7 +220,8 @@ namespace Backend
                     var token = branch["id"] + "|" + local.ToString("yyyy-MM-dd HH:mm", CultureInfo.InvariantCulture);
                     if (S.Appointments.Any(a => (string)a["internal"] == token))
                         continue;
-                    var checkIn = new DateTimeOffset(local, Site.Tz.GetUtcOffset(local)).UtcDateTime;
+                    // The app reads checkInTime as the branch's wall time ("Z" and "T" are dropped).
+                    var checkIn = local;
                     int.TryParse((string)vehicle["mileage"] ?? (string)profile["mileage"], out var mileage);
                     list.Add(new JsonObject
                     {

@@ -105,10 +105,19 @@ namespace NewsApp.Devices
     {
         public int Resubscriptions { get; private set; }
 
+        /// <summary>
+        /// The tags the device is registered with: the subscribed categories, and "search" while
+        /// the search alert is on.
+        /// </summary>
+        public List<string> Tags { get; private set; } = new List<string>();
+
         public void ResubscribeToNotificationHub()
         {
             Resubscriptions++;
-            var tags = App.Storage.PushSettings.SubscribedCategories;
+            var tags = App.Storage.PushSettings.SubscribedCategories.Select(c => c.ToString()).ToList();
+            if (App.Storage.searchSettingsStorage.settings?.push_active == true)
+                tags.Add("search");
+            Tags = tags;
             Log.Write("push hub: subscribed to " + string.Join(", ", tags));
         }
     }
