@@ -118,8 +118,7 @@ namespace NewsApp
             }
             else
             {
-                // With no stored profile, edits go into a new empty profile. Mended: its Vehicles
-                // was left null, so saving the first car threw.
+                // With no stored profile, edits go into a new empty profile with no cars yet.
                 _storedProfile = new Profile();
                 _storedProfile.Vehicles = new List<Vehicle>();
             }

@@ -482,7 +482,7 @@ namespace NewsApp
 			}
 			else {
 				_storedProfile = new Profile();
-				// Mended: the add-car button had no title until a profile was stored.
+				// A new profile can add its first car too.
 				addCarButtonTitle = "Fahrzeug hinzufügen";
 			}
 				

@@ -406,7 +406,7 @@ namespace NewsApp
 
 			// The time picker starts at 8:00.
 			selectedTime = new TimeSpan (8, 0, 0);
-			// Mended: the date started unset (1.1.0001) while the picker showed the minimum date.
+			// The chosen date starts at the first date the picker offers.
 			selectedDate = minimumDate.Date;
 			_categoryId = categoryId;
 

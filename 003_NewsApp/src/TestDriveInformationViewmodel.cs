@@ -45,7 +45,7 @@ namespace NewsApp
 			NavigationBar.Title = title;
 			NavigationBar.LeftButton.Image = EmbededImages.BackButtonMask;
 			NavigationBar.ShowTitle();
-			// Mended: the date started unset (1.1.0001) while the picker showed the minimum date.
+			// The chosen date starts at the first date the picker offers.
 			selectedDate = minimumDate.Date;
 		}
 
