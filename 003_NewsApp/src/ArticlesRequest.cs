@@ -6,7 +6,7 @@ namespace NewsApp
 	/// <summary>
 	/// The articles of one category.
 	/// </summary>
-	public class ArticlesRequest : GenericApiRequest<ArticlesRootObject, List<ArticleInfo>>
+	public class ArticlesRequest : ArticleListRequest
 	{
 		readonly string _url;
 
@@ -20,22 +20,6 @@ namespace NewsApp
 			get {
 				return _url;
 			}
-		}
-
-		protected override List<ArticleInfo> GetData(ArticlesRootObject root) {
-			return root.Articles.Items;
-		}
-
-		protected override DateTime? GetTimestamp(ArticlesRootObject root) {
-			return root.Articles.Timestamp;
-		}
-
-		protected override Error GetError(ArticlesRootObject root) {
-			return root.Articles.Error;
-		}
-
-		protected override int? GetChangeFlag(ArticlesRootObject root) {
-			return root.Articles.Changes;
 		}
 	}
 }

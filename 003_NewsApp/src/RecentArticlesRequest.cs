@@ -6,7 +6,7 @@ namespace NewsApp
 	/// <summary>
 	/// One page of the newest articles of all categories, or of the newsfeed when type is "newsfeed".
 	/// </summary>
-	public class RecentArticlesRequest : GenericApiRequest<ArticlesRootObject, List<ArticleInfo>>
+	public class RecentArticlesRequest : ArticleListRequest
 	{
 		readonly string _url;
 
@@ -22,22 +22,6 @@ namespace NewsApp
 			get {
 				return _url;
 			}
-		}
-
-		protected override List<ArticleInfo> GetData(ArticlesRootObject root) {
-			return root.Articles.Items;
-		}
-
-		protected override DateTime? GetTimestamp(ArticlesRootObject root) {
-			return root.Articles.Timestamp;
-		}
-
-		protected override Error GetError(ArticlesRootObject root) {
-			return root.Articles.Error;
-		}
-
-		protected override int? GetChangeFlag(ArticlesRootObject root) {
-			return root.Articles.Changes;
 		}
 	}
 }
