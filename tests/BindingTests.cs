@@ -24,12 +24,12 @@ namespace NewsApp.Tests
 		[Fact]
 		public void InitializeComposerAndLauncherReachTheSdk ()
 		{
-			Intercom.Initialize (new Application (), "app-id", "api-key");
+			Intercom.Initialize (new Application (), "api-key", "app-id");
 			Intercom.Client ().DisplayMessageComposer ("text");
 			Intercom.Client ().SetLauncherVisibility (Intercom.Gone);
 
 			AssertReceived (
-				"io/intercom/android/sdk/Intercom.initialize(new Application(), \"app-id\", \"api-key\")",
+				"io/intercom/android/sdk/Intercom.initialize(new Application(), \"api-key\", \"app-id\")",
 				"io/intercom/android/sdk/Intercom.displayMessageComposer(\"text\")",
 				"io/intercom/android/sdk/Intercom.setLauncherVisibility(Intercom.GONE)");
 		}
@@ -38,7 +38,6 @@ namespace NewsApp.Tests
 		public void PublicCallsReachTheSdkWithTheirArguments ()
 		{
 			var client = Intercom.Client ();
-			client.RegisterIdentifiedUser (Registration.Create ().WithEmail ("ann@example.org"));
 			client.RegisterIdentifiedUser (Registration.Create ().WithUserId ("user-42"));
 			client.RegisterUnidentifiedUser ();
 			client.UpdateUser (new Dictionary<string, object> { { "name", "Ann" }, { "visits", 3 } });
@@ -49,7 +48,7 @@ namespace NewsApp.Tests
 			client.DisplayConversationsList ();
 			client.DisplayMessageComposer ();
 			client.SetInAppMessageVisibility (Intercom.Visible);
-			int unread = client.UnreadConversationCount;
+			_ = client.UnreadConversationCount;
 			System.EventHandler<UnreadConversationCountEventArgs> onCount = (s, e) => { };
 			client.UnreadConversationCountEvent += onCount;
 			client.UnreadConversationCountEvent -= onCount;
@@ -58,7 +57,6 @@ namespace NewsApp.Tests
 
 			const string sdk = "io/intercom/android/sdk/Intercom.";
 			AssertReceived (
-				sdk + "registerIdentifiedUser(Registration.create().withEmail(\"ann@example.org\"))",
 				sdk + "registerIdentifiedUser(Registration.create().withUserId(\"user-42\"))",
 				sdk + "registerUnidentifiedUser()",
 				sdk + "updateUser({name=\"Ann\", visits=3})",

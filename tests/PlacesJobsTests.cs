@@ -140,8 +140,9 @@ namespace NewsApp.Tests
         public void QrCodeOpensTheArticleOrTheBrowserOrSaysWhatIsWrong()
         {
             Menu("QR-Code scannen");
-            var screen = _app.Type("Entry (Scanned code)", _app.Url + "2026/12/16/weihnachtsaktion-zubehoer/");
-            Assert.Contains("Article: Weihnachtsaktion: 10 % auf Zubehör", screen);
+            var screen = _app.Type("Entry (Scanned code)", _app.Url + "2026/12/15/winter-check-termin-sichern/");
+            Assert.Contains("Article: Winter-Check: Jetzt Termin sichern", screen);
+            Assert.Contains("Kommentare (3)", screen);
 
             Menu("QR-Code scannen");
             screen = _app.Type("Entry (Scanned code)", _app.Url + "veranstaltungen/adventsmarkt-im-autohaus/");

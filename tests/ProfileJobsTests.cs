@@ -150,19 +150,28 @@ namespace NewsApp.Tests
             StartAsAnna();
             _app.Tap("Tile: Fahrzeuge");
             _app.Tap("Tile: Gebrauchtwagen der Woche");
-            var screen = _app.Tap("Link: Anfrage zum Fahrzeug");
-            Assert.Contains("Title: Anfrage zum Fahrzeug", screen);
-            Assert.Contains("VW Golf 8 GTI", screen);
-            _app.Type("Editor", "Ist er noch zu haben?");
-            var since = JNIEnv.Calls.Count;
-            _app.Tap("Button: Nachricht senden");
-            Assert.Equal("io/intercom/android/sdk/Intercom.displayMessageComposer(\"Anfrage zum Fahrzeug VW Golf 8 GTI:Ist er noch zu haben?\")", Composer(since));
+            // A second inquiry in the same run goes back one page too, to the article.
+            foreach (var question in new[] { "Ist er noch zu haben?", "Gibt es ihn auch in Blau?" })
+            {
+                var screen = _app.Tap("Link: Anfrage zum Fahrzeug");
+                Assert.Contains("Title: Anfrage zum Fahrzeug", screen);
+                Assert.Contains("VW Golf 8 GTI", screen);
+                _app.Type("Editor", question);
+                var since = JNIEnv.Calls.Count;
+                screen = _app.Tap("Button: Nachricht senden");
+                Assert.Equal("io/intercom/android/sdk/Intercom.displayMessageComposer(\"Anfrage zum Fahrzeug VW Golf 8 GTI:" + question + "\")", Composer(since));
+                Assert.Contains("Article: Gebrauchtwagen der Woche", screen);
+            }
         }
 
         [Fact]
         public void OrderLinkMailsACodeAndTheCodeLoadsTheProfile()
         {
             _app.Start();
+            // The service request stores a profile without a code first.
+            Open("Serviceanfrage");
+            _app.Tap("Abbrechen");
+            _app.Tap("Button: back.png");
             Open("Exklusive Inhalte");
             _app.Type("Entry (E-Mail oder Code)", "anna.huber@example.org");
             Assert.Contains("Wir haben Ihnen eine E-Mail mit Ihrem Zugangscode an anna.huber@example.org gesendet.", _app.Tap("Button: Senden"));

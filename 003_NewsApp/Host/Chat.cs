@@ -41,7 +41,7 @@ namespace NewsApp.Host
             var details = new Dictionary<string, object>
             {
                 ["initial_response"] = initialResponseText,
-                ["location"] = locationName,
+                ["location_name"] = locationName,
                 ["car"] = carId,
             };
             foreach (var parameter in parameters ?? new Dictionary<string, string>())

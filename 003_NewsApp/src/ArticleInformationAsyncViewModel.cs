@@ -681,6 +681,8 @@ namespace NewsApp
 		async Task SetNewArticle(Article newArticle, bool fromCache)
 		{
 			_article = newArticle;
+			_articleId = newArticle.Id;
+			NavigationBar.RightButton.Image = App.Storage.Favorites.IsArticleInBookmarks(_articleId) ? EmbededImages.FavoriteActiveButtonMask : EmbededImages.FavoritePassiveButtonMask;
 
 			if (_categoryId.HasValue && _categories != null)
 			{

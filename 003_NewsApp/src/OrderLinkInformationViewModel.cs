@@ -177,15 +177,16 @@ namespace NewsApp
 					if (_local == null)
 					{
 						_local = new Profile();
-						_local.Hash = Hash;
 						var _defaultVehicle = new Vehicle();
 						_defaultVehicle.Default = 1;
 						_defaultVehicle.CarId = 0;
 						var _defaultListOfVehicles = new List<Vehicle>();
 						_defaultListOfVehicles.Add(_defaultVehicle);
 						_local.Vehicles = _defaultListOfVehicles;
-						App.Storage.profileStorage.profile = _local;
 					}
+					// A stored profile without a code gets the entered one too.
+					_local.Hash = Hash;
+					App.Storage.profileStorage.profile = _local;
 					// With no stored code, a cached profile can be shown before the network result
 					// arrives.
 					await Task.Run(() => App.Api.LoadFromCacheAndNetwork(new ProfileRequest(ProfileLoaded, ProfileNotLoaded)));

@@ -472,10 +472,10 @@ namespace NewsApp
 		/// </summary>
 		private void UpdateCarList(){
 			bool carsFound = false;
+			List<string> cars = carList;
 			if (refreshCar) {
-				carList = null;
-				carList = new List<string> ();
-				// With a refresh pending the picker is set to 1 and then, in the loop, to 0, so
+				cars = new List<string> ();
+				// With a refresh pending the picker is set to 1 and then, after the loop, to 0, so
 				// the change to the first vehicle raises a notification and its mileage is loaded
 				// even if 0 was already selected.
 				carPickerValue = 1;
@@ -494,14 +494,17 @@ namespace NewsApp
 						tmp = vehicle.alias + " - " + vehicle.Licenseplate;
 					}
 				}
-				carList.Add (tmp);
-
-				if (i == 0 && refreshCar) {
-					mileAge = vehicle.MileAge;
-					carPickerValue = 0;
-				}
+				cars.Add (tmp);
 
 				carsFound = true;
+			}
+			if (refreshCar) {
+				// The picker reads only a new list, so it gets the filled one before the first car is selected.
+				carList = cars;
+				if (carsFound) {
+					carPickerValue = 0;
+					mileAge = _storedProfile.Vehicles [0].MileAge;
+				}
 			}
 			refreshCar = false;
 			// The add-car button shows only when the profile holds no vehicle; its negated twin
@@ -842,7 +845,7 @@ namespace NewsApp
 			}
 
 			// The chat service reports back by message to hide the spinner and to leave this page
-			// once the request is handled.
+			// once the request is handled; leaving ends both subscriptions.
 			MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", (sender) =>
 				{
 					actIndicatorVisible = false;
@@ -850,6 +853,8 @@ namespace NewsApp
 
 			MessagingCenter.Subscribe<object>(this, "navigateBack", (sender) =>
 				{
+					MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+					MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 					NavigateBack();
 				});
 

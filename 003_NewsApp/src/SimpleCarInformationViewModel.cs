@@ -193,14 +193,15 @@ namespace NewsApp
            
             actIndicatorVisible = true;
 
-            // Every click that passes the check subscribes again under this same subscriber and
-            // message.
+            // Going back ends both subscriptions, so a later request's answer reaches only its own page.
             MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", (sender) => {
                 actIndicatorVisible = false;
             });
 
             MessagingCenter.Subscribe<object>(this, "navigateBack", (sender) => {
 
+                MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+                MessagingCenter.Unsubscribe<object>(this, "navigateBack");
                 NavigateBack();
 
             });

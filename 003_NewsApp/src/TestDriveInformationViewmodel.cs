@@ -315,7 +315,7 @@ namespace NewsApp
 			localData.LocationId_TestDrive = locationTestDrive;
 
 			// The indicator stays visible until a "hideActivityIndicator" message arrives. A
-			// "navigateBack" message leaves this screen.
+			// "navigateBack" message leaves this screen and ends both subscriptions.
 			actIndicatorVisible = true;
 			MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", sender =>
 			{
@@ -323,6 +323,8 @@ namespace NewsApp
 			});
 			MessagingCenter.Subscribe<object>(this, "navigateBack", sender =>
 	         {
+		         MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+		         MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 		         NavigateBack();
 	         });
 

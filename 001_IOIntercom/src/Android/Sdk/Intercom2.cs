@@ -223,7 +223,7 @@ namespace IO.Intercom.Android.Sdk
 
 		static IntPtr id_initialize_Landroid_app_Application_Ljava_lang_String_Ljava_lang_String_;
 		/// <summary>
-		/// Starts the SDK for the app with its Intercom app id (p1) and API key (p2); call it once,
+		/// Starts the SDK for the app with its API key (p1) and Intercom app id (p2); call it once,
 		/// before Client ().
 		/// </summary>
 		[Register ("initialize", "(Landroid/app/Application;Ljava/lang/String;Ljava/lang/String;)V", "")]

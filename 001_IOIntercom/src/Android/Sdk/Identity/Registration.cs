@@ -1,7 +1,7 @@
 /*
  * Binds the Java class Registration, the identity of a known user that Intercom.RegisterIdentifiedUser
- * takes: Create makes an empty one, and WithEmail and WithUserId each return the registration with
- * that field set, so calls chain: Registration.Create ().WithEmail ("...").
+ * takes: Create makes an empty one, and WithUserId returns the registration with that field set,
+ * so calls chain: Registration.Create ().WithUserId ("...").
  */
 using System;
 using Android.Runtime;
@@ -39,22 +39,6 @@ namespace IO.Intercom.Android.Sdk.Identity {
 			try {
 				return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Identity.Registration> (JNIEnv.CallStaticObjectMethod  (class_ref, id_create), JniHandleOwnership.TransferLocalRef);
 			} finally {
-			}
-		}
-
-		static IntPtr id_withEmail_Ljava_lang_String_;
-		[Register ("withEmail", "(Ljava/lang/String;)Lio/intercom/android/sdk/identity/Registration;", "")]
-		public unsafe global::IO.Intercom.Android.Sdk.Identity.Registration WithEmail (string p0)
-		{
-			if (id_withEmail_Ljava_lang_String_ == IntPtr.Zero)
-				id_withEmail_Ljava_lang_String_ = JNIEnv.GetMethodID (class_ref, "withEmail", "(Ljava/lang/String;)Lio/intercom/android/sdk/identity/Registration;");
-			IntPtr native_p0 = JNIEnv.NewString (p0);
-			try {
-				JValue* __args = stackalloc JValue [1];
-				__args [0] = new JValue (native_p0);
-				return global::Java.Lang.Object.GetObject<global::IO.Intercom.Android.Sdk.Identity.Registration> (JNIEnv.CallObjectMethod  (Handle, id_withEmail_Ljava_lang_String_, __args), JniHandleOwnership.TransferLocalRef);
-			} finally {
-				JNIEnv.DeleteLocalRef (native_p0);
 			}
 		}
 
