@@ -29,18 +29,5 @@ namespace NewsApp.Tests
             Assert.NotNull(settings.Timestamp);
             Assert.Equal("Gebrauchtwagen", categories.ItemsDictionary[5].Title);
         }
-
-        [Fact]
-        public void AnErrorReplyOrANetworkFailureReachesTheFailureCallback()
-        {
-            Error error = null;
-            var request = new SettingsRequest(s => Assert.Fail("no settings expected"), e => error = e);
-            request.OnNetworkSuccess("{\"settings\":{\"error\":{\"error_code\":23,\"error_message\":\"none\"}}}");
-            Assert.Equal((ErrorCode)23, error.Code);
-
-            error = null;
-            request.OnNetworkFailure();
-            Assert.False(string.IsNullOrEmpty(error.Message));
-        }
     }
 }

@@ -174,6 +174,9 @@ namespace NewsApp.Tests
             Assert.Contains("Address: " + _app.Url + "2026/12/16/weihnachtsaktion-zubehoer/", screen);
             Assert.Contains("Address: " + page, _app.Tap("Button: back"));
             Assert.Contains("Weihnachtsaktion: 10 % auf Zubehör", _app.Tap("Button: forward"));
+            _app.Tap("Button: share");
+            _app.Tap("Link kopieren");
+            Assert.Equal(_app.Url + "2026/12/16/weihnachtsaktion-zubehoer/", ((ClipboardService)Device<IClipboardService>()).Text);
             _app.Tap("Button: back");
 
             var offers = _app.Site.Articles.First(a => (long)a["id"] == 110);
@@ -188,9 +191,6 @@ namespace NewsApp.Tests
                 offers["content"] = content;
             }
 
-            _app.Tap("Button: share");
-            _app.Tap("Link kopieren");
-            Assert.Equal(page, ((ClipboardService)Device<IClipboardService>()).Text);
             var opened = new List<Uri>();
             var services = _app.Platform.Services;
             var before = services.UriOpened;

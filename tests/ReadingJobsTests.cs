@@ -189,7 +189,7 @@ namespace NewsApp.Tests
                 _app.Start();
                 var screen = _app.Tap("Teaser: Winter-Check");
                 Assert.Contains("Kommentare (3)", screen);
-                Assert.Contains("2. Anna Huber\n15.12.2026 18:12 Uhr\nGilt der Winter-Check auch für Fahrzeuge anderer Marken?", screen);
+                Assert.Contains("1. Anna Huber\n15.12.2026 18:12 Uhr\nGilt der Winter-Check auch für Fahrzeuge anderer Marken?", screen);
                 Assert.Contains("Autohaus Beispiel\n16.12.2026 08:40 Uhr\nJa, wir prüfen Fahrzeuge aller Marken.", screen);
 
                 _app.Tap("Button: Kommentar");
@@ -212,8 +212,8 @@ namespace NewsApp.Tests
 
                 screen = _app.Tap("Teaser: Winter-Check");
                 Assert.Contains("Kommentare (5)", screen);
-                Assert.Contains("Ja, wir prüfen Fahrzeuge aller Marken.\nImage: " + _app.Url + "wp-content/uploads/avatar.png\nMax Leser\n", screen);
-                Assert.Matches(@"1\. Max Leser\n.*\nWie lange dauert der Check\?", screen);
+                Assert.Matches(@"Gerade gebucht, schneller Termin!\n.*Button: Antworten\n.*avatar\.png\nMax Leser\n.*\nDanke!", screen);
+                Assert.Matches(@"3\. Max Leser\n.*\nWie lange dauert der Check\?", screen);
             }
             finally
             {

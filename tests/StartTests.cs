@@ -58,12 +58,9 @@ namespace NewsApp.Tests
                 teasers.Add(added);
                 Assert.Contains("Teaser: Adventsmarkt", _app.Tap("Button: refresh"));
                 added["title"] = "Neujahrsempfang";
-                _app.Platform.Invoke(() => _app.App.SendSleep());
-                _app.Platform.WaitIdle();
+                _app.Command("sleep");
                 Assert.Contains(_app.Site.Analytics, call => call.Contains("end_session=1"));
-                _app.Platform.Invoke(() => _app.App.SendResume());
-                _app.Platform.WaitIdle();
-                Assert.Contains("Teaser: Neujahrsempfang", _app.Screen());
+                Assert.Contains("Teaser: Neujahrsempfang", _app.Command("resume"));
             }
             finally
             {

@@ -60,10 +60,12 @@ namespace NewsApp.Host
     }
 
     /// <summary>
-    /// Keeps the cookies the server sets, and sends the login cookie that the app stored.
+    /// Keeps the cookies the server sets, and sends the login cookie that the app stored to the
+    /// site it came from only, as a phone's cookie store sends a cookie to its own host.
     /// </summary>
     public class HttpClientService : IHttpClient
     {
+        const string CookieSiteKey = "HostCookieSite";
         HttpClient _client;
 
         public HttpClientService()
@@ -87,11 +89,23 @@ namespace NewsApp.Host
         async Task<string> Send(HttpRequestMessage request)
         {
             var cookies = DependencyService.Get<ICookiesService>();
-            if (cookies != null && cookies.HasCookieInfo())
+            if (cookies != null && cookies.HasCookieInfo() && request.RequestUri.Host == CookieSite(cookies.CookieValues))
                 request.Headers.Add("Cookie", cookies.CookieName + "=" + cookies.CookieValues);
             var response = await _client.SendAsync(request);
             response.EnsureSuccessStatusCode();
             return await response.Content.ReadAsStringAsync();
+        }
+
+        /// <summary>
+        /// The host of the site a stored cookie came from. The app keeps only the cookie's name and
+        /// value, so the site shown when a value is first sent is noted with it.
+        /// </summary>
+        static string CookieSite(string value)
+        {
+            var noted = CrossSettings.Current.GetValueOrDefault(CookieSiteKey, "").Split('\n');
+            if (noted[0] != value || noted.Length < 2)
+                CrossSettings.Current.AddOrUpdateValue(CookieSiteKey, string.Join("\n", noted = new[] { value, new Uri(App.Config.Url).Host }));
+            return noted[1];
         }
     }
 
@@ -123,7 +137,7 @@ namespace NewsApp.Host
             ScreenWidth = (int)Device.Info.ScaledScreenSize.Width,
             ScreenHeight = (int)Device.Info.ScaledScreenSize.Height,
             AppVersion = typeof(App).Assembly.GetName().Version.ToString(),
-            Locale = System.Globalization.CultureInfo.CurrentCulture.Name is var name && name.Length > 0 ? name : "de-DE"
+            Locale = System.Globalization.CultureInfo.CurrentCulture.Name
         };
     }
 

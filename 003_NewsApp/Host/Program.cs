@@ -7,6 +7,7 @@
  * sleep.
  */
 using System;
+using System.Globalization;
 using System.IO;
 using System.Linq;
 using NewsApp.Devices;
@@ -24,7 +25,7 @@ namespace NewsApp.Host
         /// The bundled config, and the folder of the response cache.
         /// </summary>
         public static string ConfigPath { get; set; } = Path.Combine(AppContext.BaseDirectory, "config.json");
-        public static string CacheFolder { get; set; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NewsApp", "cache");
+        public static string CacheFolder { get; set; } = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "NewsApp", "cache");
 
         public static int Main(string[] args)
         {
@@ -43,6 +44,9 @@ namespace NewsApp.Host
         /// </summary>
         public static TextPlatform Start(string launchUrl, Action<App> created = null)
         {
+            // The app runs in the culture the device reports; a machine without one is a German phone.
+            if (CultureInfo.CurrentCulture.Name.Length == 0)
+                CultureInfo.DefaultThreadCurrentCulture = CultureInfo.DefaultThreadCurrentUICulture = new CultureInfo("de-DE");
             var platform = TextPlatform.Init();
             if (!_registered)
             {

@@ -353,7 +353,7 @@ namespace NewsApp
             if (newItem)
             {
                 // Adds the vehicle when its id was not found; this relies on Vehicles being a
-                // list, which the constructor sets up for a stored profile.
+                // list, which the constructor sets up for every profile.
                 var tempVehicles = _storedProfile.Vehicles;
 
                 tempVehicles.Add(_vehicle);

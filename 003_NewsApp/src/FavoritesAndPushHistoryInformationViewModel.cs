@@ -331,7 +331,7 @@ namespace NewsApp
                 
                 Favorites.Insert(0, newVm);
 
-                // A Post is stored through LoadArticle, which first fetches the image and excerpt
+                // An article is stored through LoadArticle, which first fetches the image and excerpt
                 // and then rebuilds the list from storage. The early return skips the Event path.
                 if (viewModel.ItemType == ItemType.Article)
                 {
@@ -344,7 +344,7 @@ namespace NewsApp
                 }
             }else
             {
-                // Storage removal applies only to Post and Event types. The row and the push flags
+                // Storage removal applies only to Article and Event types. The row and the push flags
                 // are cleared for every type.
                 if (viewModel.ItemType == ItemType.Article || viewModel.ItemType == ItemType.Event)
                 {

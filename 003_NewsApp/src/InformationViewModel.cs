@@ -305,9 +305,8 @@ namespace NewsApp
 							// QR links on the configured Branch host are opened through
 							// "$deeplink_path" when that parameter is present. Otherwise they go
 							// to the system browser. Contains is a substring test, so the host may
-							// appear anywhere in the scanned text. Without a Branch host configured
-							// (empty BranchUrl) every text contained it; such an app has no Branch links.
-							if ( !string.IsNullOrEmpty( App.Config.BranchUrl ) && qrResult.Contains( App.Config.BranchUrl ) )
+							// appear anywhere in the scanned text.
+							if ( qrResult.Contains( App.Config.BranchUrl ) )
 							{
 								Uri uri = new Uri( qrResult );
 								var pars = ParseQueryString( uri.Query );

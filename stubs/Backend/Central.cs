@@ -1,5 +1,5 @@
-// Stand-in for the central app service (`?bas=nh_settings`, `?bas=nh_push_history`,
-// `?bas=register_device`) and for the Countly analytics server (`/i`), which records each call.
+// Stand-in for the central app service (`?bas=nh_settings`, `?bas=nh_push_history`) and for the
+// Countly analytics server (`/i`), which records each call.
 using System;
 using System.Linq;
 using System.Text.Json.Nodes;
@@ -10,8 +10,6 @@ namespace Backend
     {
         Reply CentralService(string bas)
         {
-            if (bas == "register_device")
-                return RegisterDevice();
             var id = Int("id", 0);
             var app = S.App(id) ?? (id == S.AppId ? Site.Objects(S.Central["apps"]).FirstOrDefault() : null);
             var active = app != null && (int?)app["active"] != 0;
@@ -50,20 +48,6 @@ namespace Backend
                 });
             }
             return Json(new JsonObject { ["error"] = Site.Error(30, "Unbekannte Anfrage: bas=" + bas) }, 400);
-        }
-
-        /// <summary>Keeps the posted device registration (push tags) of the platform's push service.</summary>
-        Reply RegisterDevice()
-        {
-            var now = DateTimeOffset.UtcNow.ToUnixTimeSeconds().ToString();
-            if (Form == null || Form.Count == 0)
-                return Json(new JsonObject { ["push"] = new JsonObject { ["error"] = Site.Error(30, "Keine Gerätedaten."), ["changes"] = 0, ["ts"] = now } });
-            var device = new JsonObject();
-            foreach (var field in Form)
-                device[field.Key] = field.Value.ToString();
-            S.Devices.Add(device);
-            S.Log("device registered: " + device.ToJsonString());
-            return Json(new JsonObject { ["push"] = new JsonObject { ["error"] = Site.Error(), ["changes"] = 1, ["ts"] = now } });
         }
 
         /// <summary>A Countly call: `app_key` and `device_id` are required; the rest is recorded.</summary>

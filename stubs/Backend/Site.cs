@@ -28,7 +28,7 @@ namespace Backend
         public readonly JsonObject Data, Dealer, Search, Social, Central, EventsFile;
         public readonly List<JsonObject> Articles, Comments, Events, Categories, Profiles;
         public readonly List<string> Analytics = new List<string>();
-        public readonly List<JsonObject> Devices = new List<JsonObject>(), Appointments = new List<JsonObject>(), Outbox = new List<JsonObject>();
+        public readonly List<JsonObject> Appointments = new List<JsonObject>(), Outbox = new List<JsonObject>();
         int _nextId = 10000;
 
         /// <summary>The site's time zone (dates of comments, events and appointments).</summary>
@@ -108,13 +108,12 @@ namespace Backend
         public static string ArticlePath(JsonObject a) => IsPage(a) ? a["slug"] + "/"
             : DateTimeOffset.Parse((string)a["date"]).ToString("yyyy/MM/dd", CultureInfo.InvariantCulture) + "/" + a["slug"] + "/";
 
-        /// <summary>Finds an article by its address: the last path segment is its slug.</summary>
-        public JsonObject ArticleByUrl(string url)
+        /// <summary>Finds an article by its address on the site (the path after the site's base).</summary>
+        public JsonObject ArticleByUrl(string path)
         {
-            if (string.IsNullOrEmpty(url)) return null;
-            var path = url.Split('?', '#')[0].TrimEnd('/');
-            var slug = path.Substring(path.LastIndexOf('/') + 1);
-            return Articles.FirstOrDefault(a => (string)a["slug"] == slug);
+            if (path == null) return null;
+            path = path.Split('?', '#')[0].Trim('/');
+            return Articles.FirstOrDefault(a => ArticlePath(a).Trim('/') == path);
         }
 
         public JsonObject User(string login) => Objects(Data["users"]).FirstOrDefault(u =>

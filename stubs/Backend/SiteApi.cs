@@ -241,7 +241,8 @@ namespace Backend
 
         Reply ArticleDetail()
         {
-            var a = P("nh_url") != null ? S.ArticleByUrl(P("nh_url")) : S.Article(Int("nh_id", 0));
+            var address = P("nh_url");
+            var a = address != null ? (address.StartsWith(Base) ? S.ArticleByUrl(address.Substring(Base.Length)) : null) : S.Article(Int("nh_id", 0));
             if (a == null)
                 return Json(new JsonObject { ["article"] = new JsonObject { ["error"] = Site.Error(15, "Dieser Beitrag existiert nicht mehr."), ["changes"] = 0 } });
             var url = "{site}" + Site.ArticlePath(a);
@@ -317,7 +318,7 @@ namespace Backend
                 return c;
             }
             var items = new JsonArray();
-            foreach (var c in all.Where(c => (long)c["parent"] == 0))
+            foreach (var c in all.Where(c => (long)c["parent"] == 0).Reverse())   // newest first, as the app numbers them
             {
                 var replies = all.Where(r => (long)r["parent"] != 0 && Top(r) == c).Select((r, j) => (JsonNode)new JsonObject
                 {
@@ -416,6 +417,8 @@ namespace Backend
                 && (cats.Count == 0 || Site.Cats(a).Any(c => cats.Any(k => S.Within(c, k))))
                 && Site.Unix((string)a["date"]) >= since);
             S.Log($"search \"{string.Join(" ", words)}\" categories [{string.Join(",", cats)}]");
+            if (!hits.Any())   // no hits: an answer without items, which the app reads as "nothing found"
+                return Json(new JsonObject { ["articles"] = new JsonObject { ["error"] = Site.Error(), ["changes"] = 0, ["total"] = 0, ["timestamp"] = SiteModified } });
             return ArticleList(hits, Limit ?? 20, Int("nh_offset", 0));
         }
 
@@ -519,7 +522,7 @@ namespace Backend
         Reply WebPage(string path)
         {
             var a = S.ArticleByUrl(path);
-            if (a != null && path.Trim('/') == Site.ArticlePath(a).Trim('/'))
+            if (a != null)
                 return Html((string)a["title"], "<h1>" + a["title"] + "</h1>"
                     + (S.ArticlePassword(a) != null ? "<p>Dieser Inhalt ist geschützt.</p>" : (string)a["content"]));
             var e = S.Events.FirstOrDefault(ev => path.Trim('/') == "veranstaltungen/" + ev["slug"]);

@@ -1,14 +1,16 @@
 /*
  * Stand-ins for the device and outside services of the Android head: the calendar, the clipboard,
  * the geocoder, the QR scanner (a page where the scanned text is typed), the push notification
- * hub, analytics, the mail composer, app indexing and the platform images. Each keeps what it is
- * given and prints what it did, so a run shows what reached the device.
+ * hub, analytics, the mail composer, app indexing and the platform images. Each prints what it
+ * did, so a run shows what reached the device; the calendar, clipboard, push hub and mail composer
+ * keep what they are given.
  */
 using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
 using NewsApp.Services;
+using Plugin.Settings;
 using Xamarin.Forms;
 
 namespace NewsApp.Devices
@@ -18,21 +20,32 @@ namespace NewsApp.Devices
         public static void Write(string line) => Console.WriteLine("[device] " + line);
     }
 
+    /// <summary>
+    /// The device calendar. Its events are kept in the settings store, so they last between runs
+    /// as a phone's calendar does.
+    /// </summary>
     public class CalendarService : ICalendarService
     {
-        public readonly Dictionary<string, CalendarEventInfo> Events = new Dictionary<string, CalendarEventInfo>();
+        const string Key = "DeviceCalendarEvents";
+
+        public Dictionary<string, CalendarEventInfo> Events =>
+            CrossSettings.Current.GetValueOrDefault(Key, new Dictionary<string, CalendarEventInfo>());
 
         public void AddToCalendar(CalendarEventInfo info, Action<string, string> callback)
         {
             var id = Guid.NewGuid().ToString("N");
-            Events[id] = info;
+            var events = Events;
+            events[id] = info;
+            CrossSettings.Current.AddOrUpdateValue(Key, events);
             Log.Write($"calendar: added \"{info.Title}\" {info.StartTime:dd.MM.yyyy HH:mm} - {info.EndTime:dd.MM.yyyy HH:mm} at {info.Location} as {id}");
             callback(id, null);
         }
 
         public void RemoveFromCalendar(string id, Action<string> callback)
         {
-            var removed = id != null && Events.Remove(id);
+            var events = Events;
+            var removed = id != null && events.Remove(id);
+            CrossSettings.Current.AddOrUpdateValue(Key, events);
             Log.Write($"calendar: removed {id}: {removed}");
             callback(removed ? null : "not in calendar");
         }
@@ -103,8 +116,6 @@ namespace NewsApp.Devices
 
     public class PushHub : IPlatformSpecificPush
     {
-        public int Resubscriptions { get; private set; }
-
         /// <summary>
         /// The tags the device is registered with: the subscribed categories, and "search" while
         /// the search alert is on.
@@ -113,7 +124,6 @@ namespace NewsApp.Devices
 
         public void ResubscribeToNotificationHub()
         {
-            Resubscriptions++;
             var tags = App.Storage.PushSettings.SubscribedCategories.Select(c => c.ToString()).ToList();
             if (App.Storage.searchSettingsStorage.settings?.push_active == true)
                 tags.Add("search");
@@ -124,19 +134,13 @@ namespace NewsApp.Devices
 
     public class AnalyticsService : IGoogleAnalyticsService
     {
-        public readonly List<string> Tracked = new List<string>();
-
         public void Setup(string gaTrackId) => Track("setup " + gaTrackId);
 
         public void TrackScreen(string screenName) => Track("screen " + screenName);
 
         public void TrackEvent(string category, string action, string label) => Track($"event {category}/{action}/{label}");
 
-        void Track(string line)
-        {
-            Tracked.Add(line);
-            Log.Write("analytics: " + line);
-        }
+        void Track(string line) => Log.Write("analytics: " + line);
     }
 
     public class MailService : IPlatformSpecificMail
@@ -152,21 +156,12 @@ namespace NewsApp.Devices
 
     public class AppIndexingService : IAppIndexingService
     {
-        public readonly List<string> Pages = new List<string>();
-
         public void Create() => Log.Write("app indexing: created");
 
         public void OnPageAppear(string title, string appUriFragment, string webUri = null)
-        {
-            Pages.Add(appUriFragment);
-            Log.Write($"app indexing: appear \"{title}\" {appUriFragment} {webUri}");
-        }
+            => Log.Write($"app indexing: appear \"{title}\" {appUriFragment} {webUri}");
 
-        public void OnPageDisappear(string appUriFragment)
-        {
-            Pages.Remove(appUriFragment);
-            Log.Write("app indexing: disappear " + appUriFragment);
-        }
+        public void OnPageDisappear(string appUriFragment) => Log.Write("app indexing: disappear " + appUriFragment);
     }
 
     public class PlatformImages : IPlatformSpecificImages

@@ -27,7 +27,7 @@ namespace Plugin.Settings
     public static class CrossSettings
     {
         public static ISettings Current { get; set; } = new JsonFileSettings(Environment.GetEnvironmentVariable("NEWSAPP_SETTINGS_FILE")
-            ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "NewsApp", "settings.json"));
+            ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData, Environment.SpecialFolderOption.Create), "NewsApp", "settings.json"));
     }
 
     public class JsonFileSettings : ISettings

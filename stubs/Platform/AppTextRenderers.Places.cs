@@ -236,6 +236,9 @@ namespace Xamarin.Forms.Platform.Text
                 }
                 _view.Title = WebUtility.HtmlDecode(Regex.Match(html, @"<title>(.*?)</title>", RegexOptions.Singleline | RegexOptions.IgnoreCase).Groups[1].Value);
                 _page = PageLines(html, url);
+                // The shown address goes to the view model, which shares and opens it.
+                if (_view.BindingContext is InAppWebInformationViewModel vm)
+                    vm.Source = new UrlWebViewSource { Url = url };
                 _view.IsLoading = false;
             }
 

@@ -23,15 +23,11 @@ namespace Xamarin.Forms.Platform.Text
                 .Select(c => new TextLine((c.ParentId != 0 ? "  " : "") + "Category: " + c.Title, () => { list.Command?.Execute(c.Id); list.Collapse(); })));
             RegisterReadingViews();
             RegisterPlaceViews();
-            RegisterProfileViews();
-            RegisterLoginViews();
         }
 
         // Each group of jobs registers the renderers of its views in a file of its own.
         static partial void RegisterReadingViews();
         static partial void RegisterPlaceViews();
-        static partial void RegisterProfileViews();
-        static partial void RegisterLoginViews();
 
         static T Field<T>(object owner, string name) =>
             (T)owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic)?.GetValue(owner);
@@ -83,13 +79,22 @@ namespace Xamarin.Forms.Platform.Text
             return lines;
         }
 
+        static readonly System.Runtime.CompilerServices.ConditionalWeakTable<TilesGroupViewModel, object> Watched =
+            new System.Runtime.CompilerServices.ConditionalWeakTable<TilesGroupViewModel, object>();
+
         /// <summary>
-        /// Every tile of every group; a Hugo tile also has its dog-ear.
+        /// Every tile of every group; a Hugo tile of a category also has its dog-ear, which the app
+        /// handles for categories only. An endless group's new page has the screen drawn again.
         /// </summary>
         public static IEnumerable<TextLine> Tiles(TilesViewModel tiles)
         {
             foreach (var group in tiles?.Tiles ?? new List<TilesGroupViewModel>())
             {
+                if (group.IsEndless && !Watched.TryGetValue(group, out _))
+                {
+                    Watched.Add(group, null);
+                    group.NewDataRecieved += () => TextPlatform.Current?.Redraw();
+                }
                 if (group.Header != null)
                     yield return new TextLine("== " + group.Header.Title);
                 var pending = group.IsEndless && !group.IsCompleted;
@@ -108,7 +113,7 @@ namespace Xamarin.Forms.Platform.Text
                     var text = "Tile: " + tile.Title + (string.IsNullOrWhiteSpace(tile.Category) ? "" : " (" + tile.Category.Trim() + ")")
                         + (string.IsNullOrEmpty(tile.Text) ? "" : " - " + tile.Text);
                     yield return new TextLine(text, Run(tile.SelectCommand));
-                    if (tile.Usage.HasFlag(TileUsage.Hugo))
+                    if (tile.Usage.HasFlag(TileUsage.Hugo) && (tile.Model is Category || (tile.Model as HomePresetItem)?.Type == ItemType.Category))
                         yield return new TextLine("  dog-ear: " + tile.Title, Run(tile.DogEarCommand));
                 }
                 if (pending)

@@ -3,9 +3,10 @@
  * text. Init installs the platform services and the main thread; Start creates the Application
  * on that thread and starts it. Like a native platform it enables each page it can show (so
  * alerts and action sheets reach it), sends Appearing and Disappearing as the page on top
- * changes, and shows alerts, action sheets and prompts. The page on top (modal stack, then
- * navigation stack, then flyout or detail) is printed through TextRenderers as numbered lines;
- * commands: "N" taps line N, "N some text" types into it, "back", "quit".
+ * changes, and shows alerts and action sheets. The page on top (modal stack, then navigation
+ * stack, then the page a container shows) is printed through TextRenderers as numbered lines, and printed
+ * again when it changes; commands: "N" taps line N, "N some text" types into it ("N \"\"" types
+ * the empty text), "back", "sleep" and "resume" (the app goes to the background and back), "quit".
  */
 using System;
 using System.Collections.Generic;
@@ -24,7 +25,7 @@ namespace Xamarin.Forms.Platform.Text
         readonly object _outputLock = new object();
         List<Page> _shown = new List<Page>();
         List<TextLine> _numbered = new List<TextLine>();
-        object _printedTop;
+        string _printed;
         TextWriter _output;
         bool _commandRunning;
         TaskCompletionSource<bool> _quit = new TaskCompletionSource<bool>();
@@ -65,11 +66,6 @@ namespace Xamarin.Forms.Platform.Text
                         "Choose: " + a.Title, null, () => a.SetResult(null),
                         new[] { a.Destruction }.Concat(a.Buttons ?? Enumerable.Empty<string>()).Concat(new[] { a.Cancel })
                             .Where(b => b != null).Select(b => new TextLine(b, () => a.SetResult(b))).ToArray()));
-                    MessagingCenter.Subscribe<Page, PromptArguments>(platform, Page.PromptSignalName, (page, a) => platform.AddDialog(
-                        "Prompt: " + a.Title, a.Message, () => a.SetResult(null),
-                        new TextLine((a.Accept ?? "OK") + " (type: N text)" + (string.IsNullOrEmpty(a.InitialValue) ? "" : ", now: " + a.InitialValue),
-                            () => a.SetResult(a.InitialValue ?? ""), text => a.SetResult(text ?? a.InitialValue ?? "")),
-                        new TextLine(a.Cancel ?? "Cancel", () => a.SetResult(null))));
                 });
                 platform.MainThread.Drained += platform.OnDrained;
                 return Current = platform;
@@ -90,13 +86,16 @@ namespace Xamarin.Forms.Platform.Text
         public void Invoke(Action action) => MainThread.Invoke(action);
         public bool WaitIdle(TimeSpan? timeout = null) => MainThread.WaitIdle(timeout);
 
-        /// <summary>The page on top (modal stack, navigation stack, flyout or detail).</summary>
+        /// <summary>The page on top (modal stack, navigation stack, the page a container shows).</summary>
         public Page TopPage => MainThread.Invoke(() => Chain().LastOrDefault());
 
         /// <summary>The current screen as numbered text; numbers that Command uses from now on.</summary>
         public string Screen() => MainThread.Invoke(Compose);
 
-        /// <summary>One command as read from the input: "N", "N some text", "back" (quit is Run's).</summary>
+        /// <summary>Has the screen drawn again, from any thread, once the main thread is idle (a view whose content arrived elsewhere).</summary>
+        public void Redraw() => MainThread.Post(() => { });
+
+        /// <summary>One command as read from the input: "N", "N some text", "back", "sleep", "resume" (quit is Run's).</summary>
         public void Command(string line)
         {
             line = line.Trim();
@@ -109,15 +108,25 @@ namespace Xamarin.Forms.Platform.Text
                     Back();
                     return;
                 }
+                if (line == "sleep" || line == "resume")
+                {
+                    if (line == "sleep")
+                        Application.Current?.SendSleep();
+                    else
+                        Application.Current?.SendResume();
+                    return;
+                }
                 int space = line.IndexOf(' ');
                 if (!int.TryParse(space < 0 ? line : line.Substring(0, space), out int n))
-                    throw new ArgumentException("unknown command: " + line + " (N, N text, back, quit)");
+                    throw new ArgumentException("unknown command: " + line + " (N, N text, back, sleep, resume, quit)");
                 if (_numbered.Count == 0)
                     Compose();
                 if (n < 1 || n > _numbered.Count)
                     throw new ArgumentException("no element " + n + " on the screen");
                 var target = _numbered[n - 1];
                 string text = space < 0 ? null : line.Substring(space + 1);
+                if (text == "\"\"")
+                    text = "";   // the input line is trimmed, so the empty text is typed as ""
                 if (text != null && target.Type == null)
                     throw new ArgumentException("element " + n + " takes no text");
                 if (text != null || target.Tap == null)
@@ -132,8 +141,8 @@ namespace Xamarin.Forms.Platform.Text
         public void Run(TextReader input, TextWriter output)
         {
             bool echo = input != Console.In || Console.IsInputRedirected;
-            _output = output;
             WaitIdle(TimeSpan.FromSeconds(10));
+            _output = output;
             Print();
             Task<string> read = null;
             while (true)
@@ -169,9 +178,11 @@ namespace Xamarin.Forms.Platform.Text
                 (_output ?? Console.Out).WriteLine(text);
         }
 
-        void Print()
+        void Print() => Print(Screen());
+
+        void Print(string screen)
         {
-            string screen = Screen();
+            _printed = screen;
             lock (_outputLock)
             {
                 (_output ?? Console.Out).WriteLine("----------------------------------------");
@@ -195,18 +206,12 @@ namespace Xamarin.Forms.Platform.Text
         Action Close(TextLine dialog, Action answer) => () => { _dialogs.Remove(dialog); answer(); };
         Action<string> Close(TextLine dialog, Action<string> answer) => text => { _dialogs.Remove(dialog); answer(text); };
 
-        /// <summary>The hardware back button: dismisses a dialog, closes a flyout, else goes back in the modal page or navigation stack.</summary>
+        /// <summary>The hardware back button: dismisses a dialog, else goes back in the modal page or navigation stack.</summary>
         void Back()
         {
             if (_dialogs.Count > 0)
             {
                 Close(_dialogs.Last(), _dialogs.Last().Tap)();
-                return;
-            }
-            var flyout = Chain().OfType<FlyoutPage>().FirstOrDefault(f => f.IsPresented);
-            if (flyout != null)
-            {
-                flyout.IsPresented = false;   // as the drawer closes on Android
                 return;
             }
             var main = Application.Current?.MainPage;
@@ -233,22 +238,12 @@ namespace Xamarin.Forms.Platform.Text
             return chain;
         }
 
-        /// <summary>The page shown inside a page (MasterDetailPage is a FlyoutPage in Forms 5).</summary>
+        /// <summary>The page shown inside a page.</summary>
         static Page Inner(Page page)
         {
             switch (page)
             {
-                case FlyoutPage f: return f.IsPresented ? f.Flyout : f.Detail;
                 case IPageContainer<Page> container: return container.CurrentPage;
-                default: return null;
-            }
-        }
-
-        static TextLine MenuToggle(Page page)
-        {
-            switch (page)
-            {
-                case FlyoutPage f: return new TextLine("Menu " + (f.IsPresented ? "(close)" : "(open)"), () => f.IsPresented = !f.IsPresented);
                 default: return null;
             }
         }
@@ -273,14 +268,17 @@ namespace Xamarin.Forms.Platform.Text
             come.ForEach(p => p.SendAppearing());
         }
 
+        /// <summary>Between commands, prints the screen again when its text changed (a new page, a dialog, content that arrived).</summary>
         void OnDrained()
         {
             if (Application.Current == null)
                 return;
             SyncPages();
-            object top = (object)_dialogs.LastOrDefault() ?? _shown.LastOrDefault();
-            if (_output != null && !_commandRunning && top != _printedTop)
-                Print();
+            if (_output == null || _commandRunning)
+                return;
+            var screen = Compose();
+            if (screen != _printed)
+                Print(screen);
         }
 
         string Compose()
@@ -305,7 +303,6 @@ namespace Xamarin.Forms.Platform.Text
             if (_dialogs.Count > 0)
             {
                 var dialog = _dialogs.Last();
-                _printedTop = dialog;
                 var parts = dialog.Text.Split(new[] { '\n' }, 2);
                 text.AppendLine("-- " + parts[0] + " --");
                 if (parts.Length > 1)
@@ -313,11 +310,6 @@ namespace Xamarin.Forms.Platform.Text
                 _dialogButtons[dialog].ForEach(Add);
                 return text.ToString();
             }
-            _printedTop = top;
-            foreach (var line in chain.Select(MenuToggle).Where(l => l != null))
-                Add(line);
-            foreach (var item in top.ToolbarItems)
-                Add(new TextLine("Toolbar: " + item.Text, item.IsEnabled ? () => ((IMenuItemController)item).Activate() : (Action)null));
             foreach (var line in TextRenderers.Render(top))
                 Add(line);
             return text.ToString();

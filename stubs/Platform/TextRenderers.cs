@@ -1,8 +1,7 @@
 /*
  * Text renderer: stands in for the native renderers of a Xamarin.Forms platform. Each element
  * is drawn as lines of text; a line that can be tapped or typed into gets a number on screen.
- * Built in: labels, buttons, entries, editors, search bars, switches, pickers, date and time
- * pickers, images by source, web views by their HTML's text or URL, list views (rows tap
+ * Built in: labels, buttons, entries, editors, pickers, date and time pickers, images by source, web views by their HTML's text or URL, list views (rows tap
  * through ListView.NotifyRowTapped), layouts, scroll and content views, and any view with a
  * TapGestureRecognizer. Views that a native renderer drew are added with Register<TView>.
  */
@@ -117,15 +116,11 @@ namespace Xamarin.Forms.Platform.Text
             Register<Button>(b => b.IsEnabled
                 ? Line("Button: " + b.Text, () => { b.SendPressed(); b.SendReleased(); b.SendClicked(); })
                 : Line("Button (disabled): " + b.Text));
-            Register<ImageButton>(b => Line("ImageButton: " + SourceText(b.Source), b.IsEnabled ? () => { b.SendPressed(); b.SendReleased(); b.SendClicked(); } : (Action)null));
             Register<Entry>(e => Line("Entry" + (string.IsNullOrEmpty(e.Placeholder) ? "" : " (" + e.Placeholder + ")") + ": "
                     + (e.IsPassword ? new string('*', e.Text?.Length ?? 0) : e.Text),
                 type: text => { if (text != null) e.Text = text; e.SendCompleted(); }));
             Register<Editor>(e => Line("Editor" + (string.IsNullOrEmpty(e.Placeholder) ? "" : " (" + e.Placeholder + ")") + ": " + e.Text,
                 type: text => { if (text != null) e.Text = text; e.SendCompleted(); }));
-            Register<SearchBar>(s => Line("Search" + (string.IsNullOrEmpty(s.Placeholder) ? "" : " (" + s.Placeholder + ")") + ": " + s.Text,
-                type: text => { if (text != null) s.Text = text; s.OnSearchButtonPressed(); }));
-            Register<Switch>(s => Line("Switch: " + (s.IsToggled ? "on" : "off"), () => s.IsToggled = !s.IsToggled));
             Register<Picker>(p => Line("Picker (" + string.Join(", ", p.Items) + "): " + (p.SelectedIndex >= 0 && p.SelectedIndex < p.Items.Count ? p.Items[p.SelectedIndex] : p.Title),
                 type: text =>
                 {
@@ -195,8 +190,6 @@ namespace Xamarin.Forms.Platform.Text
             {
                 case null: return Enumerable.Empty<TextLine>();
                 case TextCell text: return new[] { text.Text, text.Detail }.Where(t => !string.IsNullOrEmpty(t)).Select(t => new TextLine(t));
-                case SwitchCell s: return Line(s.Text + ": " + (s.On ? "on" : "off"), () => s.On = !s.On);
-                case EntryCell e: return Line(e.Label + ": " + e.Text, type: text => { if (text != null) e.Text = text; e.SendCompleted(); });
                 case ViewCell view: return Render(view.View);
                 default: return Render(cell);
             }

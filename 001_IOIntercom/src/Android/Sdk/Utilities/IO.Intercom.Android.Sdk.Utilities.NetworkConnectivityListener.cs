@@ -272,9 +272,8 @@ namespace IO.Intercom.Android.Sdk.Utilities {
 		}
 
 		/// <summary>
-		/// These method IDs and callback delegates have no managed method calling them here, so
-		/// RegisterHandler, StartListening and UnregisterHandler are reached only from Java or from
-		/// another part of this partial class.
+		/// Method IDs and callback delegates of RegisterHandler, StartListening and
+		/// UnregisterHandler, which this file binds; Java reaches them through the callbacks.
 		/// </summary>
 		static IntPtr id_registerHandler_Landroid_os_Handler_I;
 
