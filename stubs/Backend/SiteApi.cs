@@ -415,9 +415,9 @@ namespace Backend
             var hits = S.Posts().Where(a =>
                 words.All(w => PlainText(a).Contains(w, StringComparison.CurrentCultureIgnoreCase))
                 && (cats.Count == 0 || Site.Cats(a).Any(c => cats.Any(k => S.Within(c, k))))
-                && Site.Unix((string)a["date"]) >= since);
+                && Site.Unix((string)a["date"]) >= since).ToList();
             S.Log($"search \"{string.Join(" ", words)}\" categories [{string.Join(",", cats)}]");
-            if (!hits.Any())   // no hits: an answer without items, which the app reads as "nothing found"
+            if (hits.Count == 0)   // no hits: an answer without items, which the app reads as "nothing found"
                 return Json(new JsonObject { ["articles"] = new JsonObject { ["error"] = Site.Error(), ["changes"] = 0, ["total"] = 0, ["timestamp"] = SiteModified } });
             return ArticleList(hits, Limit ?? 20, Int("nh_offset", 0));
         }

@@ -108,12 +108,14 @@ namespace Xamarin.Forms.Platform.Text
                     Back();
                     return;
                 }
-                if (line == "sleep" || line == "resume")
+                if (line == "sleep")
                 {
-                    if (line == "sleep")
-                        Application.Current?.SendSleep();
-                    else
-                        Application.Current?.SendResume();
+                    Application.Current?.SendSleep();
+                    return;
+                }
+                if (line == "resume")
+                {
+                    Application.Current?.SendResume();
                     return;
                 }
                 int space = line.IndexOf(' ');
@@ -200,11 +202,10 @@ namespace Xamarin.Forms.Platform.Text
             }
             var header = new TextLine(title + (string.IsNullOrEmpty(message) ? "" : "\n" + message), dismiss);
             _dialogs.Add(header);
-            _dialogButtons[header] = buttons.Where(b => b != null).Select(b => new TextLine(b.Text, Close(header, b.Tap), b.Type == null ? null : Close(header, b.Type))).ToList();
+            _dialogButtons[header] = buttons.Where(b => b != null).Select(b => new TextLine(b.Text, Close(header, b.Tap))).ToList();
         }
 
         Action Close(TextLine dialog, Action answer) => () => { _dialogs.Remove(dialog); answer(); };
-        Action<string> Close(TextLine dialog, Action<string> answer) => text => { _dialogs.Remove(dialog); answer(text); };
 
         /// <summary>The hardware back button: dismisses a dialog, else goes back in the modal page or navigation stack.</summary>
         void Back()
