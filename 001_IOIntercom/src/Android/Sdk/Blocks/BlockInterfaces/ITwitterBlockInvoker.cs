@@ -69,24 +69,27 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addTwitterButton", "(Ljava/lang/String;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddTwitterButton_Ljava_lang_String_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ITwitterBlock.AddTwitterButton(string p0, global::IO.Intercom.Android.Sdk.Blocks.BlockAlignment p1, bool p2, bool p3, global::Android.Views.ViewGroup p4)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p1 = IntPtr.Zero;
+			IntPtr native_p4 = IntPtr.Zero;
 			try {
 				// The method ID is resolved lazily per instance against class_ref.
 				if (id_addTwitterButton_Ljava_lang_String_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
 					id_addTwitterButton_Ljava_lang_String_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addTwitterButton", "(Ljava/lang/String;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				// The managed string becomes a new Java string local reference. It must be deleted
 				// after the call along with the other object arguments.
-				IntPtr native_p0 = JNIEnv.NewString (p0);
-				IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
-				IntPtr native_p4 = JNIEnv.ToLocalJniHandle (p4);
+				native_p0 = JNIEnv.NewString (p0);
+				native_p1 = JNIEnv.ToLocalJniHandle (p1);
+				native_p4 = JNIEnv.ToLocalJniHandle (p4);
 				global::Android.Views.View __ret;
 				// Only the String, BlockAlignment and ViewGroup go as references. The returned
 				// View's local reference passes to the wrapper.
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addTwitterButton_Ljava_lang_String_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (native_p1), new JValue (p2), new JValue (p3), new JValue (native_p4)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p4);
-				return __ret;
-			} finally {
 			}
 		}
 
