@@ -93,7 +93,7 @@ namespace NewsApp
             AddCommentResponse response = null;
             try
             {
-                response = await App.Api.AddComment(Uri.EscapeDataString(Text.Trim()), Uri.EscapeDataString(Email.Trim()), Uri.EscapeDataString(Name.Trim()), _articleId, _parentCommentId);
+                response = await App.Api.AddComment(Text.Trim(), Email.Trim(), Name.Trim(), _articleId, _parentCommentId);
             }
             catch (Exception)
             {

@@ -129,14 +129,14 @@ namespace NewsApp
         {
             var req = string.Format("ynaa=nh_articles&nh_id={0}&nh_limit={1}&nh_offset={2}&nh_prefix=nh", categoryId, limit, offset);
             var rootObject = await GetResponse<ArticlesRootObject>(req);
-            return rootObject.Articles.Items;
+            return rootObject != null ? rootObject.Articles.Items : null;
         }
 
 		public async Task<Facebook> GetFacebookFeeds()
 		{
 			var req = "ynaa=nh_social&nh_id=1&nh_n=fb&nh_prefix=nh";
 			var rootObject = await GetResponse<FacebookRootObject>(req);
-			return rootObject.Facebook;
+			return rootObject != null ? rootObject.Facebook : null;
 		}
 
 		public async Task<Comments> GetComments(long articleId)
@@ -173,7 +173,7 @@ namespace NewsApp
 				App.DeviceAppInfo.OsVersion,
 				App.DeviceAppInfo.AppVersion);
 
-            var content = FilterResponse(await _htmlDownloader.Download(req, false));
+            var content = FilterResponse(await _htmlDownloader.Download(req, false), articleId);
             return content;
 		}
 
@@ -187,7 +187,7 @@ namespace NewsApp
 				req += string.Format("&nh_comment_id={0}", parentId);
 			}
 
-			req += string.Format("&nh_comment={0}&nh_email={1}&nh_name={2}&nh_av=3.0&nh_key={3}", comment, email, name, key);
+			req += string.Format("&nh_comment={0}&nh_email={1}&nh_name={2}&nh_av=3.0&nh_key={3}", Uri.EscapeDataString(comment ?? string.Empty), Uri.EscapeDataString(email ?? string.Empty), Uri.EscapeDataString(name ?? string.Empty), key);
             var responseString = await _http.Post(req, new Dictionary<string, string>());
 			var result = Newtonsoft.Json.JsonConvert.DeserializeObject<AddCommentResponseRootObject>(responseString);
 			return result.Response;
@@ -220,7 +220,7 @@ namespace NewsApp
 			profile.Hash = hash;
 			var action = "orderlink";
 			int appID = App.Config.AppId;
-			var req = string.Format("{0}?mapp=nh_profile&nh_prefix=nh&nh_action={1}&nh_email={2}", this._server, action, email);
+			var req = string.Format("{0}?mapp=nh_profile&nh_prefix=nh&nh_action={1}&nh_email={2}", this._server, action, Uri.EscapeDataString(email ?? string.Empty));
 			req += "&nh_hash=" + profile.Hash + "&nh_key=" + JeffWilcox.Utilities.Silverlight.MD5.GetMd5String(profile.Hash + appID);
 
             var responseString = await _http.PostObject(req, profile);
@@ -271,7 +271,7 @@ namespace NewsApp
 					var chatServices = DependencyService.Get<IChatServices>();
 					chatServices.updateUserWithAttributes();
 
-					return true;
+					return tempProfile.Error.Code == ErrorCode.NoError;
 				}
 				return false;
 			}
