@@ -406,6 +406,7 @@ namespace NewsApp
 						if (_presentPageAfterCategoryLogin)
 						{
 							_presentPageAfterCategoryLogin = false;
+							_presenter.OnShowPageRequested -= handler;
 							if (e)
 							{
 								GoBack();
