@@ -28,7 +28,7 @@ namespace NewsApp
             try
             {
                 var server = App.Api.Server;
-                var requestUrl = $"{server}?{_url}&nh_url={relatedPostURL}&nh_prefix=nh&nh_b={App.DeviceAppInfo.ScreenWidth}&nh_h={App.DeviceAppInfo.ScreenHeight}&nh_pl={App.DeviceAppInfo.OsName.ToLower()}&nh_pv={App.DeviceAppInfo.OsVersion}&nh_d=x86_64&nh_av={App.DeviceAppInfo.AppVersion}";
+                var requestUrl = $"{server}?{_url}&nh_url={System.Uri.EscapeDataString(relatedPostURL)}&nh_prefix=nh&nh_b={App.DeviceAppInfo.ScreenWidth}&nh_h={App.DeviceAppInfo.ScreenHeight}&nh_pl={App.DeviceAppInfo.OsName.ToLower()}&nh_pv={App.DeviceAppInfo.OsVersion}&nh_d=x86_64&nh_av={App.DeviceAppInfo.AppVersion}";
                 if (fromCache)
                 {
                     var requestCache = SendRequestToCache(requestUrl);
@@ -160,11 +160,18 @@ namespace NewsApp
 
             var cacheResponse = _requestCache.Get(key);
 
-            // Any result other than NotFound is parsed; a corrupt entry throws, and the caller's
-            // outer catch turns that into null instead of a network fetch.
+            // Any result other than NotFound is parsed; a corrupt entry yields null, so the
+            // caller falls back to a network fetch.
             if (cacheResponse.Result != CacheResult.NotFound)
             {
-                responseFromCache = JsonConvert.DeserializeObject<ArticleRootObject>(cacheResponse.Content).Article;
+                try
+                {
+                    responseFromCache = JsonConvert.DeserializeObject<ArticleRootObject>(cacheResponse.Content).Article;
+                }
+                catch
+                {
+                    responseFromCache = null;
+                }
             }
 
             return responseFromCache;
