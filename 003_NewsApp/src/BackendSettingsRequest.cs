@@ -11,7 +11,7 @@ namespace NewsApp
 		{
 			// The site URL is escaped before it is embedded as a query value in the settings
 			// request.
-			string escapedUrl = Uri.EscapeUriString (App.Config.Url);
+			string escapedUrl = Uri.EscapeDataString (App.Config.Url);
 
 			_url = String.Format ("bas=nh_settings&id={0}&url={1}&nh_prefix=nh", appId, escapedUrl);
 		}
