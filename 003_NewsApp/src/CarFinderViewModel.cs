@@ -201,7 +201,7 @@ namespace NewsApp
         {
             ParkingText = "Parkplatz markieren";
             LeftBoxButtonState = MapLocationImageType.UserLocation;
-            LeftBoxButtonCommand = new Command(DoShowCarLocation);
+            LeftBoxButtonCommand = new Command(DoShowUserLocation);
 
             RightBoxButtonState = MapAddCarButtonImageType.AddCar;
             RightBoxButtonCommand = new Command(DoAddCar);
@@ -246,9 +246,16 @@ namespace NewsApp
             // address and RemoveCar clears it.
             if(_carAddress == null)
             {
-                _carAddress = await _geocoder.GetAddressAsync(CarLocation);
+                try
+                {
+                    _carAddress = await _geocoder.GetAddressAsync(CarLocation);
+                }
+                catch {}
             }            
-            SetAddress(_carAddress);
+            if (LeftBoxButtonState == MapLocationImageType.CarLocation)
+            {
+                SetAddress(_carAddress);
+            }
         }
 
         private Command _leftBoxButtonCommand;
