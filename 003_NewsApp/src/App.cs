@@ -448,7 +448,7 @@ namespace NewsApp
         {
             viewModel.Canceled -= OnUrlChangeCanceled;
             viewModel.Completed -= OnUrlChangeCompleted;
-            // A failed check has already put its address into Config.Url; the old site is kept.
+            // A check that is still running has put its address into Config.Url; the old site is kept.
             Config.Url = Storage.AppSettings.BackendUrl;
             _page = null;
             Run(_settings, _backendSettings, _categories);

@@ -134,7 +134,8 @@ namespace NewsApp
                 url = "http://" + url;
             }
             // The global config takes the new address before the load, so `App.CreateApi` and
-            // later readers of `App.Config` see it.
+            // later readers of `App.Config` see it. A failed check puts the previous address back.
+            var previousUrl = App.Config.Url;
             App.Config.Url = url;
 
             var api = App.CreateApi(url);
@@ -149,6 +150,7 @@ namespace NewsApp
                 }
                 else
                 {
+                    App.Config.Url = previousUrl;
                     Error = "A problem occured - please make sure that you have the Draravia WordPress plugin installed and your URL is correct!";
                 }
             },
@@ -156,6 +158,7 @@ namespace NewsApp
                 { 
                     IsLoading = false;
                     Error = "A problem occured - please make sure that you have the Draravia WordPress plugin installed and your URL is correct!";
+                    App.Config.Url = previousUrl;
                 });
             acc.GetAll(api, isIgnoreCache: true, appId: App.Config.AppId);
         }
