@@ -30,6 +30,9 @@ namespace NewsApp
                 return;
             }
 
+            comments.Children.Clear();
+            comments.RowDefinitions.Clear();
+
             for(int i = 0; i < viewModel.Comments.Count; i++)
             {
                 var rowDef = new RowDefinition() { Height = new GridLength(1, GridUnitType.Auto) };
