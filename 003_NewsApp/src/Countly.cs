@@ -27,6 +27,7 @@ namespace NewsApp
         private bool _isStarted;
         private int _ticked;
         private DateTime _started;
+        private int _session;
 
         public Countly(IHttpClient httpClient, IDeviceAppInfoProvider infoProvider)
         {
@@ -50,8 +51,9 @@ namespace NewsApp
                 _ticked = 0;
                 PostStart();
                 // The timer stops itself by returning false from OnTick once _isStarted is
-                // cleared.
-                Device.StartTimer(TimeSpan.FromSeconds(1), OnTick);
+                // cleared, or once a newer session has started.
+                var session = ++_session;
+                Device.StartTimer(TimeSpan.FromSeconds(1), () => session == _session && OnTick());
             }
         }
 
