@@ -79,6 +79,10 @@ namespace NewsApp
 		{
 			var bindpicker = bindable as CustomPicker;
 
+			if (newvalue == null)
+			{
+				bindpicker.SelectedIndex = -1;
+			}
 			if (newvalue != null)
 			{
 				bindpicker.SelectedIndex = bindpicker.Items.IndexOf (newvalue.ToString());
