@@ -304,13 +304,28 @@ namespace NewsApp
 
         private void FavoriteCommandExecute(FavoriteAndPushHistoryItemViewModel viewModel)
         {
-            // For a push row the button toggles the flag, but the branch always inserts a new
-            // bookmark row at the top and writes it to storage.
+            // For a push row the button toggles the flag. Adding inserts a new bookmark row at the
+            // top and writes it to storage; removing deletes the stored bookmark and its rows.
             if (viewModel.IsPush)
             {
                 viewModel.IsFavorited = !viewModel.IsFavorited;
                 var ps = Pushes.Where(p => p.Id == viewModel.Id);
                 foreach (var p in ps) p.IsFavorited = viewModel.IsFavorited;
+
+                if (!viewModel.IsFavorited)
+                {
+                    if (viewModel.ItemType == ItemType.Article || viewModel.ItemType == ItemType.Event)
+                    {
+                        App.Storage.Favorites.Remove(viewModel.Id);
+                    }
+                    foreach (var f in Favorites.Where(f => f.Id == viewModel.Id).ToList())
+                    {
+                        f.OpenCommand = null;
+                        f.FavoriteCommand = null;
+                        Favorites.Remove(f);
+                    }
+                    return;
+                }
 
                 var newVm = new FavoriteAndPushHistoryItemViewModel(false)
                 {
