@@ -397,7 +397,7 @@ namespace NewsApp
 			{
 				ArticleInformationAsyncViewModel m = BindingContext as ArticleInformationAsyncViewModel;
 				// Toggles rather than sets the flags; StopActivity, called on disappearing,
-				// toggles them back, so the two calls must stay paired.
+				// switches them off again.
 				m.IsPlay = !m.IsPlay;
 			}
 			if (BindingContext is EventInformationViewModel)
@@ -424,20 +424,20 @@ namespace NewsApp
 
 		/// <summary>
 		/// Triggered both by the StopPlayVideoEvent message and on leaving the page; each call
-		/// flips the flags again rather than forcing them off.
+		/// forces the flags off, so repeated calls are harmless.
 		/// </summary>
 		private void StopActivity()
 		{
 			if (BindingContext is ArticleInformationAsyncViewModel)
 			{
 				ArticleInformationAsyncViewModel m = BindingContext as ArticleInformationAsyncViewModel;
-				m.IsPlay = !m.IsPlay;
-				m.IsSpeeking = !m.IsSpeeking;
+				m.IsPlay = false;
+				m.IsSpeeking = false;
 			}
 			if (BindingContext is EventInformationViewModel)
 			{
 				EventInformationViewModel m = BindingContext as EventInformationViewModel;
-				m.IsPlay = !m.IsPlay;
+				m.IsPlay = false;
 			}
 		}
 
