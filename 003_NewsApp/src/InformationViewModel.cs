@@ -306,9 +306,9 @@ namespace NewsApp
 							// "$deeplink_path" when that parameter is present. Otherwise they go
 							// to the system browser. Contains is a substring test, so the host may
 							// appear anywhere in the scanned text.
-							if ( qrResult.Contains( App.Config.BranchUrl ) )
+							Uri uri;
+							if ( qrResult.Contains( App.Config.BranchUrl ) && Uri.TryCreate( qrResult, UriKind.Absolute, out uri ) )
 							{
-								Uri uri = new Uri( qrResult );
 								var pars = ParseQueryString( uri.Query );
 								if( pars.ContainsKey( "$deeplink_path" ) )
 								{
@@ -364,13 +364,13 @@ namespace NewsApp
 		private void ShowEmailPage ( string subject, string receiver )
 		{
 			// On Android the mailto URI is opened directly, and any failure to open it is ignored.
-			// Subject and receiver are inserted without escaping. Other platforms use the platform
+			// The subject is escaped; the receiver is inserted without escaping. Other platforms use the platform
 			// mail service.
 			if ( Device.OS == TargetPlatform.Android )
 			{
 				try
 				{
-					Device.OpenUri ( new Uri ( $"mailto:{receiver}?subject={subject}" ) );
+					Device.OpenUri ( new Uri ( $"mailto:{receiver}?subject={Uri.EscapeDataString ( subject ?? string.Empty )}" ) );
 				}
 				catch ( Exception )
 				{

@@ -45,9 +45,9 @@ namespace Xamarin.Forms.Platform.Text
                 opened(uri);
                 if (uri.Scheme == "mailto")
                 {
-                    var mailto = Uri.UnescapeDataString(uri.OriginalString.Substring("mailto:".Length));
-                    var subject = Regex.Match(mailto, @"[?&]subject=([^&]*)").Groups[1].Value;
-                    DependencyService.Get<IPlatformSpecificMail>()?.ShowMailPage(mailto.Split('?')[0], subject);
+                    var mailto = uri.OriginalString.Substring("mailto:".Length);
+                    var subject = Uri.UnescapeDataString(Regex.Match(mailto, @"[?&]subject=([^&]*)").Groups[1].Value);
+                    DependencyService.Get<IPlatformSpecificMail>()?.ShowMailPage(Uri.UnescapeDataString(mailto.Split('?')[0]), subject);
                 }
             };
         }
