@@ -18,22 +18,24 @@ namespace NewsApp
             {
                 return;
             }
-            // Each change of the value adds another handler and none is removed, so setting it
-            // twice runs both commands per tap.
-            selectableView.ItemTapped += (sender, e) => 
+            // A single handler is kept per view; any earlier one is removed before adding.
+            selectableView.ItemTapped -= OnItemTapped;
+            selectableView.ItemTapped += OnItemTapped;
+        }
+
+        private static void OnItemTapped(object sender, ItemTappedEventArgs e)
+        {
+            // The current value is read on each tap, so setting null leaves a handler that does
+            // nothing.
+            var command = ((BindableObject)sender).GetValue(CommandProperty) as ICommand;
+            if(command == null)
             {
-                // The captured new value is used, so setting null leaves a handler that does
-                // nothing.
-                var command = newValue as ICommand;
-                if(command == null)
-                {
-                    return;
-                }
-                if(command.CanExecute(e.Item))
-                {
-                    command.Execute(e.Item);
-                }
-            };
+                return;
+            }
+            if(command.CanExecute(e.Item))
+            {
+                command.Execute(e.Item);
+            }
         }
     }
 }
