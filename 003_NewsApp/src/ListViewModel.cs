@@ -280,6 +280,7 @@ namespace NewsApp
         /// </summary>
         void OnDataFinished(List<T> data)
         {
+            bool hadPlaceholder = isMoreData;
             if (data.Count < limit || data.Count == 0)
             {		// no more data to load
                 isMoreData = false;
@@ -289,7 +290,9 @@ namespace NewsApp
             this.internalStore.AddRange(data);
             this._startLoadingIndex = -1;
             this.PropertyChanged(this, new System.ComponentModel.PropertyChangedEventArgs("Count"));
-            this.CollectionChanged(this, new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, data));
+            this.CollectionChanged(this, hadPlaceholder && !isMoreData
+                ? new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Reset)
+                : new NotifyCollectionChangedEventArgs(NotifyCollectionChangedAction.Add, data));
             // The argument is true once the end of the data is reached.
             this.Updated(!this.isMoreData);
         }
