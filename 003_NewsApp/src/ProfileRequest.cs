@@ -18,7 +18,7 @@ namespace NewsApp
 			var profile = App.Storage.profileStorage.profile;
 
             _url = "mapp=nh_profile&nh_prefix=nh";
-			if (!String.IsNullOrEmpty(profile.Hash)) {
+			if (profile != null && !String.IsNullOrEmpty(profile.Hash)) {
 				// add hash for authentication
 				int secret = App.Config.AppId;
 				_url += "&nh_hash=" + profile.Hash + "&nh_key=" + MD5.GetMd5String(profile.Hash + secret);
