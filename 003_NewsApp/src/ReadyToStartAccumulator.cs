@@ -84,8 +84,8 @@ namespace NewsApp
                 }
                 if (appId != null)
                 {
-                    // A thrown backend request is swallowed without marking it ready, so the
-                    // success action then depends on the failure callback having run.
+                    // A thrown backend request counts as "no backend settings" so startup can
+                    // still complete.
                     try
                     {
                         var backendsettings = new BackendSettingsRequest(appId.Value, OnBackendSettingsSuccess, OnBackendSettingsFailure);
@@ -93,7 +93,7 @@ namespace NewsApp
                     }
                     catch (Exception)
                     {
-
+                        OnBackendSettingsFailure(null);
                     }
                 }
                 else
@@ -159,14 +159,16 @@ namespace NewsApp
         }
 
         /// <summary>
-        /// Not guarded, so a late failure after a cached success clears the categories and may call
-        /// the success action a second time.
+        /// Ignored once categories have been delivered, so a late failure keeps the cached result.
         /// </summary>
         private void OnCategoriesFailure(Error error)
         {
-            _categories = null;
-            _categoriesReady = true;
-            CheckIsReady();
+            if (!_categoriesReady)
+            {
+                _categories = null;
+                _categoriesReady = true;
+                CheckIsReady();
+            }
         }
 
         private void OnBackendSettingsSuccess(BackendSettings bs)
