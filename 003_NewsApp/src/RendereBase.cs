@@ -56,7 +56,7 @@ namespace NewsApp
                 }
 
                 // The cast needs the binding context to be a TViewModel or null.
-                ViewModel = (TViewModel)_element.BindingContext;
+                ViewModel = _element != null ? (TViewModel)_element.BindingContext : default(TViewModel);
             }
         }
 
