@@ -407,7 +407,7 @@ namespace NewsApp
 
 		public override long GetCurrentCategoryId()
 		{
-            // -1 means no category. Note that ReloadData overwrites this field with its argument.
+            // -1 means no category. Note that ReloadData fills this field with its argument only when it is null.
             return _categoryId != null ? (long)this._categoryId : -1;	
 		}
 
@@ -470,15 +470,21 @@ namespace NewsApp
 				// entry, and only outside the mobile configuration.
 				if (!App.Config.IsMobilApp && element.SearchElementType == SearchElementType.Text)
 				{
-					HasTextInput = true;
-					InputPlaceholder = element.Placeholder;
+					Device.BeginInvokeOnMainThread(() =>
+					{
+						HasTextInput = true;
+						InputPlaceholder = element.Placeholder;
+					});
 				}
 
 			}
-			if (string.IsNullOrEmpty(InputPlaceholder))
+			Device.BeginInvokeOnMainThread(() =>
 			{
-				InputPlaceholder = ApplicationLanguage.Search_InputPlaceholder;
-			}
+				if (string.IsNullOrEmpty(InputPlaceholder))
+				{
+					InputPlaceholder = ApplicationLanguage.Search_InputPlaceholder;
+				}
+			});
 			if (App.Config.IsMobilApp)
 			{
 				// The reset row is added only in the mobile configuration, with Position 100. It
@@ -656,6 +662,14 @@ namespace NewsApp
 						else if (fromNew.postValue_active && !string.IsNullOrEmpty(fromNew.postValue)) // TextView
 						{
 							_postDic.Add(fromNew.Name, fromNew.postValue);
+						}
+					}
+
+					foreach (var hiddenElement in _hiddenSearchParameters)
+					{
+						if (!string.IsNullOrEmpty(hiddenElement.Value) && !_postDic.ContainsKey(hiddenElement.Name))
+						{
+							_postDic.Add(hiddenElement.Name, hiddenElement.Value);
 						}
 					}
 
@@ -1095,12 +1109,14 @@ namespace NewsApp
 		}
 
 		public bool isReloading = false;
+		private Dictionary<string, string> _pendingSearchDic;
 		public async Task ReloadData(int categoryId, bool isRefresh, Dictionary<string, string> searchDic)
 		{
-			// A reload that starts while another is still running is dropped, not queued, so its
-			// parameters are never searched.
+			// A reload that starts while another is still running is queued, and the latest one
+			// runs once the current one finishes.
 			if (isReloading)
 			{
+				_pendingSearchDic = searchDic;
 				return;
 			}
 			string searchSettings_OpenSearchButtonTitle = string.Empty;
@@ -1109,7 +1125,7 @@ namespace NewsApp
 			// non-blank postLabel. For example, Region with "North, South" and Topic with "Sport"
 			// gives "Region: North, South * Topic: Sport". A multi-select with nothing checked has
 			// postLabel " " and is skipped.
-			foreach (var element in SearchSettings)
+			foreach (var element in SearchSettings ?? new ObservableCollection<SearchElement>())
 			{
 				if (!(string.IsNullOrWhiteSpace(element.postLabel)))
 				{
@@ -1134,19 +1150,26 @@ namespace NewsApp
 			{
 				// With no filter set, the button falls back to the configured title.
 				// _searchSettings is only assigned in SearchSettingsLoaded, so a reload before
-				// that point reaches a null here.
-				OpenSearchButtonTitle = _searchSettings.OpenSearchButtonTitle;
+				// that point keeps the current title.
+				OpenSearchButtonTitle = _searchSettings != null ? _searchSettings.OpenSearchButtonTitle : OpenSearchButtonTitle;
 			}
 
 
 
 			isReloading = true;
 			IsTilesReady = false;
-			// The int categoryId argument overwrites _categoryId. Every caller shown passes 1, so
-			// from here on GetCurrentCategoryId returns 1 and SearchClicked sends cat_id "1".
-			_categoryId = categoryId;
+			// The int categoryId argument is used only when no category was given, so a real
+			// category id is kept.
+			_categoryId = _categoryId ?? categoryId;
 			App.Reachability.CheckAndWarn();
 			await LoadTiles(isRefresh, searchDic);
+			if (_pendingSearchDic != null)
+			{
+				var pending = _pendingSearchDic;
+				_pendingSearchDic = null;
+				await ReloadData(categoryId, isRefresh, pending);
+				return;
+			}
 			IsLoading = false;
 		}
 
@@ -1156,14 +1179,15 @@ namespace NewsApp
 			// Page loader handed to TilesViewModel for the pages after the first. A null response
 			// or null Items still invokes success with an empty list on the main thread, so the
 			// caller is never left waiting.
+			Dictionary<string, string> pageDic = new Dictionary<string, string>(searchDic);
 			Action<int, int, Action<List<TileViewModel>>> action = async (offset, limit, success) =>
 			{
 
 
-				// Each page request gets its own copy of the parameters, so later changes to
-				// _postDic by SearchClicked or SearchSettingsLoaded never reach a page request
-				// that is still in flight.
-				Dictionary<string, string> dicNew = new Dictionary<string, string>(searchDic);
+				// Each page request gets its own copy of the parameters taken when the tiles were
+				// loaded, so later changes to _postDic by SearchClicked or SearchSettingsLoaded
+				// never reach these pages.
+				Dictionary<string, string> dicNew = new Dictionary<string, string>(pageDic);
 				var pageArticles = await App.Api.DoSearch(dicNew, limit, offset);
 
                 if (pageArticles != null && pageArticles.Items != null)
