@@ -48,8 +48,8 @@ namespace NewsApp
                 // The ISO 'T' and 'Z' are removed so the exact pattern below matches, e.g.
                 // "2020-01-02T10:30:00Z" becomes "2020-01-02 10:30:00". The getter writes this
                 // back into the raw string.
-                _checkInTime = _checkInTime.Replace("T", " ");
-                _checkInTime = _checkInTime.Replace("Z", string.Empty);
+                _checkInTime = _checkInTime?.Replace("T", " ");
+                _checkInTime = _checkInTime?.Replace("Z", string.Empty);
                 if (string.IsNullOrEmpty(_checkInTime))
                 {
                     return null;
@@ -76,11 +76,11 @@ namespace NewsApp
                 }
                 else
                 {
-                    _checkInTime.Replace("T", " ");
-                    _checkInTime.Replace("Z", string.Empty);
-                    // The value is written as is, with no change from local time to UTC and no 'T'
+                    _checkInTime?.Replace("T", " ");
+                    _checkInTime?.Replace("Z", string.Empty);
+                    // The value is changed from local time to UTC and written with no 'T'
                     // or 'Z'; the getter reads it back as UTC.
-                    _checkInTime = value.Value.ToString("yyyy-MM-dd HH:mm:ss");
+                    _checkInTime = value.Value.ToUniversalTime().ToString("yyyy-MM-dd HH:mm:ss");
                 }
             }
         }
