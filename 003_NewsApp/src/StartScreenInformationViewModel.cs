@@ -355,9 +355,8 @@ namespace NewsApp
 				}}
 				else
 				{
-					// This branch runs only when _categories is null. Convert.ToInt16 throws for
-					// PostId values outside the Int16 range.
-					ArticleNavigation (Convert.ToInt16 (hp.PostId), hp.CategoryId, hp.Title);
+					// This branch runs only when _categories is null.
+					ArticleNavigation (Convert.ToInt64 (hp.PostId), hp.CategoryId, hp.Title);
 				}
 			}
 		}
