@@ -136,6 +136,7 @@ namespace NewsApp
 				// Indices outside the branch list leave LocationId unchanged, but the profile is
 				// still stored and the index is still kept. _dealerInfo must already be assigned,
 				// which DealerInfoLoaded does before it sets this property.
+				_storedProfile = App.Storage.profileStorage.profile ?? _storedProfile;
 				if (_dealerInfo.Locations != null && value >= 0 && value < _dealerInfo.Locations.Count)
 				{
 					var location = _dealerInfo.Locations[value];
@@ -171,9 +172,10 @@ namespace NewsApp
 			Device.BeginInvokeOnMainThread(() =>
 			{
 				_dealerInfo = info;
-				// Only the first callback builds the list and selection. Later calls just replace
-				// _dealerInfo and keep the user's current choice.
-				if (locationsList == null)
+				// The first callback builds the list and selection, and a later callback with different
+				// branch titles rebuilds them. Other calls just replace _dealerInfo and keep the user's
+				// current choice.
+				if (locationsList == null || (info.Locations != null && !locationsList.SequenceEqual(info.Locations.Select(l => l.Title))))
 				{
 					var locations = new List<string>();
 					// With no branches, the list stays null and the picker index is never set.
@@ -308,6 +310,10 @@ namespace NewsApp
 
 			// This indexes the dealer branches with the picker value, which requires dealer info
 			// to have loaded.
+			if (_dealerInfo == null || _dealerInfo.Locations == null || locationTypePickerValue < 0 || locationTypePickerValue >= _dealerInfo.Locations.Count)
+			{
+				return;
+			}
 			var locationTestDrive = _dealerInfo.Locations[locationTypePickerValue].Id;
 
 			var localData = App.Storage.localDataStorage.localData;
@@ -317,6 +323,8 @@ namespace NewsApp
 			// The indicator stays visible until a "hideActivityIndicator" message arrives. A
 			// "navigateBack" message leaves this screen and ends both subscriptions.
 			actIndicatorVisible = true;
+			MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+			MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 			MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", sender =>
 			{
 				actIndicatorVisible = false;
@@ -376,6 +384,8 @@ namespace NewsApp
 		internal override void OnViewPopped()
 		{
 			base.OnViewPopped();
+			MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+			MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 		}
 		internal override void OnViewPushed()
 		{
