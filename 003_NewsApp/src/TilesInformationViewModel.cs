@@ -135,6 +135,7 @@ namespace NewsApp
         public async Task ReloadData(long categoryId, bool isRefresh)
         {
             IsTilesReady = false;
+            _loadVersion++;
 
             _categoryId = categoryId;
 
@@ -178,6 +179,7 @@ namespace NewsApp
         }
 
         List<ArticleInfo> old_articlesList;
+        int _loadVersion;
 
         async Task LoadnewsFeed(bool ignoreCache)
         {
@@ -284,6 +286,7 @@ namespace NewsApp
         async Task LoadTilesByCategoriesObject(Category _category, bool isRefresh)
         {
             var tileGroups = new List<TilesGroupViewModel>();
+            int version = ++_loadVersion;
             _articlesGetDataCallback = null;
             _articles = null;
 
@@ -326,6 +329,10 @@ namespace NewsApp
             // reload when its timestamps differ from the previous list.
             ArticlesRequest request = new ArticlesRequest(_categoryId, (articles) =>
             {
+                // Deliveries from a request that a newer load has replaced are dropped.
+                if (version != _loadVersion)
+                    return;
+
                 // Reaching here means an earlier delivery already built the tiles, so this one is
                 // only compared against it.
                 if (old_articlesList != null)
@@ -352,6 +359,9 @@ namespace NewsApp
                 // If loading fails before any articles have arrived, an empty list is recorded so
                 // that pending page requests still get an answer and the screen leaves its loading
                 // state.
+                if (version != _loadVersion)
+                    return;
+
                 if (_articles == null)
                     OnArticlesLoaded(_categoryId, new List<ArticleInfo>());
 
