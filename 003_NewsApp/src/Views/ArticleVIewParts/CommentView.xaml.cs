@@ -20,6 +20,9 @@ namespace NewsApp.Views.ArticleVIewParts
 
         private void FillResponses()
         {
+            responses.Children.Clear();
+            responses.RowDefinitions.Clear();
+
             var comment = BindingContext as CommentViewModel;
             if (comment == null || comment.Replies == null)
                 return;
@@ -28,8 +31,8 @@ namespace NewsApp.Views.ArticleVIewParts
             {
                 var response = comment.Replies[i];
 
-                // Rows are appended without clearing earlier ones, so rebinding the same view adds
-                // to existing rows.
+                // Rows are appended after earlier ones are cleared, so rebinding the same view starts
+                // from an empty grid.
                 responses.RowDefinitions.Add(new RowDefinition { Height = new GridLength(1, GridUnitType.Star) });
                 // Each reply takes column 0 of its own row, in reply order.
                 responses.Children.Add(CreateCommentResponse(response), 0, i);
