@@ -76,22 +76,24 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addAttachment", "(Lio/intercom/android/sdk/blocks/models/BlockAttachment;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ILocalAttachmentBlock.AddAttachment(global::IO.Intercom.Android.Sdk.Blocks.Models.BlockAttachment p0, bool p1, bool p2, global::Android.Views.ViewGroup p3)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p3 = IntPtr.Zero;
 			try {
 				// The method ID is resolved lazily and cached per instance, because it depends on
 				// this instance's class_ref.
 				if (id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
 					id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addAttachment", "(Lio/intercom/android/sdk/blocks/models/BlockAttachment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
-				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
-				IntPtr native_p3 = JNIEnv.ToLocalJniHandle (p3);
+				native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				native_p3 = JNIEnv.ToLocalJniHandle (p3);
 				global::Android.Views.View __ret;
 				// The returned View arrives as a local reference, and TransferLocalRef hands its
 				// ownership to the wrapper. The argument locals are deleted only after the call
 				// has returned.
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
-				JNIEnv.DeleteLocalRef (native_p3);
 				return __ret;
 			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p3);
 			}
 		}
 

@@ -74,6 +74,9 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addImage", "(Ljava/lang/String;IILio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddImage_Ljava_lang_String_IILio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ILocalImageBlock.AddImage(string p0, int p1, int p2, global::IO.Intercom.Android.Sdk.Blocks.BlockAlignment p3, bool p4, bool p5, global::Android.Views.ViewGroup p6)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p3 = IntPtr.Zero;
+			IntPtr native_p6 = IntPtr.Zero;
 			try {
 				// The method ID is resolved on first use against this instance's class and reused
 				// after that.
@@ -81,18 +84,18 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 					id_addImage_Ljava_lang_String_IILio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addImage", "(Ljava/lang/String;IILio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				// The managed string is copied into a new Java string. That local reference must
 				// be deleted after the call, together with the other object arguments.
-				IntPtr native_p0 = JNIEnv.NewString (p0);
-				IntPtr native_p3 = JNIEnv.ToLocalJniHandle (p3);
-				IntPtr native_p6 = JNIEnv.ToLocalJniHandle (p6);
+				native_p0 = JNIEnv.NewString (p0);
+				native_p3 = JNIEnv.ToLocalJniHandle (p3);
+				native_p6 = JNIEnv.ToLocalJniHandle (p6);
 				global::Android.Views.View __ret;
 				// The two ints and two bools are passed by value. Only the String, BlockAlignment
 				// and ViewGroup need JNI references.
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addImage_Ljava_lang_String_IILio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3), new JValue (p4), new JValue (p5), new JValue (native_p6)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p3);
 				JNIEnv.DeleteLocalRef (native_p6);
-				return __ret;
-			} finally {
 			}
 		}
 

@@ -66,20 +66,22 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addOrderedList", "(Ljava/util/List;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IOrderedListBlock.AddOrderedList(global::System.Collections.Generic.IList<String> p0, bool p1, bool p2, global::Android.Views.ViewGroup p3)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p3 = IntPtr.Zero;
 			try {
 				// The method ID is cached per instance after the first lookup.
 				if (id_addOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
 					id_addOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addOrderedList", "(Ljava/util/List;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				// The managed list is turned into a Java List reference. That local reference is
 				// deleted after the call, like the ViewGroup.
-				IntPtr native_p0 = JavaList<String>.ToLocalJniHandle (p0);
-				IntPtr native_p3 = JNIEnv.ToLocalJniHandle (p3);
+				native_p0 = JavaList<String>.ToLocalJniHandle (p0);
+				native_p3 = JNIEnv.ToLocalJniHandle (p3);
 				global::Android.Views.View __ret;
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
-				JNIEnv.DeleteLocalRef (native_p0);
-				JNIEnv.DeleteLocalRef (native_p3);
 				return __ret;
 			} finally {
+				JNIEnv.DeleteLocalRef (native_p0);
+				JNIEnv.DeleteLocalRef (native_p3);
 			}
 		}
 

@@ -70,6 +70,9 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addParagraph", "(Landroid/text/Spanned;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddParagraph_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.IParagraphBlock.AddParagraph(global::Android.Text.ISpanned p0, global::IO.Intercom.Android.Sdk.Blocks.BlockAlignment p1, bool p2, bool p3, global::Android.Views.ViewGroup p4)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p1 = IntPtr.Zero;
+			IntPtr native_p4 = IntPtr.Zero;
 			try {
 				// The method ID depends on class_ref, so it is cached per instance rather than
 				// statically.
@@ -77,18 +80,18 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 					id_addParagraph_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addParagraph", "(Landroid/text/Spanned;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				// The Spanned, the BlockAlignment and the ViewGroup each get a local reference.
 				// All three are deleted after the call, and the bools pass by value.
-				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
-				IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
-				IntPtr native_p4 = JNIEnv.ToLocalJniHandle (p4);
+				native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				native_p1 = JNIEnv.ToLocalJniHandle (p1);
+				native_p4 = JNIEnv.ToLocalJniHandle (p4);
 				global::Android.Views.View __ret;
 				// The returned View local reference is owned by the wrapper through
 				// TransferLocalRef.
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addParagraph_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (native_p1), new JValue (p2), new JValue (p3), new JValue (native_p4)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p4);
-				return __ret;
-			} finally {
 			}
 		}
 

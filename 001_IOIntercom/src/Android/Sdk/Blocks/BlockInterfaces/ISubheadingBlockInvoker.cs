@@ -69,24 +69,27 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 		[Register("addSubheading", "(Landroid/text/Spanned;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;", "GetAddSubheading_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_Handler")]
 		global::Android.Views.View IO.Intercom.Android.Sdk.Blocks.BlockInterfaces.ISubheadingBlock.AddSubheading(global::Android.Text.ISpanned p0, global::IO.Intercom.Android.Sdk.Blocks.BlockAlignment p1, bool p2, bool p3, global::Android.Views.ViewGroup p4)
 		{
+			IntPtr native_p0 = IntPtr.Zero;
+			IntPtr native_p1 = IntPtr.Zero;
+			IntPtr native_p4 = IntPtr.Zero;
 			try {
 				// Looked up against this instance's class on first use, then reused.
 				if (id_addSubheading_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ == IntPtr.Zero)
 					id_addSubheading_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addSubheading", "(Landroid/text/Spanned;Lio/intercom/android/sdk/blocks/BlockAlignment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				// Each object argument needs a local reference that is deleted once the call
 				// returns. The bools need none.
-				IntPtr native_p0 = JNIEnv.ToLocalJniHandle (p0);
-				IntPtr native_p1 = JNIEnv.ToLocalJniHandle (p1);
-				IntPtr native_p4 = JNIEnv.ToLocalJniHandle (p4);
+				native_p0 = JNIEnv.ToLocalJniHandle (p0);
+				native_p1 = JNIEnv.ToLocalJniHandle (p1);
+				native_p4 = JNIEnv.ToLocalJniHandle (p4);
 				global::Android.Views.View __ret;
 				// TransferLocalRef gives the returned View's local reference to the wrapper, so it
 				// is not deleted here.
 				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addSubheading_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (native_p1), new JValue (p2), new JValue (p3), new JValue (native_p4)), JniHandleOwnership.TransferLocalRef);
+				return __ret;
+			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
 				JNIEnv.DeleteLocalRef (native_p4);
-				return __ret;
-			} finally {
 			}
 		}
 
