@@ -127,6 +127,8 @@ namespace NewsApp.Tests
 
             screen = Menu("Parkplatz-Finder", keepSettings: true);
             Assert.Contains("Car: 48.1375, 11.5756", screen);
+            _app.Type("Position", "48.1375,11.5756");
+            Assert.Contains("Map: centred on my position", _app.Tap("(show)"));
             screen = _app.Tap("(go to car)");
             Assert.Contains("Map: centred on car", screen);
             Assert.Contains("Mein Parkplatz", screen);
@@ -151,6 +153,8 @@ namespace NewsApp.Tests
 
             Menu("QR-Code scannen");
             Assert.Contains("Keine gültige URL!", _app.Type("Entry (Scanned code)", "Autohaus Beispiel"));
+            Menu("QR-Code scannen");
+            Assert.Contains("Keine gültige URL!", _app.Type("Entry (Scanned code)", "newsapp.app.link/angebot"));
 
             var scanner = (QrCodeScanningService)Device<IQrCodeScanningService>();
             scanner.CameraAuthorized = false;

@@ -252,6 +252,10 @@ namespace NewsApp.Tests
             screen = _app.Tap("Button: Gemerkte Beiträge");
             Assert.Contains("Button: Neue Öffnungszeiten zwischen den Jahren", screen);
             Assert.Contains("Button: Neuer Elektro-SUV im Showroom", screen);
+
+            _app.Tap("Button: Letzte Mitteilungen");
+            _app.Tap("Button: Merkliste");
+            Assert.DoesNotContain("Neue Öffnungszeiten", _app.Tap("Button: Gemerkte Beiträge"));
         }
     }
 }
