@@ -521,6 +521,8 @@ namespace NewsApp
 		internal override void OnViewPopped()
 		{
 			base.OnViewPopped ();
+			MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+			MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 		}
 
 		private async void addCarButtonClicked()
@@ -846,6 +848,8 @@ namespace NewsApp
 
 			// The chat service reports back by message to hide the spinner and to leave this page
 			// once the request is handled; leaving ends both subscriptions.
+			MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+			MessagingCenter.Unsubscribe<object>(this, "navigateBack");
 			MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", (sender) =>
 				{
 					actIndicatorVisible = false;

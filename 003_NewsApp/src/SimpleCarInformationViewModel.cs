@@ -118,6 +118,13 @@ namespace NewsApp
             checkUserData();
         }
 
+        internal override void OnViewPopped()
+        {
+            base.OnViewPopped();
+            MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+            MessagingCenter.Unsubscribe<object>(this, "navigateBack");
+        }
+
         /// <summary>
         /// Returns true only when a stored profile has name, first name and e-mail. A missing
         /// profile counts as incomplete.
@@ -194,6 +201,8 @@ namespace NewsApp
             actIndicatorVisible = true;
 
             // Going back ends both subscriptions, so a later request's answer reaches only its own page.
+            MessagingCenter.Unsubscribe<object>(this, "hideActivityIndicator");
+            MessagingCenter.Unsubscribe<object>(this, "navigateBack");
             MessagingCenter.Subscribe<object>(this, "hideActivityIndicator", (sender) => {
                 actIndicatorVisible = false;
             });
