@@ -10,7 +10,7 @@ namespace NewsApp.Tests
 {
     /// <summary>
     /// Push center, search, events, locations, car finder, QR code, in-app browser, mail and
-    /// browse (J11-J16, J29-J32), each from the Host's start.
+    /// browse, each from the Host's start.
     /// </summary>
     [Collection("App")]
     public class PlacesJobsTests

@@ -5,7 +5,7 @@ using Xunit;
 namespace NewsApp.Tests
 {
     /// <summary>
-    /// The profile and dealer jobs (J17 to J23) from the Host's start, through the app's screens.
+    /// The profile and dealer jobs from the Host's start, through the app's screens.
     /// </summary>
     [Collection("App")]
     public class ProfileJobsTests
