@@ -312,8 +312,8 @@ namespace NewsApp
 								var pars = ParseQueryString( uri.Query );
 								if( pars.ContainsKey( "$deeplink_path" ) )
 								{
-									var reloadFromCacheFirst_ = pars["$deeplink_path"].ToString();
-									await ShowRelativePostByUrl( reloadFromCacheFirst_ );
+									var deeplinkPath = pars["$deeplink_path"].ToString();
+									await ShowRelativePostByUrl( deeplinkPath );
 								}
 								else
 								{

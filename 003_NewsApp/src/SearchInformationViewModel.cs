@@ -429,7 +429,7 @@ namespace NewsApp
 		/// </summary>
 		async void LoadData()
 		{
-			await Task.Run(()=>awr());
+			await Task.Run(()=>LoadSearchSettings());
 
         }
 
@@ -696,7 +696,7 @@ namespace NewsApp
 			});
 		}
 
-		async Task awr()
+		async Task LoadSearchSettings()
 		{
 			await App.Api.LoadFromCacheAndNetwork(new SearchRequest(SearchSettingsLoaded));
         }

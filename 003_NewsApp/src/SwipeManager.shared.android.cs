@@ -6,16 +6,16 @@ using Android.Widget;
 using Xamarin.Forms;
 using NewsApp;
 
-[assembly: Xamarin.Forms.ExportRenderer (typeof (DragGestureRecognizer), typeof (SomethingBeautifulRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (DragGestureRecognizer), typeof (DragGestureRecognizerRenderer))]
 namespace NewsApp
 {
 	/// <summary>
 	/// Registered through ExportRenderer for DragGestureRecognizer. Every override here only calls
 	/// its base.
 	/// </summary>
-	public class SomethingBeautifulRenderer : Xamarin.Forms.Platform.Android.VisualElementRenderer<DragGestureRecognizer>
+	public class DragGestureRecognizerRenderer : Xamarin.Forms.Platform.Android.VisualElementRenderer<DragGestureRecognizer>
 	{
-		public SomethingBeautifulRenderer()
+		public DragGestureRecognizerRenderer()
 		{
 		}
 

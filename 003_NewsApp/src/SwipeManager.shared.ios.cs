@@ -4,16 +4,16 @@ using CoreGraphics;
 using UIKit;
 using NewsApp;
 
-[assembly: Xamarin.Forms.ExportRenderer (typeof (DragGestureRecognizer), typeof (SomethingBeautifulRenderer))]
+[assembly: Xamarin.Forms.ExportRenderer (typeof (DragGestureRecognizer), typeof (DragGestureRecognizerRenderer))]
 namespace NewsApp
 {
 	/// <summary>
 	/// Registered through ExportRenderer for DragGestureRecognizer. OnElementChanged only calls its
 	/// base.
 	/// </summary>
-	public class SomethingBeautifulRenderer : ViewRenderer<DragGestureRecognizer, UIView>
+	public class DragGestureRecognizerRenderer : ViewRenderer<DragGestureRecognizer, UIView>
 	{
-		public SomethingBeautifulRenderer()
+		public DragGestureRecognizerRenderer()
 		{
 		}
 
