@@ -241,7 +241,7 @@ namespace NewsApp
 			{
 				tempProfile = null;
 			}
-            return await Task.FromResult(tempProfile);
+            return tempProfile;
 		}
 
 		public async Task<bool> DeleteCarWithID(String carID)

@@ -343,10 +343,8 @@ namespace NewsApp
 			string date = string.Format("{0:d.M.yyyy}", selectedDate);
 			// The TimeSpan's ticks become a time of day on day one, so 14:30 formats as "14:30".
 			DateTime time = new DateTime(selectedTime.Ticks);
-			string time2 = time.ToString("HH:mm");
-			// A string ignores the HH:mm format, so time3 equals time2.
-			string time3 = string.Format("{0:HH:mm}", time2);
-			string message = "Ich hätte gerne einen Termin am " + date + " um " + time3 + " uhr" + " zu folgendem Thema: " + type + " für " + carModel;
+			string timeText = time.ToString("HH:mm");
+			string message = "Ich hätte gerne einen Termin am " + date + " um " + timeText + " uhr" + " zu folgendem Thema: " + type + " für " + carModel;
 			string notice = "Vielen Dank für Ihre Anfrage. Wir werden uns schnellstmöglich bei Ihnen melden.";
 
 			// These key/value pairs go to the chat service along with the readable message.
@@ -354,7 +352,7 @@ namespace NewsApp
 			param.Add("vehicle", carModel);
 			param.Add("location_testdrive", localData.LocationId_TestDrive);
 			param.Add("date", date);
-			param.Add("time", time3);
+			param.Add("time", timeText);
 			param.Add("requesttype", type);
 			param.Add("hash", _storedProfile.Hash);
 			param.Add("profileid", _storedProfile.id.ToString());
