@@ -80,10 +80,10 @@ namespace NewsApp.Tests
         [Fact]
         public void StartWithTheSiteDownWarnsAndTryAgainLoadsOnceItIsBack()
         {
-            var port = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
-            port.Start();
-            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)port.LocalEndpoint).Port + "/yna/";
-            port.Stop();
+            var listener = new System.Net.Sockets.TcpListener(System.Net.IPAddress.Loopback, 0);
+            listener.Start();
+            var url = "http://127.0.0.1:" + ((System.Net.IPEndPoint)listener.LocalEndpoint).Port + "/yna/";
+            listener.Stop();
             var screen = _app.Start(url);
             Assert.Contains("Please check your connection", screen);
             var site = BackendServer.Start(url.Replace("yna/", ""));

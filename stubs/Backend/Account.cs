@@ -221,14 +221,13 @@ namespace Backend
                     if (S.Appointments.Any(a => (string)a["internal"] == token))
                         continue;
                     // The app reads checkInTime as the branch's wall time ("Z" and "T" are dropped).
-                    var checkIn = local;
                     int.TryParse((string)vehicle["mileage"] ?? (string)profile["mileage"], out var mileage);
                     list.Add(new JsonObject
                     {
-                        ["checkInTime"] = checkIn.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture), ["success_msg"] = "", ["error"] = Site.Error(),
+                        ["checkInTime"] = local.ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture), ["success_msg"] = "", ["error"] = Site.Error(),
                         ["ranking"] = list.Count + 1, ["score"] = 100 - list.Count * 5,
                         ["branch"] = new JsonObject { ["id"] = (string)branch["id"], ["databaseid"] = branch["postid"].ToString(), ["branchLabel"] = (string)branch["title"] },
-                        ["jobTypeCode"] = (string)operation["id"], ["checkOutTime"] = checkIn.AddMinutes(minutes).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture),
+                        ["jobTypeCode"] = (string)operation["id"], ["checkOutTime"] = local.AddMinutes(minutes).ToString("yyyy-MM-ddTHH:mm:ssZ", CultureInfo.InvariantCulture),
                         ["daySpan"] = 0, ["totalDurationTime"] = minutes, ["checkInResource"] = (string)shop["resource"],
                         ["wishlist"] = new JsonObject
                         {

@@ -1,6 +1,6 @@
 // Stand-in for the news backend's data: loads the site, its articles, comments, events, dealer,
 // profiles and the central service's apps from data/*.json, and keeps what the app sends
-// (comments, profiles, appointments, device registrations, analytics, sent mails) in memory.
+// (comments, profiles, appointments, analytics, sent mails) in memory.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -26,9 +26,6 @@ namespace Xamarin.Forms.Platform.Text
         /// <summary>Raised on the main thread each time its queue runs empty after some work.</summary>
         public event Action Drained = () => { };
 
-        /// <summary>Raised for an exception that escaped a posted action; by default it is written to stderr.</summary>
-        public event Action<Exception> UnhandledException;
-
         public MainThread()
         {
             HttpInFlight.Start();
@@ -118,10 +115,7 @@ namespace Xamarin.Forms.Platform.Text
 
         void Report(Exception e)
         {
-            if (UnhandledException != null)
-                UnhandledException(e);
-            else
-                Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
+            Console.Error.WriteLine("Unhandled exception on the main thread: " + e);
         }
 
         sealed class Context : SynchronizationContext

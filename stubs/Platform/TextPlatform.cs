@@ -20,7 +20,7 @@ namespace Xamarin.Forms.Platform.Text
     public sealed class TextPlatform
     {
         static readonly object InitLock = new object();
-        readonly List<TextLine> _dialogs = new List<TextLine>();   // one header line per dialog; its buttons follow via DialogButtons
+        readonly List<TextLine> _dialogs = new List<TextLine>();   // one header line per dialog; its buttons are in _dialogButtons
         readonly Dictionary<TextLine, List<TextLine>> _dialogButtons = new Dictionary<TextLine, List<TextLine>>();
         readonly object _outputLock = new object();
         List<Page> _shown = new List<Page>();
@@ -85,9 +85,6 @@ namespace Xamarin.Forms.Platform.Text
         public T Invoke<T>(Func<T> func) => MainThread.Invoke(func);
         public void Invoke(Action action) => MainThread.Invoke(action);
         public bool WaitIdle(TimeSpan? timeout = null) => MainThread.WaitIdle(timeout);
-
-        /// <summary>The page on top (modal stack, navigation stack, the page a container shows).</summary>
-        public Page TopPage => MainThread.Invoke(() => Chain().LastOrDefault());
 
         /// <summary>The current screen as numbered text; numbers that Command uses from now on.</summary>
         public string Screen() => MainThread.Invoke(Compose);
@@ -173,7 +170,7 @@ namespace Xamarin.Forms.Platform.Text
             _output = null;
         }
 
-        /// <summary>Writes a line where the screen goes (device stand-ins may tell what they did here).</summary>
+        /// <summary>Writes a line where the screen goes.</summary>
         public void Log(string text)
         {
             lock (_outputLock)

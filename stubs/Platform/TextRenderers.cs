@@ -57,9 +57,6 @@ namespace Xamarin.Forms.Platform.Text
             return new[] { new TextLine(lines.Count > 0 ? Join(lines) : "(" + element.GetType().Name + ")", tap) };
         }
 
-        /// <summary>Draws a view as the renderer of its base types would: for a registered renderer that adds to the usual lines.</summary>
-        public static IEnumerable<TextLine> RenderBase<TView>(TView view) where TView : Element => Find(typeof(TView).BaseType)(view);
-
         /// <summary>Texts of the lines that can't be tapped, joined: the text of a list row or a tappable group.</summary>
         public static string Join(IEnumerable<TextLine> lines) => string.Join(" | ", lines.Where(l => !l.IsNumbered).Select(l => l.Text));
 
