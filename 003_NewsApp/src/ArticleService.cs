@@ -31,7 +31,7 @@ namespace NewsApp
                 var requestUrl = $"{server}?{_url}&nh_url={System.Uri.EscapeDataString(relatedPostURL)}&nh_prefix=nh&nh_b={App.DeviceAppInfo.ScreenWidth}&nh_h={App.DeviceAppInfo.ScreenHeight}&nh_pl={App.DeviceAppInfo.OsName.ToLower()}&nh_pv={App.DeviceAppInfo.OsVersion}&nh_d=x86_64&nh_av={App.DeviceAppInfo.AppVersion}";
                 if (fromCache)
                 {
-                    var requestCache = SendRequestToCache(requestUrl);
+                    var requestCache = ReadFromCache(requestUrl);
                     if (requestCache == null)
                     {
 
@@ -100,7 +100,7 @@ namespace NewsApp
 
                 if (fromCache)
                 {
-                    var requestCache = SendRequestToCache(cacheKey);
+                    var requestCache = ReadFromCache(cacheKey);
                     if (requestCache == null && noCacheLoadFromWeb)
                     {
                         var result = await _httpClient.Get(requestUrl);
@@ -154,7 +154,7 @@ namespace NewsApp
             _requestCache.Put(key, response);
         }
 
-        Article SendRequestToCache(string key)
+        Article ReadFromCache(string key)
         {
             Article responseFromCache = null;
 

@@ -32,7 +32,7 @@ namespace NewsApp
 			NavigationBar.Title = "Parkplatz-Finder";
             // The stored spot must be loaded before SelectUserLocation, which picks the right map
             // button from whether CarLocation is null.
-            CarLocation = GetCarLocationLatitude();
+            CarLocation = GetStoredCarLocation();
             SelectUserLocation();
 		}
         private Location _currentLocation;
@@ -95,7 +95,7 @@ namespace NewsApp
             }
         }
 
-        private Location GetCarLocationLatitude()
+        private Location GetStoredCarLocation()
         {
             var latitude = CarLatitude;
             var longitude = CarLongitude;
@@ -311,7 +311,7 @@ namespace NewsApp
             _carAddress = null;
             SelectUserLocation(); 
             // Removing both keys makes later reads return double.MinValue, which
-            // GetCarLocationLatitude treats as no spot.
+            // GetStoredCarLocation treats as no spot.
             AddCarLocationToStorage(null);
         }
 

@@ -76,7 +76,7 @@ namespace NewsApp
         public async Task DoLogin()
         {
             String html;
-            String testServerError = null;
+            String errorMessage = null;
 
             try
             {
@@ -84,15 +84,15 @@ namespace NewsApp
 
                 if (html.Contains("[!!!NH-Category-Login!!!]"))
                 {
-                    testServerError = "Das Passwort ist leider falsch.";
+                    errorMessage = "Das Passwort ist leider falsch.";
                 }
             }
             catch (Exception ex)
             {
-                testServerError = ex.Message;
+                errorMessage = ex.Message;
             }
 
-            if (String.IsNullOrEmpty(testServerError))
+            if (String.IsNullOrEmpty(errorMessage))
             {
                 ICookiesService cookiesService = DependencyService.Get<ICookiesService>();
                 if (cookiesService.HasPermissionToStoreLoginData)
@@ -108,7 +108,7 @@ namespace NewsApp
             }
             else
             {
-                await _page.DisplayAlert(String.Empty, testServerError, "Ok");
+                await _page.DisplayAlert(String.Empty, errorMessage, "Ok");
             }
         }
 

@@ -54,7 +54,7 @@ namespace NewsApp
 
             if (fromCache)
 			{
-				string response = SendRequestToCache(cacheKey);
+				string response = ReadFromCache(cacheKey);
 				if (string.IsNullOrEmpty(response))
                 {
                     response = await _httpClient.Post(uri, headers);
@@ -107,7 +107,7 @@ namespace NewsApp
 			_requestCache.Put(key, response);
 		}
 
-		private string SendRequestToCache(string key)
+		private string ReadFromCache(string key)
 		{
 			string response = null;
 

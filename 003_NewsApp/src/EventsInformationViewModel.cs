@@ -195,19 +195,19 @@ namespace NewsApp
 
             // Every boundary sits at 23:59:59, and the comparison is strict. So an event starting
             // at exactly 23:59:59 today goes under Tomorrow, not Today.
-            DateTime now = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
-            intervals.Add(new Interval {To = now, Title = Resources.ApplicationLanguage.Today});
-            intervals.Add(new Interval {To = now.AddDays(1), Title = Resources.ApplicationLanguage.Tomorrow});
-            intervals.Add(new Interval {To = now.AddDays(2), Title = Resources.ApplicationLanguage.TheDayAfterTomorrow});
-            intervals.Add(new Interval {To = DateUtils.EndOfWeek(now), Title = Resources.ApplicationLanguage.ThisWeek});
-            intervals.Add(new Interval { To = DateUtils.EndOfWeek(now).AddDays(7), Title = Resources.ApplicationLanguage.NextWeek });
-            intervals.Add(new Interval { To = DateUtils.EndOfWeek(now).AddDays(14), Title = Resources.ApplicationLanguage.TheWeekAfterNext });
-            intervals.Add(new Interval { To = DateUtils.EndOfMonth(now), Title = Resources.ApplicationLanguage.ThisMonth });
-            intervals.Add(new Interval { To = DateUtils.EndOfMonth(now).AddMonths(1), Title = Resources.ApplicationLanguage.NextMonth });
-            intervals.Add(new Interval { To = DateUtils.EndOfMonth(now).AddMonths(2), Title = Resources.ApplicationLanguage.OverTheNextMonth });
-            intervals.Add(new Interval { To = DateUtils.EndOfMonth(now).AddMonths(3), Title = Resources.ApplicationLanguage.OverTwoMonths });
-            intervals.Add(new Interval { To = DateUtils.EndOfYear(now), Title = Resources.ApplicationLanguage.ThisYear });
-            intervals.Add(new Interval { To = DateUtils.EndOfYear(now).AddYears(1), Title = Resources.ApplicationLanguage.NextYear });
+            DateTime endOfToday = DateTime.Now.Date.AddHours(23).AddMinutes(59).AddSeconds(59);
+            intervals.Add(new Interval {To = endOfToday, Title = Resources.ApplicationLanguage.Today});
+            intervals.Add(new Interval {To = endOfToday.AddDays(1), Title = Resources.ApplicationLanguage.Tomorrow});
+            intervals.Add(new Interval {To = endOfToday.AddDays(2), Title = Resources.ApplicationLanguage.TheDayAfterTomorrow});
+            intervals.Add(new Interval {To = DateUtils.EndOfWeek(endOfToday), Title = Resources.ApplicationLanguage.ThisWeek});
+            intervals.Add(new Interval { To = DateUtils.EndOfWeek(endOfToday).AddDays(7), Title = Resources.ApplicationLanguage.NextWeek });
+            intervals.Add(new Interval { To = DateUtils.EndOfWeek(endOfToday).AddDays(14), Title = Resources.ApplicationLanguage.TheWeekAfterNext });
+            intervals.Add(new Interval { To = DateUtils.EndOfMonth(endOfToday), Title = Resources.ApplicationLanguage.ThisMonth });
+            intervals.Add(new Interval { To = DateUtils.EndOfMonth(endOfToday).AddMonths(1), Title = Resources.ApplicationLanguage.NextMonth });
+            intervals.Add(new Interval { To = DateUtils.EndOfMonth(endOfToday).AddMonths(2), Title = Resources.ApplicationLanguage.OverTheNextMonth });
+            intervals.Add(new Interval { To = DateUtils.EndOfMonth(endOfToday).AddMonths(3), Title = Resources.ApplicationLanguage.OverTwoMonths });
+            intervals.Add(new Interval { To = DateUtils.EndOfYear(endOfToday), Title = Resources.ApplicationLanguage.ThisYear });
+            intervals.Add(new Interval { To = DateUtils.EndOfYear(endOfToday).AddYears(1), Title = Resources.ApplicationLanguage.NextYear });
             // The last boundary catches every event later than the end of next year.
             intervals.Add(new Interval { To = DateTime.MaxValue, Title = Resources.ApplicationLanguage.LaterNextYear });
 

@@ -126,9 +126,9 @@ namespace NewsApp
 
         private void RebuildCache()
         {
-            var cahe = GetHtmlDir();
-            _io.DeleteFolder(cahe);
-            _io.CreateDirectoryIfNotExists(cahe);
+            var htmlDir = GetHtmlDir();
+            _io.DeleteFolder(htmlDir);
+            _io.CreateDirectoryIfNotExists(htmlDir);
         }
 
         private string GetCacheFilePath(string uri)

@@ -7,6 +7,6 @@ namespace NewsApp
     /// </summary>
     public interface IContentService
     {
-        Task<string> GetArticleContent(long artccleId, bool fromCache, string password);
+        Task<string> GetArticleContent(long articleId, bool fromCache, string password);
     }
 }
