@@ -333,7 +333,6 @@ namespace NewsApp
 			List<ZentaRelWishList> wishLists;
 			
 			var req = string.Format("{0}?mapps=fillWishlist", this._server);
-			int appID = App.Config.AppId;
 			var responseString = await _http.PostObject(req, profile);
             responseString = FilterResponse(responseString);
 			

@@ -78,8 +78,7 @@ namespace NewsApp
                 // it; the delete button then stays hidden.
                 if (_storedProfile.Vehicles == null || _storedProfile.Vehicles.Count == 0)
                 {
-                    var tempVehicles = new List<Vehicle>();
-                    _storedProfile.Vehicles = tempVehicles;
+                    _storedProfile.Vehicles = new List<Vehicle>();
                 }
                 else
                 {
@@ -345,7 +344,6 @@ namespace NewsApp
                     if (vehicle.CarId == _carID)
                     {
                         newItem = false;
-                        vehicle = _vehicle;
                         break;
                     }
                 }
@@ -354,10 +352,7 @@ namespace NewsApp
             {
                 // Adds the vehicle when its id was not found; this relies on Vehicles being a
                 // list, which the constructor sets up for every profile.
-                var tempVehicles = _storedProfile.Vehicles;
-
-                tempVehicles.Add(_vehicle);
-                _storedProfile.Vehicles = tempVehicles;
+                _storedProfile.Vehicles.Add(_vehicle);
             }
 
             // The profile is stored locally before the upload, so the local copy holds the edits

@@ -89,8 +89,7 @@ namespace NewsApp
                 // Outside the preview app sharelink must be an absolute URI or this throws; only
                 // its path and query are tracked.
                 var uri = new Uri(eventInfo.sharelink);
-                var pathAndQuery = uri.PathAndQuery;
-                pageToTrack = pathAndQuery;
+                pageToTrack = uri.PathAndQuery;
             }
             
             DependencyService.Get<IGoogleAnalyticsService>().TrackScreen(pageToTrack);
@@ -350,7 +349,7 @@ namespace NewsApp
                     // main thread.
                     Device.BeginInvokeOnMainThread(async () =>
                         {
-                            await ((Page)MainPage).DisplayAlert(ApplicationLanguage.Tip,
+                            await MainPage.DisplayAlert(ApplicationLanguage.Tip,
                                 ApplicationLanguage.TheEventWasAddedToTheCalendar, "OK");
                         });
                 }
@@ -358,7 +357,7 @@ namespace NewsApp
                 {
                     Device.BeginInvokeOnMainThread(async () =>
                         {
-                            await ((Page)MainPage).DisplayAlert("error",
+                            await MainPage.DisplayAlert("error",
                                 err, "OK");
                         });
                     
@@ -385,7 +384,7 @@ namespace NewsApp
                         App.Storage.Events.Remove(_eventInfo.Id);
                         Device.BeginInvokeOnMainThread(async () =>
                         {
-                            await ((Page)MainPage).DisplayAlert(ApplicationLanguage.Tip,
+                            await MainPage.DisplayAlert(ApplicationLanguage.Tip,
                                 ApplicationLanguage.TheEventHasBeenRemovedFromTheCalendar, "OK");
                         });
                         
@@ -394,7 +393,7 @@ namespace NewsApp
                     {
                         Device.BeginInvokeOnMainThread(async () =>
                             {
-                                await ((Page)MainPage).DisplayAlert("error",
+                                await MainPage.DisplayAlert("error",
                                     err, "OK");
                             });
                     }

@@ -141,7 +141,7 @@ namespace NewsApp
         {
             // A value no real category can have, so no category is treated as current while this
             // screen is shown.
-            return (long)int.MinValue;
+            return int.MinValue;
         }
 
         #endregion

@@ -312,7 +312,7 @@ namespace NewsApp
 								var pars = ParseQueryString( uri.Query );
 								if( pars.ContainsKey( "$deeplink_path" ) )
 								{
-									var deeplinkPath = pars["$deeplink_path"].ToString();
+									var deeplinkPath = pars["$deeplink_path"];
 									await ShowRelativePostByUrl( deeplinkPath );
 								}
 								else
@@ -552,10 +552,10 @@ namespace NewsApp
 			{
 				relativeURL = Regex.Replace(relativeURL, "^"+App.Config.DeepLinkScheme, "http");
 			}
-			var code = await _articleService.GetArticleInfo ( relativeURL , true );
+			var article = await _articleService.GetArticleInfo ( relativeURL , true );
 			// Only a returned result that carries an error code other than NoError falls back to
 			// the web view. A null result, or one with no error, goes on to the article path.
-			if ( code != null && code.Error != null && code.Error.Code != ErrorCode.NoError )
+			if ( article != null && article.Error != null && article.Error.Code != ErrorCode.NoError )
 			{
 				// if no article found, open as web page
 				var pars = ParseQueryString ( relativeURL );
