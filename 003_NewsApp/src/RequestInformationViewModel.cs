@@ -610,8 +610,8 @@ namespace NewsApp
 					if (info.Locations.Count > 0) {
 
 						bool locationFound = false;
-						int defaultID = 0;
-						int storedID = 0;
+						int defaultIndex = 0;
+						int storedIndex = 0;
 
 						for (int i = 0; i < info.Locations.Count; i++) {
 							var location = info.Locations [i];
@@ -621,12 +621,12 @@ namespace NewsApp
 							// The stored LocationId is lowered before comparing, so a match needs
 							// location.Id to already be lower case.
 							if (location.Id.Equals (_storedProfile.LocationId.ToLower ())) {
-								storedID = i;
+								storedIndex = i;
 								locationFound = true;
 							}
 
 							if (location.IsDefault) {
-								defaultID = i;
+								defaultIndex = i;
 							}
 						}
 						locationsList = tmp;
@@ -637,25 +637,25 @@ namespace NewsApp
 							// and several branches exist, the picker is first set to 1 so that
 							// setting 0 afterwards is a real change and the picker renders the
 							// correct entry.
-							if (defaultID == 0 && info.Locations.Count > 1) {
+							if (defaultIndex == 0 && info.Locations.Count > 1) {
 								// Soll Standardstandort 1 bleiben aber der Profilstandort 2 sein
 								// Damit die Pickers auf die richtige Zahl gerendert werden, muss einmal eine eins und dann der richtige Wert gesetzt werden.
 								locationTypePickerValue = 1; 
-								locationTypePickerValue = defaultID;
+								locationTypePickerValue = defaultIndex;
 							} else {
-								locationTypePickerValue = defaultID;
+								locationTypePickerValue = defaultIndex;
 							}
 						} else {
 							// Same two-step assignment as above: writing 1 before a stored index
 							// of 0 forces a change notification, since Set would otherwise skip an
 							// unchanged 0.
-							if (storedID == 0 && info.Locations.Count > 1) {
+							if (storedIndex == 0 && info.Locations.Count > 1) {
 								// Soll Standardstandort 1 bleiben aber der Profilstandort 2 sein
 								// Damit die Pickers auf die richtige Zahl gerendert werden, muss einmal eine eins und dann der richtige Wert gesetzt werden.
 								locationTypePickerValue = 1;
-								locationTypePickerValue = storedID;
+								locationTypePickerValue = storedIndex;
 							} else {
-								locationTypePickerValue = storedID;
+								locationTypePickerValue = storedIndex;
 							}
 						}
 						if (locationsList.Count > 1) {
@@ -675,14 +675,14 @@ namespace NewsApp
 		/// </summary>
 		public async Task<bool> checkUserData()
 		{
-			bool hasFilledProfileData = false;
+			bool profileDataMissing = false;
 			if (_storedProfile != null)
 			{
 				if (string.IsNullOrEmpty (_nameText) || string.IsNullOrEmpty (_firstnameText) || string.IsNullOrEmpty (_emailText)) {
-					hasFilledProfileData = true;
+					profileDataMissing = true;
 				}
 			} else {
-				hasFilledProfileData = true;
+				profileDataMissing = true;
 			}
 
 
@@ -697,7 +697,7 @@ namespace NewsApp
 
 			// The alert is shown on the top page of the navigation stack, which is the page the
 			// user currently sees.
-			if (hasFilledProfileData && Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count > 0) {
+			if (profileDataMissing && Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count > 0) {
 				int count = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack.Count - 1;
 				Xamarin.Forms.Page lastPage = Xamarin.Forms.Application.Current.MainPage.Navigation.NavigationStack [count];
 				var response = await lastPage.DisplayAlert (ApplicationLanguage.Tip, "Bitte hinterlegen Sie Ihren Namen, Vornamen und Ihre E-Mail Adresse.", "OK", "Abbrechen");
@@ -871,46 +871,43 @@ namespace NewsApp
 			// The time of day is turned into a DateTime at day zero only so it can be formatted as
 			// hours and minutes, e.g. 8:30 gives "08:30".
 			DateTime newTime = new DateTime (selectedTime.Ticks);
-			string time = newTime.ToString ("HH:mm");
-
-			// time is already a string here, so this format keeps it as it is.
-			string timeText = string.Format ("{0:HH:mm}", time);
+			string timeText = newTime.ToString ("HH:mm");
 
 
 
 			string userMessage = "Ich hätte gerne einen Termin am " + date + " " + timeText + " zu folgendem Thema: " + request;
-			string subject = "Vielen Dank für Ihre Anfrage. Wir werden uns schnellstmöglich bei Ihnen melden.";
-			string Subject = "Terminanfrage";
+			string notice = "Vielen Dank für Ihre Anfrage. Wir werden uns schnellstmöglich bei Ihnen melden.";
+			string chatRequestType = "Terminanfrage";
 
 			var profile = App.Storage.profileStorage.profile;
-			var Onreq = new Dictionary<string, string>();
+			var callParameters = new Dictionary<string, string>();
 
-			Onreq.Add("location", App.Storage.profileStorage.profile.LocationId);
-			Onreq.Add("mileage", this.mileAge);
-			Onreq.Add("locationpostid", locationPostID);
+			callParameters.Add("location", App.Storage.profileStorage.profile.LocationId);
+			callParameters.Add("mileage", this.mileAge);
+			callParameters.Add("locationpostid", locationPostID);
 
 			// Without a vehicle at the picker index the licence plate is sent empty and no vehicle
 			// ID is added.
 			if (profile.Vehicles.Count > carPickerValue) {
-				Onreq.Add("licenseplate", _storedProfile.Vehicles [carPickerValue].Licenseplate);
-				Onreq.Add("vehicleID", _storedProfile.Vehicles [carPickerValue].CarId.ToString());
+				callParameters.Add("licenseplate", _storedProfile.Vehicles [carPickerValue].Licenseplate);
+				callParameters.Add("vehicleID", _storedProfile.Vehicles [carPickerValue].CarId.ToString());
 			} else {
-				Onreq.Add("licenseplate", string.Empty);
+				callParameters.Add("licenseplate", string.Empty);
 			}
-			Onreq.Add("date", date);
-			Onreq.Add("time", timeText);
-			Onreq.Add("requesttype", request);
-			Onreq.Add("hash", _storedProfile.Hash);
-			Onreq.Add("profileid", _storedProfile.id.ToString());
+			callParameters.Add("date", date);
+			callParameters.Add("time", timeText);
+			callParameters.Add("requesttype", request);
+			callParameters.Add("hash", _storedProfile.Hash);
+			callParameters.Add("profileid", _storedProfile.id.ToString());
 			App.Storage.profileStorage.profile = profile;
 
 			var localData = App.Storage.localDataStorage.localData;
-			localData.RequestType = Subject;
+			localData.RequestType = chatRequestType;
 			localData.DateRequestType = request;
 
 			App.Storage.localDataStorage.localData = localData;
 
-			DependencyService.Get<IChatServices> ().prefillMessage (userMessage, subject, Subject, location, null, Onreq, null);
+			DependencyService.Get<IChatServices> ().prefillMessage (userMessage, notice, chatRequestType, location, null, callParameters, null);
 
 		}
 
