@@ -44,23 +44,23 @@ namespace NewsApp
 				FilterBarVisible = true;
 			}
 
-			var load = new SearchSettings();
-			SearchDoButtonTitle = load.SearchDoButtonTitle;
-			SearchCancelButtonTitle = load.SearchCancelButtonTitle;
+			var defaultSettings = new SearchSettings();
+			SearchDoButtonTitle = defaultSettings.SearchDoButtonTitle;
+			SearchCancelButtonTitle = defaultSettings.SearchCancelButtonTitle;
 
-			Search_Type_Text_Cancel_ButtonTitle = load.Search_Type_Text_Cancel_ButtonTitle;
-            Search_Type_Text_OK_ButtonTitle = load.Search_Type_Text_OK_ButtonTitle;
-            Search_Type_Select_Cancel_ButtonTitle = load.Search_Type_Select_Cancel_ButtonTitle;
+			Search_Type_Text_Cancel_ButtonTitle = defaultSettings.Search_Type_Text_Cancel_ButtonTitle;
+            Search_Type_Text_OK_ButtonTitle = defaultSettings.Search_Type_Text_OK_ButtonTitle;
+            Search_Type_Select_Cancel_ButtonTitle = defaultSettings.Search_Type_Select_Cancel_ButtonTitle;
 
-			tempSearchTitle = load.HitCounter;
-			NoResultViewTitle = load.NoResultViewTitle;
+			hitCounterTitle = defaultSettings.HitCounter;
+			NoResultViewTitle = defaultSettings.NoResultViewTitle;
 
 
 			if(string.IsNullOrEmpty(NoResultViewTitle)){
 				NoResultViewTitle = ApplicationLanguage.Search_NoResultViewTitle;
 			}
 				
-            OpenSearchButtonTitle = load.OpenSearchButtonTitle;
+            OpenSearchButtonTitle = defaultSettings.OpenSearchButtonTitle;
 
             _categoryId = categoryId;
 
@@ -259,7 +259,7 @@ namespace NewsApp
 			set { Set(ref _openSearchButtonTitle, value); }
 		}
 
-		string tempSearchTitle { get; set; }
+		string hitCounterTitle { get; set; }
 		string _counterTitle;
 		public string CounterTitle {
 			get { 
@@ -508,17 +508,17 @@ namespace NewsApp
 				() =>
 				{
 
-					ObservableCollection<SearchElement> newLlist = new ObservableCollection<SearchElement>(listWithoutHiddenField);
+					ObservableCollection<SearchElement> newList = new ObservableCollection<SearchElement>(listWithoutHiddenField);
 
 
 					_searchSettings = settings;
 					// Stored choices are copied onto the new elements by matching Name, and for
 					// select values by matching Label. Values the server no longer sends are
 					// silently lost.
-					var load = App.Storage.searchSettingsStorage.settings;
-					if (load != null)
+					var storedSettings = App.Storage.searchSettingsStorage.settings;
+					if (storedSettings != null)
 					{
-						foreach (var element in load.SearchElements)
+						foreach (var element in storedSettings.SearchElements)
 						{
 
 							if (element.SearchElementType == SearchElementType.Select)
@@ -528,7 +528,7 @@ namespace NewsApp
 
 									if (subElement.selected)
 									{
-										foreach (var fromNew in newLlist)
+										foreach (var fromNew in newList)
 										{
 											if (fromNew.Name.Equals(element.Name))
 											{
@@ -555,7 +555,7 @@ namespace NewsApp
 							{
 								if (element.push_active)
 								{
-									foreach (var fromNew in newLlist)
+									foreach (var fromNew in newList)
 									{
 										if (fromNew.SearchElementType == SearchElementType.Push)
 										{
@@ -567,7 +567,7 @@ namespace NewsApp
 							}
 							else if (element.SearchElementType == SearchElementType.Text && !string.IsNullOrEmpty(element.postValue))
 							{
-								foreach (var fromNew in newLlist)
+								foreach (var fromNew in newList)
 								{
 									if (fromNew.Name.Equals(element.Name))
 									{
@@ -584,7 +584,7 @@ namespace NewsApp
 						// are stored as they are, and only the global push flag is applied.
 						App.Storage.searchSettingsStorage.settings = _searchSettings;
 
-						foreach (var fromNew in newLlist)
+						foreach (var fromNew in newList)
 						{
 							if (fromNew.SearchElementType == SearchElementType.Push && _searchSettings.push_active)
 							{
@@ -605,7 +605,7 @@ namespace NewsApp
 
 
 
-					foreach (var fromNew in newLlist)                           // LISTVIEW
+					foreach (var fromNew in newList)                           // LISTVIEW
 					{
 						if (fromNew.MultiSelect)
 						{
@@ -675,7 +675,7 @@ namespace NewsApp
 
 					// Setting a new collection is what makes the bound list redraw. The same trick
 					// is used after each in-place change elsewhere.
-					SearchSettings = newLlist != null ? newLlist : null;
+					SearchSettings = newList;
 
 					ReloadData(1, false, _postDic);
 
@@ -1220,9 +1220,9 @@ namespace NewsApp
 
 			if (articles != null && articles.Items != null)
 			{
-				// total is cast to int. On a null response the count is forced to 0 and the
+				// On a null response the count is forced to 0 and the
 				// no-result label replaces the list.
-				TotalCount = (int)articles.total;
+				TotalCount = articles.total;
 				ResultListVisible = true;
 				NoResultLabelVisible = false;
 				var local_tiles = articles.Items.Select(CreateTileViewModel).ToList();
@@ -1259,9 +1259,9 @@ namespace NewsApp
 		{
 			await Task.Delay(delay);
 
-			if (!string.IsNullOrEmpty(tempSearchTitle))
+			if (!string.IsNullOrEmpty(hitCounterTitle))
 			{
-				CounterTitle = tempSearchTitle + " " + TotalCount;
+				CounterTitle = hitCounterTitle + " " + TotalCount;
 			}
 
 		}

@@ -204,10 +204,9 @@ namespace NewsApp
 			// properties without switching to the main thread.
 			RecentArticlesRequest recentRequest = new RecentArticlesRequest (_loadLimit, 0, null, (recent) => 
 				{
-					var r = recent.Select (CreateTileViewModel);
-					var rr = r.ToList ();
+					var tiles = recent.Select (CreateTileViewModel).ToList ();
 					// 20 is the page size the tiles view model passes when it asks for more.
-					var tilesViewModel = new TilesViewModel (rr, action, 20);
+					var tilesViewModel = new TilesViewModel (tiles, action, 20);
 					tilesViewModel.TileSelected += OnTileClicked;
 					IsHomePresetsReady = true;
 					HomePresets = tilesViewModel;
@@ -259,16 +258,16 @@ namespace NewsApp
 				ImageUrl = hp.Image
 			};
 			var usage = ApplicationSettings.AppTheme.ToTileUsage () | TileUsage.StartScreen | TileUsage.Homepresets;
-			bool condition;
+			bool useHugoLayout;
 
 			// The Kilimanjaro theme gives every non-article tile the Hugo layout. Other themes
 			// give it only to category, events and Facebook tiles.
 			if (ApplicationSettings.AppTheme == AppTheme.Kilimanjaro)
-				condition = hp.Type != ItemType.Article;
+				useHugoLayout = hp.Type != ItemType.Article;
 			else
-				condition = hp.Type == ItemType.Category || hp.Type == ItemType.Events || hp.Type == ItemType.FaceBook;
+				useHugoLayout = hp.Type == ItemType.Category || hp.Type == ItemType.Events || hp.Type == ItemType.FaceBook;
 
-			if (condition)
+			if (useHugoLayout)
 				usage |= TileUsage.Hugo;		
 
 			tvm.Usage = usage;
@@ -310,10 +309,10 @@ namespace NewsApp
 					{
 						// A teaser with a DateRequest opens with ZentaRel and no RequestTypes.
 						// Otherwise it opens with RequestTypes and no ZentaRel.
-						bool isCached = false;
+						bool showRequiredFields = false;
 						if (!string.IsNullOrEmpty (t.DateRequest))
-							isCached = true;
-						NavigateToInformationViewByItemType (t.Type, t.Id, null, t.Title, t.Url, null, null, isCached ? null : t.RequestTypes, isCached ? t.ZentaRel : null);
+							showRequiredFields = true;
+						NavigateToInformationViewByItemType (t.Type, t.Id, null, t.Title, t.Url, null, null, showRequiredFields ? null : t.RequestTypes, showRequiredFields ? t.ZentaRel : null);
 					})
 			};
 			tivm.Image = t.Thumb;
@@ -325,10 +324,10 @@ namespace NewsApp
 			if (tvm.Model is HomePresetItem)
 			{
 				var hp = (HomePresetItem)tvm.Model;
-				bool isCached = false;
+				bool showRequiredFields = false;
 				if (!string.IsNullOrEmpty (hp.DateRequest))
-					isCached = true;
-				NavigateToInformationViewByItemType (hp.Type, hp.Id, null, hp.Title, hp.Url, null, null, isCached ? null:hp.RequestTypes, isCached?hp.ZentaRel:null);
+					showRequiredFields = true;
+				NavigateToInformationViewByItemType (hp.Type, hp.Id, null, hp.Title, hp.Url, null, null, showRequiredFields ? null:hp.RequestTypes, showRequiredFields?hp.ZentaRel:null);
 			}
 			else if (tvm.Model is ArticleInfo)
 			{
@@ -371,9 +370,9 @@ namespace NewsApp
 			var vm = CreateArticleViewModel (articleId, categoryId, title);
 			// The first call reads only the cache. The page opens at once, then refreshes if that
 			// read succeeded, or else loads normally.
-			bool isCatch = await vm.LoadData (false, true);
+			bool fetchedFromCache = await vm.LoadData (false, true);
 			await NavigateToInformationView (vm);
-			if (isCatch)
+			if (fetchedFromCache)
 				vm.RefreshCommand.Execute(null);
 			else
 				await vm.LoadData (false, false);
@@ -385,7 +384,7 @@ namespace NewsApp
 
 		public void ShowArticle(int articleId, int? categoryId, string title, bool openPush)
 		{
-			ArticleNavigation (articleId, categoryId.HasValue ? categoryId.Value : default(long?), title, openPush);
+			ArticleNavigation (articleId, categoryId, title, openPush);
 		}
 
 		public void ShowCategory(int categoryId)
@@ -412,14 +411,14 @@ namespace NewsApp
 		internal override void OnViewPushed()
 		{
 			base.OnViewPushed();
-			string server = string.Empty;
+			string screenName = string.Empty;
 			// Preview builds report the API server as the screen name, and all other builds report
 			// "/".
 			if (App.Config.IsPreviewApp)
-				server = App.Api.Server;
+				screenName = App.Api.Server;
 			else
-				server = "/";
-			DependencyService.Get<IGoogleAnalyticsService>().TrackScreen(server);
+				screenName = "/";
+			DependencyService.Get<IGoogleAnalyticsService>().TrackScreen(screenName);
 			// The launcher stays hidden while onboarding is visible.
 			if (App.Config.Chat_IsActive && !App.onboardingVisible)
 				DependencyService.Get<IChatServices>().setLauncher(true);
