@@ -455,9 +455,9 @@ namespace NewsApp
 			return new FavoritesAndPushHistoryInformationViewModel ( Settings, _categories, this.MainPage, _navigation );
 		}
 
-		protected SimpleCarInformationViewModel CreateSimpleCarViewModel ( long? categoryID, string title, string subject, string carID, string locationID, JObject javaParameterJson )
+		protected SimpleCarInformationViewModel CreateSimpleCarViewModel ( long? categoryID, string title, string subject, string carID, string locationName, JObject javaParameterJson )
 		{
-			return new SimpleCarInformationViewModel ( categoryID, title, subject, carID, locationID, Settings, _categories, this.MainPage, _navigation, javaParameterJson );
+			return new SimpleCarInformationViewModel ( categoryID, title, subject, carID, locationName, Settings, _categories, this.MainPage, _navigation, javaParameterJson );
 		}
 
 		protected PushCenterInformationViewModel CreatePushCenterViewModel ( long? categoryId, string title )

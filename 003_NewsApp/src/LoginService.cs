@@ -41,11 +41,9 @@ namespace NewsApp
 
 			string hash = string.Empty;
 			if (profile == null) {
-				string hashTmp = JeffWilcox.Utilities.Silverlight.MD5.GenerateRandomHash ();
-				hash = hashTmp;
+				hash = JeffWilcox.Utilities.Silverlight.MD5.GenerateRandomHash ();
 			} else if (string.IsNullOrEmpty (profile.Hash)) {
-				string hashTmp = JeffWilcox.Utilities.Silverlight.MD5.GenerateRandomHash ();
-				hash = hashTmp;
+				hash = JeffWilcox.Utilities.Silverlight.MD5.GenerateRandomHash ();
 			} else {
 				hash = profile.Hash;
 			}

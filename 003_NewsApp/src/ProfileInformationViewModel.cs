@@ -595,7 +595,7 @@ namespace NewsApp
 
 				if (info.Locations.Count > 0)
 				{
-					bool hasMatchedLocationsAccount = false;
+					bool locationFound = false;
 					int defaultLocationPosition = 0;
 					int matchedLocationPosition = 0;
 
@@ -609,7 +609,7 @@ namespace NewsApp
 						if (item.Id.ToLower().Equals(_storedProfile.LocationId.ToLower()))
 						{
 							matchedLocationPosition = index;
-							hasMatchedLocationsAccount = true;
+							locationFound = true;
 						}
 
 						if (item.IsDefault)
@@ -622,7 +622,7 @@ namespace NewsApp
 
 					// With no match, the location marked IsDefault is selected. If none is marked,
 					// the first one is selected.
-					if (hasMatchedLocationsAccount == false)
+					if (locationFound == false)
 					{
 						if ((defaultLocationPosition == 0) && (info.Locations.Count > 1))
 						{//Fix for Xamarin Forms Picker bug

@@ -25,12 +25,12 @@ namespace NewsApp
         private string carId;
         private JObject _javaParameterJson;
 
-        public SimpleCarInformationViewModel(long? categoryId, string title, string subject, string carID, string LocationID, Settings settings, Categories categories, InformationPage mainPage, ApplicationNavigation navigation, JObject javaParameterJson):base(settings, categories, mainPage, navigation)
+        public SimpleCarInformationViewModel(long? categoryId, string title, string subject, string carID, string locationName, Settings settings, Categories categories, InformationPage mainPage, ApplicationNavigation navigation, JObject javaParameterJson):base(settings, categories, mainPage, navigation)
         {
             NavigationBar.Title = title;
             CarTitle = subject;
 
-            locationName = LocationID;
+            this.locationName = locationName;
             carId = carID;
             _javaParameterJson = javaParameterJson;
 

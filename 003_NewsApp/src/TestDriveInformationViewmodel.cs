@@ -363,7 +363,6 @@ namespace NewsApp
 			localData.RequestType = type;
 			localData.DateRequestType = "";
 
-			localData.LocationId_TestDrive = localData.LocationId_TestDrive;
 			App.Storage.localDataStorage.localData = localData;
 
 			// The branch title (not its Id) is passed as location; the Id travels in param.

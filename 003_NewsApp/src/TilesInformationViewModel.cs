@@ -235,18 +235,18 @@ namespace NewsApp
         {
             List<TileViewModel> cached = new List<TileViewModel>();
 
-            bool cache = true;
-            int cachedLimitApi = 0;
-            while (cache)
+            bool shouldLoad = true;
+            int offset = 0;
+            while (shouldLoad)
             {
-                var request = new RecentArticlesRequest(limit, cachedLimitApi, "newsfeed", (recent) =>
+                var request = new RecentArticlesRequest(limit, offset, "newsfeed", (recent) =>
                 {
                     var t = from a in recent select CreateTileViewModel(a);
                     var list = t.ToList<TileViewModel>();
                     cached.AddRange(list);
                 });
-                cache = App.Api.TryLoadFromCache(request);
-                cachedLimitApi += limit;
+                shouldLoad = App.Api.TryLoadFromCache(request);
+                offset += limit;
             }
 
             return cached;
@@ -313,9 +313,9 @@ namespace NewsApp
                 return;
             }
 
-            // Article tiles are pulled through GetPushTiles in pages of 20, which may happen
+            // Article tiles are pulled through GetArticleTiles in pages of 20, which may happen
             // before the articles have arrived.
-            TilesGroupViewModel g = new TilesGroupViewModel(GetPushTiles, 20);
+            TilesGroupViewModel g = new TilesGroupViewModel(GetArticleTiles, 20);
 
             if (_category.ShowSubcategories && _category.ShowOverviewposts)
             {
@@ -436,7 +436,7 @@ namespace NewsApp
             {
                 var action = _articlesGetDataCallback;
                 _articlesGetDataCallback = null;
-                GetPushTiles(0, 20, action);
+                GetArticleTiles(0, 20, action);
             }
         }
 
@@ -464,7 +464,7 @@ namespace NewsApp
         }
 
         // callback for loader for tiles
-        public void GetPushTiles(int offset, int limit, Action<List<TileViewModel>> callback)
+        public void GetArticleTiles(int offset, int limit, Action<List<TileViewModel>> callback)
         {
             // Not ready yet. Save callback, call it when data is ready.
             if (_articles == null)

@@ -51,10 +51,8 @@ namespace NewsApp.Resources {
         public static bool NewColors(SettingsColors colors) {
             // True if any one of the seven colours differs; Init must assign the same seven, or a
             // skipped one would always compare unequal.
-            var b = Color01 != colors.Color01 || Color02 != colors.Color02 || Navbar != colors.Navbar || Menu != colors.Menu || Text != colors.Text
+            return Color01 != colors.Color01 || Color02 != colors.Color02 || Navbar != colors.Navbar || Menu != colors.Menu || Text != colors.Text
                 || Headline != colors.Headline || SubHeadline != colors.SubHeadline;
-
-            return b;
         }
     }
 }
