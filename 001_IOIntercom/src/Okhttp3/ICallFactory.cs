@@ -20,7 +20,7 @@ namespace IO.Intercom.Okhttp3
 		/// <java-name>
 		/// newCall
 		/// </java-name>
-		[global::Android.Runtime.Register("newCall", "(Lio/intercom/okhttp3/Request;)Lio/intercom/okhttp3/Call;", "GetNewCall_Lio_intercom_okhttp3_Request_Handler:IO.Intercom.Okhttp3.ICallFactoryInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("newCall", "(Lio/intercom/okhttp3/Request;)Lio/intercom/okhttp3/Call;", "GetNewCall_Lio_intercom_okhttp3_Request_Handler:IO.Intercom.Okhttp3.ICallFactoryInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.ICall NewCall (global::IO.Intercom.Okhttp3.Request p0);
 
 	}

@@ -20,25 +20,25 @@ namespace IO.Intercom.Okhttp3
 		/// <java-name>
 		/// handshake
 		/// </java-name>
-		[global::Android.Runtime.Register("handshake", "()Lio/intercom/okhttp3/Handshake;", "GetHandshakeHandler:IO.Intercom.Okhttp3.IConnectionInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("handshake", "()Lio/intercom/okhttp3/Handshake;", "GetHandshakeHandler:IO.Intercom.Okhttp3.IConnectionInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Handshake Handshake ();
 
 		/// <java-name>
 		/// protocol
 		/// </java-name>
-		[global::Android.Runtime.Register("protocol", "()Lio/intercom/okhttp3/Protocol;", "GetProtocolHandler:IO.Intercom.Okhttp3.IConnectionInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("protocol", "()Lio/intercom/okhttp3/Protocol;", "GetProtocolHandler:IO.Intercom.Okhttp3.IConnectionInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Protocol Protocol ();
 
 		/// <java-name>
 		/// route
 		/// </java-name>
-		[global::Android.Runtime.Register("route", "()Lio/intercom/okhttp3/Route;", "GetRouteHandler:IO.Intercom.Okhttp3.IConnectionInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("route", "()Lio/intercom/okhttp3/Route;", "GetRouteHandler:IO.Intercom.Okhttp3.IConnectionInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Route Route ();
 
 		/// <java-name>
 		/// socket
 		/// </java-name>
-		[global::Android.Runtime.Register("socket", "()Ljava/net/Socket;", "GetSocketHandler:IO.Intercom.Okhttp3.IConnectionInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("socket", "()Ljava/net/Socket;", "GetSocketHandler:IO.Intercom.Okhttp3.IConnectionInvoker, IntercomForXamarinAndroidBase")]
 		global::Java.Net.Socket Socket ();
 
 	}

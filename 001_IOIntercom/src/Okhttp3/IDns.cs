@@ -20,7 +20,7 @@ namespace IO.Intercom.Okhttp3
 		/// <java-name>
 		/// lookup
 		/// </java-name>
-		[global::Android.Runtime.Register("lookup", "(Ljava/lang/String;)Ljava/util/List;", "GetLookup_Ljava_lang_String_Handler:IO.Intercom.Okhttp3.IDnsInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("lookup", "(Ljava/lang/String;)Ljava/util/List;", "GetLookup_Ljava_lang_String_Handler:IO.Intercom.Okhttp3.IDnsInvoker, IntercomForXamarinAndroidBase")]
 		global::System.Collections.Generic.IList<global::Java.Net.InetAddress> Lookup (string p0);
 
 	}

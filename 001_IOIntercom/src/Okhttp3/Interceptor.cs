@@ -19,7 +19,7 @@ namespace IO.Intercom.Okhttp3
 		/// <java-name>
 		/// intercept
 		/// </java-name>
-		[global::Android.Runtime.Register("intercept", "(Lio/intercom/okhttp3/Interceptor$Chain;)Lio/intercom/okhttp3/Response;", "GetIntercept_Lio_intercom_okhttp3_Interceptor_Chain_Handler:IO.Intercom.Okhttp3.IInterceptorInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("intercept", "(Lio/intercom/okhttp3/Interceptor$Chain;)Lio/intercom/okhttp3/Response;", "GetIntercept_Lio_intercom_okhttp3_Interceptor_Chain_Handler:IO.Intercom.Okhttp3.IInterceptorInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Response Intercept (global::IO.Intercom.Okhttp3.IInterceptorChain p0);
 
 	}
@@ -34,19 +34,19 @@ namespace IO.Intercom.Okhttp3
 		/// <java-name>
 		/// connection
 		/// </java-name>
-		[global::Android.Runtime.Register("connection", "()Lio/intercom/okhttp3/Connection;", "GetConnectionHandler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("connection", "()Lio/intercom/okhttp3/Connection;", "GetConnectionHandler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.IConnection Connection ();
 
 		/// <java-name>
 		/// proceed
 		/// </java-name>
-		[global::Android.Runtime.Register("proceed", "(Lio/intercom/okhttp3/Request;)Lio/intercom/okhttp3/Response;", "GetProceed_Lio_intercom_okhttp3_Request_Handler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("proceed", "(Lio/intercom/okhttp3/Request;)Lio/intercom/okhttp3/Response;", "GetProceed_Lio_intercom_okhttp3_Request_Handler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Response Proceed (global::IO.Intercom.Okhttp3.Request p0);
 
 		/// <java-name>
 		/// request
 		/// </java-name>
-		[global::Android.Runtime.Register("request", "()Lio/intercom/okhttp3/Request;", "GetRequestHandler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("request", "()Lio/intercom/okhttp3/Request;", "GetRequestHandler:IO.Intercom.Okhttp3.IInterceptorChainInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Request Request ();
 
 	}

@@ -26,7 +26,7 @@ namespace IO.Intercom.Retrofit2
 			/// <java-name>
 			/// isCanceled
 			/// </java-name>
-			[global::Android.Runtime.Register("isCanceled", "()Z", "GetIsCanceledHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+			[global::Android.Runtime.Register("isCanceled", "()Z", "GetIsCanceledHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 			get;
 		}
 
@@ -38,38 +38,38 @@ namespace IO.Intercom.Retrofit2
 			/// <java-name>
 			/// isExecuted
 			/// </java-name>
-			[global::Android.Runtime.Register("isExecuted", "()Z", "GetIsExecutedHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+			[global::Android.Runtime.Register("isExecuted", "()Z", "GetIsExecutedHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 			get;
 		}
 
 		/// <java-name>
 		/// cancel
 		/// </java-name>
-		[global::Android.Runtime.Register("cancel", "()V", "GetCancelHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("cancel", "()V", "GetCancelHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 		void Cancel ();
 
 		/// <java-name>
 		/// clone
 		/// </java-name>
-		[global::Android.Runtime.Register("clone", "()Lio/intercom/retrofit2/Call;", "GetCloneHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("clone", "()Lio/intercom/retrofit2/Call;", "GetCloneHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Retrofit2.ICall Clone ();
 
 		/// <java-name>
 		/// enqueue
 		/// </java-name>
-		[global::Android.Runtime.Register("enqueue", "(Lio/intercom/retrofit2/Callback;)V", "GetEnqueue_Lio_intercom_retrofit2_Callback_Handler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("enqueue", "(Lio/intercom/retrofit2/Callback;)V", "GetEnqueue_Lio_intercom_retrofit2_Callback_Handler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 		void Enqueue (global::IO.Intercom.Retrofit2.ICallback p0);
 
 		/// <java-name>
 		/// execute
 		/// </java-name>
-		[global::Android.Runtime.Register("execute", "()Lio/intercom/retrofit2/Response;", "GetExecuteHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("execute", "()Lio/intercom/retrofit2/Response;", "GetExecuteHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Retrofit2.Response Execute ();
 
 		/// <java-name>
 		/// request
 		/// </java-name>
-		[global::Android.Runtime.Register("request", "()Lio/intercom/okhttp3/Request;", "GetRequestHandler:IO.Intercom.Retrofit2.ICallInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("request", "()Lio/intercom/okhttp3/Request;", "GetRequestHandler:IO.Intercom.Retrofit2.ICallInvoker, IntercomForXamarinAndroidBase")]
 		global::IO.Intercom.Okhttp3.Request Request ();
 
 	}

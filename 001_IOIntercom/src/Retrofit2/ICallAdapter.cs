@@ -33,13 +33,13 @@ namespace IO.Intercom.Retrofit2
 		/// <para>an instance of T which delegates to call.</para>
 		/// </docSummary>
 		[global::Java.Interop.JavaTypeParameters(new string[] { "R" })]
-		[global::Android.Runtime.Register("adapt", "(Lio/intercom/retrofit2/Call;)Ljava/lang/Object;", "GetAdapt_Lio_intercom_retrofit2_Call_Handler:IO.Intercom.Retrofit2.ICallAdapterInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("adapt", "(Lio/intercom/retrofit2/Call;)Ljava/lang/Object;", "GetAdapt_Lio_intercom_retrofit2_Call_Handler:IO.Intercom.Retrofit2.ICallAdapterInvoker, IntercomForXamarinAndroidBase")]
 		global::Java.Lang.Object Adapt (global::IO.Intercom.Retrofit2.ICall p0);
 
 		/// <java-name>
 		/// responseType
 		/// </java-name>
-		[global::Android.Runtime.Register("responseType", "()Ljava/lang/reflect/Type;", "GetResponseTypeHandler:IO.Intercom.Retrofit2.ICallAdapterInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("responseType", "()Ljava/lang/reflect/Type;", "GetResponseTypeHandler:IO.Intercom.Retrofit2.ICallAdapterInvoker, IntercomForXamarinAndroidBase")]
 		global::Java.Lang.Reflect.IType ResponseType ();
 
 	}

@@ -22,13 +22,13 @@ namespace IO.Intercom.Retrofit2
 		/// <java-name>
 		/// onFailure
 		/// </java-name>
-		[global::Android.Runtime.Register("onFailure", "(Lio/intercom/retrofit2/Call;Ljava/lang/Throwable;)V", "GetOnFailure_Lio_intercom_retrofit2_Call_Ljava_lang_Throwable_Handler:IO.Intercom.Retrofit2.ICallbackInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("onFailure", "(Lio/intercom/retrofit2/Call;Ljava/lang/Throwable;)V", "GetOnFailure_Lio_intercom_retrofit2_Call_Ljava_lang_Throwable_Handler:IO.Intercom.Retrofit2.ICallbackInvoker, IntercomForXamarinAndroidBase")]
 		void OnFailure (global::IO.Intercom.Retrofit2.ICall p0, global::Java.Lang.Throwable p1);
 
 		/// <java-name>
 		/// onResponse
 		/// </java-name>
-		[global::Android.Runtime.Register("onResponse", "(Lio/intercom/retrofit2/Call;Lio/intercom/retrofit2/Response;)V", "GetOnResponse_Lio_intercom_retrofit2_Call_Lio_intercom_retrofit2_Response_Handler:IO.Intercom.Retrofit2.ICallbackInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("onResponse", "(Lio/intercom/retrofit2/Call;Lio/intercom/retrofit2/Response;)V", "GetOnResponse_Lio_intercom_retrofit2_Call_Lio_intercom_retrofit2_Response_Handler:IO.Intercom.Retrofit2.ICallbackInvoker, IntercomForXamarinAndroidBase")]
 		void OnResponse (global::IO.Intercom.Retrofit2.ICall p0, global::IO.Intercom.Retrofit2.Response p1);
 
 	}

@@ -22,7 +22,7 @@ namespace IO.Intercom.Retrofit2
 		/// <java-name>
 		/// convert
 		/// </java-name>
-		[global::Android.Runtime.Register("convert", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetConvert_Ljava_lang_Object_Handler:IO.Intercom.Retrofit2.IConverterInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("convert", "(Ljava/lang/Object;)Ljava/lang/Object;", "GetConvert_Ljava_lang_Object_Handler:IO.Intercom.Retrofit2.IConverterInvoker, IntercomForXamarinAndroidBase")]
 		global::Java.Lang.Object Convert (global::Java.Lang.Object p0);
 
 	}

@@ -20,13 +20,13 @@ namespace IO.Intercom.Retrofit2.Http
 		/// <java-name>
 		/// encoded
 		/// </java-name>
-		[global::Android.Runtime.Register("encoded", "()Z", "GetEncodedHandler:IO.Intercom.Retrofit2.Http.IFieldInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("encoded", "()Z", "GetEncodedHandler:IO.Intercom.Retrofit2.Http.IFieldInvoker, IntercomForXamarinAndroidBase")]
 		bool Encoded ();
 
 		/// <java-name>
 		/// value
 		/// </java-name>
-		[global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IFieldInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IFieldInvoker, IntercomForXamarinAndroidBase")]
 		string Value ();
 
 	}

@@ -20,7 +20,7 @@ namespace IO.Intercom.Retrofit2.Http
 		/// <java-name>
 		/// encoded
 		/// </java-name>
-		[global::Android.Runtime.Register("encoded", "()Z", "GetEncodedHandler:IO.Intercom.Retrofit2.Http.IFieldMapInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("encoded", "()Z", "GetEncodedHandler:IO.Intercom.Retrofit2.Http.IFieldMapInvoker, IntercomForXamarinAndroidBase")]
 		bool Encoded ();
 
 	}

@@ -26,20 +26,20 @@ namespace IO.Intercom.Retrofit2.Http
 			/// <java-name>
 			/// hasBody
 			/// </java-name>
-			[global::Android.Runtime.Register("hasBody", "()Z", "GetHasBodyHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, LanvoZo")]
+			[global::Android.Runtime.Register("hasBody", "()Z", "GetHasBodyHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, IntercomForXamarinAndroidBase")]
 			get;
 		}
 
 		/// <java-name>
 		/// method
 		/// </java-name>
-		[global::Android.Runtime.Register("method", "()Ljava/lang/String;", "GetMethodHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("method", "()Ljava/lang/String;", "GetMethodHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, IntercomForXamarinAndroidBase")]
 		string Method ();
 
 		/// <java-name>
 		/// path
 		/// </java-name>
-		[global::Android.Runtime.Register("path", "()Ljava/lang/String;", "GetPathHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("path", "()Ljava/lang/String;", "GetPathHandler:IO.Intercom.Retrofit2.Http.IHTTPInvoker, IntercomForXamarinAndroidBase")]
 		string Path ();
 
 	}

@@ -20,7 +20,7 @@ namespace IO.Intercom.Retrofit2.Http
 		/// <java-name>
 		/// value
 		/// </java-name>
-		[global::Android.Runtime.Register("value", "()[Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IHeadersInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("value", "()[Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IHeadersInvoker, IntercomForXamarinAndroidBase")]
 		string[] Value ();
 
 	}

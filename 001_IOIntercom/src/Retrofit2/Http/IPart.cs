@@ -20,13 +20,13 @@ namespace IO.Intercom.Retrofit2.Http
 		/// <java-name>
 		/// encoding
 		/// </java-name>
-		[global::Android.Runtime.Register("encoding", "()Ljava/lang/String;", "GetEncodingHandler:IO.Intercom.Retrofit2.Http.IPartInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("encoding", "()Ljava/lang/String;", "GetEncodingHandler:IO.Intercom.Retrofit2.Http.IPartInvoker, IntercomForXamarinAndroidBase")]
 		string Encoding ();
 
 		/// <java-name>
 		/// value
 		/// </java-name>
-		[global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IPartInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("value", "()Ljava/lang/String;", "GetValueHandler:IO.Intercom.Retrofit2.Http.IPartInvoker, IntercomForXamarinAndroidBase")]
 		string Value ();
 
 	}

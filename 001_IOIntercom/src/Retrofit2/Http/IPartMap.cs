@@ -21,7 +21,7 @@ namespace IO.Intercom.Retrofit2.Http
 		/// <java-name>
 		/// encoding
 		/// </java-name>
-		[global::Android.Runtime.Register("encoding", "()Ljava/lang/String;", "GetEncodingHandler:IO.Intercom.Retrofit2.Http.IPartMapInvoker, LanvoZo")]
+		[global::Android.Runtime.Register("encoding", "()Ljava/lang/String;", "GetEncodingHandler:IO.Intercom.Retrofit2.Http.IPartMapInvoker, IntercomForXamarinAndroidBase")]
 		string Encoding ();
 
 	}
