@@ -70,7 +70,7 @@ namespace IO.Intercom.Okhttp3
         {
             // The local class reference is promoted to a global one so it stays valid beyond the
             // current JNI frame, and the local one is released at once.
-            IntPtr local_ref = JNIEnv.GetObjectClass(((global::Java.Lang.Object)this).Handle);
+            IntPtr local_ref = JNIEnv.GetObjectClass(Handle);
             class_ref = JNIEnv.NewGlobalRef(local_ref);
             JNIEnv.DeleteLocalRef(local_ref);
         }

@@ -11,13 +11,13 @@ namespace IO.Intercom.Android.Sdk.Annotations
 		/// compiled into callers.
 		/// </summary>
 		[global::Android.Runtime.Register ("HIDE")]
-		public const string Hide = (string)"hide";
+		public const string Hide = "hide";
 
 		[global::Android.Runtime.Register ("SEEN")]
-		public const string Seen = (string)"seen";
+		public const string Seen = "seen";
 
 		[global::Android.Runtime.Register ("UNSEEN")]
-		public const string Unseen = (string)"unseen";
+		public const string Unseen = "unseen";
 
         /// <summary>
         /// Internal constructor together with abstract: the class holds constants and cannot be

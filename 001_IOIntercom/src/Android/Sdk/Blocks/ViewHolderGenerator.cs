@@ -115,9 +115,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                     // gets a nonvirtual call to the Java implementation, because a virtual call
                     // would route back into its managed override and recurse without end.
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getAdminHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getAdminHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getAdminHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getAdminHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -154,9 +154,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getChatFullHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getChatFullHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getChatFullHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getChatFullHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -193,9 +193,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getContainerCardHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getContainerCardHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getContainerCardHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getContainerCardHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -232,9 +232,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getNoteHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getNoteHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getNoteHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getNoteHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -271,9 +271,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getPostHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getPostHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getPostHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getPostHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -310,9 +310,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getPreviewHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getPreviewHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getPreviewHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getPreviewHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {
@@ -349,9 +349,9 @@ namespace IO.Intercom.Android.Sdk.Blocks
                 try
                 {
                     if (GetType() == ThresholdType)
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(((global::Java.Lang.Object) this).Handle, id_getUserHolder), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallObjectMethod(Handle, id_getUserHolder), JniHandleOwnership.TransferLocalRef);
                     else
-                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(((global::Java.Lang.Object) this).Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getUserHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
+                        return Java.Lang.Object.GetObject<IO.Intercom.Android.Sdk.Blocks.BlocksViewHolder>(JNIEnv.CallNonvirtualObjectMethod(Handle, ThresholdClass, JNIEnv.GetMethodID(ThresholdClass, "getUserHolder", "()Lio/intercom/android/sdk/blocks/BlocksViewHolder;")), JniHandleOwnership.TransferLocalRef);
                 }
                 finally
                 {

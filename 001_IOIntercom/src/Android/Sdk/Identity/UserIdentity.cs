@@ -664,21 +664,21 @@ namespace IO.Intercom.Android.Sdk.Identity
 
 		// The following are fields from: io.intercom.android.sdk.identity.UserIdentity
 		[Register ("ANONYMOUS_ID")]
-		public const string AnonymousId = (string) "anonymous_id";
+		public const string AnonymousId = "anonymous_id";
 		/// <summary>
 		/// Register ties each constant to the Java static field of the same name; the string values
 		/// are compiled into callers as literals.
 		/// </summary>
 		[Register ("EMAIL")]
-		public const string Email = (string) "email";
+		public const string Email = "email";
 		/// <summary>
 		/// A compile-time constant: callers built against one value keep that value until they are
 		/// rebuilt.
 		/// </summary>
 		[Register ("TYPE")]
-		public const string Type = (string) "type";
+		public const string Type = "type";
 		[Register ("USER_ID")]
-		public const string UserId = (string) "user_id";
+		public const string UserId = "user_id";
 
 	}
 }

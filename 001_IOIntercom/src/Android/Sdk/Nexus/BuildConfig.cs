@@ -8,22 +8,22 @@ namespace IO.Intercom.Android.Sdk.Nexus
 	public sealed class BuildConfig : global::Java.Lang.Object {
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='APPLICATION_ID']"
 		[Register ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "io.intercom.android.sdk.nexus";
+		public const string ApplicationId = "io.intercom.android.sdk.nexus";
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='BUILD_TYPE']"
 		[Register ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='DEBUG']"
 		[Register ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='FLAVOR']"
 		[Register ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='VERSION_CODE']"
 		[Register ("VERSION_CODE")]
-		public const int VersionCode = (int) 205;
+		public const int VersionCode = 205;
 		// Metadata.xml XPath field reference: path="/api/package[@name='io.intercom.android.sdk.nexus']/class[@name='BuildConfig']/field[@name='VERSION_NAME']"
 		[Register ("VERSION_NAME")]
-		public const string VersionName = (string) "2.0.5";
+		public const string VersionName = "2.0.5";
 		/// <summary>
 		/// Cached class handle, filled by FindClass on first access.
 		/// </summary>

@@ -25,7 +25,7 @@ namespace IO.Intercom.Com.Facebook.Rebound {
 			// GetObjectClass returns a local reference that is valid only in the current JNI
 			// frame, so it is promoted to a global one kept in class_ref, and the local one is
 			// freed at once so it does not take up a slot in the local reference table.
-			IntPtr local_ref = JNIEnv.GetObjectClass (((global::Java.Lang.Object) this).Handle);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
 			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			JNIEnv.DeleteLocalRef (local_ref);
 		}

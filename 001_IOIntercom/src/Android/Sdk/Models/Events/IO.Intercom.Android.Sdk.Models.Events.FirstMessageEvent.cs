@@ -27,9 +27,9 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 				// A managed subclass needs the Java type registered for the subclass, not this
 				// class, so the instance comes from the runtime type and this path returns before
 				// the cached constructor ID is used.
-				if (((object) this).GetType () != typeof (FirstMessageEvent)) {
+				if (GetType () != typeof (FirstMessageEvent)) {
 					SetHandle (
-							JNIEnv.StartCreateInstance (((object) this).GetType (), __id),
+							JNIEnv.StartCreateInstance (GetType (), __id),
 							JniHandleOwnership.TransferLocalRef);
 					JNIEnv.FinishCreateInstance (Handle, __id);
 					return;

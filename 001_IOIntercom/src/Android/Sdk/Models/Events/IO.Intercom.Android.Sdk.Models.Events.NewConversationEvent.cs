@@ -62,7 +62,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 					// A subclass calls nonvirtually so it reaches the Java getter instead of
 					// looping back through n_GetIdentifier. The local reference returned is
 					// released by GetString.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getIdentifier), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getIdentifier", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);

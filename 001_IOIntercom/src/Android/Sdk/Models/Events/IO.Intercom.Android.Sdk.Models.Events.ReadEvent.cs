@@ -67,7 +67,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 
 					// Exact instances use the cached ID with a virtual call. Subclasses use a
 					// nonvirtual call, which avoids recursing into their own override.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getConversationId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversationId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);

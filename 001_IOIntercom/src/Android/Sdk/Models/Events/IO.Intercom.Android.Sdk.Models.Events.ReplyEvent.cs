@@ -70,7 +70,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 
 					// Exact type: virtual call with the cached ID. Subclass: nonvirtual call with
 					// a fresh lookup, so the Java getter runs instead of the override.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getConversationId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversationId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -109,7 +109,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 
 					// Same dispatch rule as ConversationId. GetString releases the local reference
 					// to the returned string.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getPartId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPartId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -147,7 +147,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events {
 
 					// An int getter needs no reference cleanup. Only the virtual or nonvirtual
 					// choice matters here.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.CallIntMethod (Handle, id_getPosition);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPosition", "()I"));

@@ -78,7 +78,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events.Failure {
 					// nonvirtual call so the Java implementation runs, rather than dispatching
 					// back into the override through n_GetPartId and recursing. That path looks up
 					// its method ID on every call.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getPartId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPartId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);
@@ -116,7 +116,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events.Failure {
 
 					// Same split as PartId: only the exact type uses the cached ID and a virtual
 					// call.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.CallIntMethod (Handle, id_getPosition);
 					else
 						return JNIEnv.CallNonvirtualIntMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getPosition", "()I"));

@@ -26,9 +26,9 @@ namespace IO.Intercom.Android.Sdk.Models.Events.Realtime {
 			try {
 				// A managed subclass is created as its own registered Java type, and the cached ID
 				// below is skipped.
-				if (((object) this).GetType () != typeof (CreateConversationEvent)) {
+				if (GetType () != typeof (CreateConversationEvent)) {
 					SetHandle (
-							JNIEnv.StartCreateInstance (((object) this).GetType (), __id),
+							JNIEnv.StartCreateInstance (GetType (), __id),
 							JniHandleOwnership.TransferLocalRef);
 					JNIEnv.FinishCreateInstance (Handle, __id);
 					return;

@@ -65,7 +65,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events.Realtime {
 
 					// The nonvirtual branch lets a subclass reach the Java getter without
 					// re-entering its override. GetString releases the local reference.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getConversationId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversationId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);

@@ -65,7 +65,7 @@ namespace IO.Intercom.Android.Sdk.Models.Events.Realtime {
 
 					// A managed subclass must call nonvirtually. A virtual call would dispatch
 					// back through n_GetConversationId into the override and recurse.
-					if (((object) this).GetType () == ThresholdType)
+					if (GetType () == ThresholdType)
 						return JNIEnv.GetString (JNIEnv.CallObjectMethod (Handle, id_getConversationId), JniHandleOwnership.TransferLocalRef);
 					else
 						return JNIEnv.GetString (JNIEnv.CallNonvirtualObjectMethod (Handle, ThresholdClass, JNIEnv.GetMethodID (ThresholdClass, "getConversationId", "()Ljava/lang/String;")), JniHandleOwnership.TransferLocalRef);

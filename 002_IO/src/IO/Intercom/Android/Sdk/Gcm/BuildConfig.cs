@@ -6,25 +6,25 @@ namespace IO.Intercom.Android.Sdk.Gcm {
 	public sealed class BuildConfig : global::Java.Lang.Object {
 
 		[global::Android.Runtime.RegisterAttribute ("APPLICATION_ID")]
-		public const string ApplicationId = (string) "io.intercom.android.sdk.gcm";
+		public const string ApplicationId = "io.intercom.android.sdk.gcm";
 
 		[global::Android.Runtime.RegisterAttribute ("BUILD_TYPE")]
-		public const string BuildType = (string) "release";
+		public const string BuildType = "release";
 
 		[global::Android.Runtime.RegisterAttribute ("DEBUG")]
-		public const bool Debug = (bool) false;
+		public const bool Debug = false;
 
 		[global::Android.Runtime.RegisterAttribute ("FLAVOR")]
-		public const string Flavor = (string) "";
+		public const string Flavor = "";
 
 		[global::Android.Runtime.RegisterAttribute ("VERSION_CODE")]
-		public const int VersionCode = (int) 3010;
+		public const int VersionCode = 3010;
 
 		[global::Android.Runtime.RegisterAttribute ("VERSION_NAME")]
-		public const string VersionName = (string) "3.0.10";
+		public const string VersionName = "3.0.10";
 		
 		[global::Android.Runtime.RegisterAttribute ("isDebug")]
-		public const bool IsDebug = (bool) false;
+		public const bool IsDebug = false;
 		
 		/// <summary>
 		/// Wraps an existing Java object; the transfer mode decides whether this wrapper takes over
