@@ -94,10 +94,10 @@ namespace IO.Intercom.Android.Sdk.Spans {
 		/// </summary>
 		public void DrawLeadingMargin (global::Android.Graphics.Canvas p0, global::Android.Graphics.Paint p1, int p2, int p3, int p4, int p5, int p6, string p7, int p8, int p9, bool p10, global::Android.Text.Layout p11)
 		{
-			Java.Lang.String native_p7 = p7 == null ? null : new Java.Lang.String (p7);
-			DrawLeadingMargin (p0, p1, p2, p3, p4, p5, p6, (Java.Lang.ICharSequence) native_p7, p8, p9, p10, p11);
-			if (native_p7 != null)
-				native_p7.Dispose ();
+			Java.Lang.String jls_p7 = p7 == null ? null : new Java.Lang.String (p7);
+			DrawLeadingMargin (p0, p1, p2, p3, p4, p5, p6, (Java.Lang.ICharSequence) jls_p7, p8, p9, p10, p11);
+			if (jls_p7 != null)
+				jls_p7.Dispose ();
 		}
 
 		/// <summary>
@@ -131,8 +131,7 @@ namespace IO.Intercom.Android.Sdk.Spans {
 			if (id_getLeadingMargin_Z == IntPtr.Zero)
 				id_getLeadingMargin_Z = JNIEnv.GetMethodID (class_ref, "getLeadingMargin", "(Z)I");
 			// The boolean is passed to Java as an int: 1 for true, 0 for false.
-			int __ret = JNIEnv.CallIntMethod (Handle, id_getLeadingMargin_Z, new JValue (p0 ? 1 : 0));
-			return __ret;
+			return JNIEnv.CallIntMethod (Handle, id_getLeadingMargin_Z, new JValue (p0 ? 1 : 0));
 		}
 
 		/// <summary>

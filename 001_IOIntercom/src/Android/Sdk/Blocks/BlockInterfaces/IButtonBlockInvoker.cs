@@ -17,11 +17,11 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		/// </summary>
 		public IButtonBlockInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			var type = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (type);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// The local class reference is no longer needed once the global copy exists; deleting
 			// it keeps the JNI local reference table from growing.
-			JNIEnv.DeleteLocalRef (type);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

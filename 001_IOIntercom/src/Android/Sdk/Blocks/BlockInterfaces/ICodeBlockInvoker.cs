@@ -16,10 +16,10 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		/// </summary>
 		public ICodeBlockInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			var type = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (type);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// Only the global copy is kept; the local reference is dropped right away.
-			JNIEnv.DeleteLocalRef (type);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

@@ -16,10 +16,10 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		/// </summary>
 		public IImageBlockInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			var type = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (type);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// The temporary local class reference is freed straight after the global copy is made.
-			JNIEnv.DeleteLocalRef (type);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

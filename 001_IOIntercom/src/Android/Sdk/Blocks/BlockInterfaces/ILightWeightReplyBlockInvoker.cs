@@ -15,10 +15,10 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces {
 		/// </summary>
 		public ILightWeightReplyBlockInvoker (IntPtr handle, JniHandleOwnership transfer) : base (Validate (handle), transfer)
 		{
-			var type = JNIEnv.GetObjectClass (Handle);
-			class_ref = JNIEnv.NewGlobalRef (type);
+			IntPtr local_ref = JNIEnv.GetObjectClass (Handle);
+			class_ref = JNIEnv.NewGlobalRef (local_ref);
 			// The local reference is dropped once the global copy exists.
-			JNIEnv.DeleteLocalRef (type);
+			JNIEnv.DeleteLocalRef (local_ref);
 		}
 		protected override IntPtr ThresholdClass {
 			get { return class_ref; }

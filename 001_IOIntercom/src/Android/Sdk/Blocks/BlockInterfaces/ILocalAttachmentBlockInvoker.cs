@@ -85,12 +85,10 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 					id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_ = JNIEnv.GetMethodID (class_ref, "addAttachment", "(Lio/intercom/android/sdk/blocks/models/BlockAttachment;ZZLandroid/view/ViewGroup;)Landroid/view/View;");
 				native_p0 = JNIEnv.ToLocalJniHandle (p0);
 				native_p3 = JNIEnv.ToLocalJniHandle (p3);
-				global::Android.Views.View __ret;
 				// The returned View arrives as a local reference, and TransferLocalRef hands its
 				// ownership to the wrapper. The argument locals are deleted only after the call
 				// has returned.
-				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addAttachment_Lio_intercom_android_sdk_blocks_models_BlockAttachment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p3);

@@ -87,11 +87,9 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 				native_p0 = JNIEnv.NewString (p0);
 				native_p3 = JNIEnv.ToLocalJniHandle (p3);
 				native_p6 = JNIEnv.ToLocalJniHandle (p6);
-				global::Android.Views.View __ret;
 				// The two ints and two bools are passed by value. Only the String, BlockAlignment
 				// and ViewGroup need JNI references.
-				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addImage_Ljava_lang_String_IILio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3), new JValue (p4), new JValue (p5), new JValue (native_p6)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addImage_Ljava_lang_String_IILio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3), new JValue (p4), new JValue (p5), new JValue (native_p6)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p3);

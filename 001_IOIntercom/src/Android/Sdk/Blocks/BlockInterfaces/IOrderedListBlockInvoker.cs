@@ -76,9 +76,7 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 				// deleted after the call, like the ViewGroup.
 				native_p0 = JavaList<String>.ToLocalJniHandle (p0);
 				native_p3 = JNIEnv.ToLocalJniHandle (p3);
-				global::Android.Views.View __ret;
-				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addOrderedList_Ljava_util_List_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (p1), new JValue (p2), new JValue (native_p3)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p3);

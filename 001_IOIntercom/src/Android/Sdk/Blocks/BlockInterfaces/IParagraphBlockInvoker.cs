@@ -83,11 +83,9 @@ namespace IO.Intercom.Android.Sdk.Blocks.BlockInterfaces
 				native_p0 = JNIEnv.ToLocalJniHandle (p0);
 				native_p1 = JNIEnv.ToLocalJniHandle (p1);
 				native_p4 = JNIEnv.ToLocalJniHandle (p4);
-				global::Android.Views.View __ret;
 				// The returned View local reference is owned by the wrapper through
 				// TransferLocalRef.
-				__ret = global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addParagraph_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (native_p1), new JValue (p2), new JValue (p3), new JValue (native_p4)), JniHandleOwnership.TransferLocalRef);
-				return __ret;
+				return global::Java.Lang.Object.GetObject<global::Android.Views.View>(JNIEnv.CallObjectMethod (Handle, id_addParagraph_Landroid_text_Spanned_Lio_intercom_android_sdk_blocks_BlockAlignment_ZZLandroid_view_ViewGroup_, new JValue (native_p0), new JValue (native_p1), new JValue (p2), new JValue (p3), new JValue (native_p4)), JniHandleOwnership.TransferLocalRef);
 			} finally {
 				JNIEnv.DeleteLocalRef (native_p0);
 				JNIEnv.DeleteLocalRef (native_p1);
