@@ -135,6 +135,13 @@ namespace NewsApp.Tests
                 Assert.DoesNotContain("Button: Cancel", screen);
                 _app.Type("Entry (http://)", _app.Url);
                 Assert.Contains("Tile: Aktuelles", WaitFor("Tile: Aktuelles"));
+                // The login wall reaches the app started without an address, and leads back to the entered site.
+                _app.Site.LoginMode = "user";
+                _app.Command("sleep");
+                Assert.Contains("== LoginPage", _app.Command("resume"));
+                Assert.Contains("Tile: Aktuelles", LogIn("Werkstatt#24"));
+                Assert.Equal(_app.Url, App.Api.Server);
+                _app.Site.LoginMode = "none";
 
                 _app.Platform.Invoke(() => App.Storage.Favorites.AddEvent(1, "Vorführung"));
                 _app.Tap("Button: menu");
@@ -155,6 +162,7 @@ namespace NewsApp.Tests
             finally
             {
                 App.Config.Url = url;
+                _app.Site.LoginMode = "none";
             }
         }
     }

@@ -92,30 +92,33 @@ namespace NewsApp
 
 
 
+            string uri = null;
             if (string.IsNullOrEmpty(Storage.AppSettings.BackendUrl))
             {
                 ChangeUrlRun();
-                return;
             }
-            string uri = GetApiUrlFromSchemeUrl(newUri);
-            if (uri != null)
-                ClearCache();
             else
             {
-                Config.Url = Storage.AppSettings.BackendUrl;
-                uri = Storage.AppSettings.BackendUrl;
+                uri = GetApiUrlFromSchemeUrl(newUri);
+                if (uri != null)
+                    ClearCache();
+                else
+                {
+                    Config.Url = Storage.AppSettings.BackendUrl;
+                    uri = Storage.AppSettings.BackendUrl;
+                }
+
+
+                Api = CreateApi(uri);
+
+                LoadDataAndRun();
             }
-
-
-            Api = CreateApi(uri);
-
-            LoadDataAndRun();
 
             _presenter.BaseUrl = uri;
             _presenter.OnShowLoginPageRequested += (s, page) => MainPage = page;
             _presenter.OnShowMainPageRequested += (s, e) =>
             {
-                Api = CreateApi(uri);
+                Api = CreateApi(Api.Server);
                 LoadDataAndRun();
             };
             _presenter.OnShowCategoryLoginPageRequested += (s, page) => MainPage = page;
@@ -156,6 +159,7 @@ namespace NewsApp
             {
                 ClearCache();
                 Api = CreateApi(newApiUrl);
+                _presenter.BaseUrl = newApiUrl;
                 await LoadDataAndRun();
             }
         }
@@ -439,6 +443,7 @@ namespace NewsApp
             Storage.AppSettings.BackendUrl = url;
             PushManager.UnsubscribeFromAll();
             Api = CreateApi(url);
+            _presenter.BaseUrl = url;
             _page = null;
             Run(settings, backendSettings, categories);
             MessagingCenter.Send<object>(this, "ReloadComplete");
