@@ -255,9 +255,8 @@ namespace NewsApp
 			ILoginService loginService = DependencyService.Get<ILoginService>();
 			if (!string.IsNullOrEmpty(App.userLogin) && !String.IsNullOrEmpty(App.userPassword))
 			{
-				// A new source is created here, so a task obtained earlier from LoginAsync is
-				// replaced and never completed by this call.
-				_taskSource = new TaskCompletionSource<bool>();
+				// A task obtained earlier from LoginAsync is kept, so this call completes it.
+				_taskSource = _taskSource ?? new TaskCompletionSource<bool>();
 
 				int CurrentItemIndex = App.Current.MainPage.Navigation.NavigationStack.Count - 1;
 				var currPage = App.Current.MainPage.Navigation.NavigationStack[CurrentItemIndex];
