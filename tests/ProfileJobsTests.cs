@@ -1,4 +1,5 @@
 using System.Linq;
+using System.Text.Json.Nodes;
 using Android.Runtime;
 using Xunit;
 
@@ -70,6 +71,7 @@ namespace NewsApp.Tests
         {
             _app.Start();
             Open("Meine Daten");
+            _app.Type("Entry (Ihr Name)", "Berger");
             foreach (var plate in new[] { "R-SB 100", "R-SB 200" })
             {
                 _app.Tap("Fahrzeug hinzufügen");
@@ -95,15 +97,42 @@ namespace NewsApp.Tests
             Assert.Contains("Button: Auto 100 - R-SB 100", screen);
             Assert.DoesNotContain("R-SB 200", screen);
             Assert.Single(profile["vehicles"].AsArray());
+            Assert.Contains("Änderungen wurden gespeichert", _app.Tap("Button: Speichern"));
+            Assert.Equal("Berger", (string)profile["name"]);
+        }
+
+        /// <summary>Runs the steps with the dealer's branches taken away for a while.</summary>
+        void WithoutBranches(System.Action steps)
+        {
+            var locations = _app.Site.Dealer["dealerinfo"]["locations"];
+            _app.Site.Dealer["dealerinfo"]["locations"] = new JsonArray();
+            try
+            {
+                steps();
+            }
+            finally
+            {
+                _app.Site.Dealer["dealerinfo"]["locations"] = locations;
+            }
         }
 
         [Fact]
         public void ServiceRequestEndsInTheChatsPrefilledMessage()
         {
-            StartAsAnna();
+            var anna = _app.Site.Profiles.Single(p => (string)p["hash"] == AnnaCode);
+            anna["locationid"] = null;
+            try
+            {
+                StartAsAnna();
+            }
+            finally
+            {
+                anna["locationid"] = "1";
+            }
             var screen = Open("Serviceanfrage");
             Assert.Contains("Picker (Inspektion, Reifenwechsel, Unfallschaden, Sonstiges)", screen);
             Assert.Contains("Entry (Kilometerstand): 48200", screen);
+            Assert.Contains("Straubing): Autohaus Beispiel Regensburg", screen);
             _app.Type("Picker (Inspektion", "Reifenwechsel");
             _app.Type("Time:", "09:15");
             var since = JNIEnv.Calls.Count;
@@ -111,6 +140,15 @@ namespace NewsApp.Tests
             var tomorrow = System.DateTime.Now.AddDays(1).ToString("d.M.yyyy");
             Assert.Equal("io/intercom/android/sdk/Intercom.displayMessageComposer(\"Ich hätte gerne einen Termin am " + tomorrow + " 09:15 zu folgendem Thema: Reifenwechsel\")", Composer(since));
             Assert.Contains(JNIEnv.Calls.Skip(since), c => c.Method == "logEvent" && c.ToString().Contains("licenseplate=\"R-AH 482\""));
+
+            WithoutBranches(() =>
+            {
+                StartAsAnna();
+                Open("Serviceanfrage");
+                since = JNIEnv.Calls.Count;
+                _app.Tap("Button: Anfrage senden");
+                Assert.Contains(JNIEnv.Calls.Skip(since), c => c.Method == "logEvent" && c.ToString().Contains("locationpostid=\"\""));
+            });
         }
 
         [Fact]
@@ -127,6 +165,15 @@ namespace NewsApp.Tests
             screen = _app.Tap("Button: Anfrage senden");
             Assert.Matches(@"Ihr Termin am \d\d\.\d\d\.\d{4} um 08:00 Uhr bei Autohaus Beispiel Regensburg ist gebucht\.", screen);
             Assert.Contains(_app.Site.Appointments, a => (string)a["jobTypeCode"] == "OP-OIL" && (string)a["license"] == "R-AH 482");
+
+            WithoutBranches(() =>
+            {
+                StartAsAnna();
+                Open("Werkstatttermin online");
+                screen = _app.Tap("Button: Bitte wählen");
+                Assert.Contains("Title: Termin wählen", screen);
+                Assert.DoesNotContain("Row:", screen);
+            });
         }
 
         [Fact]
@@ -177,11 +224,21 @@ namespace NewsApp.Tests
             Assert.Contains("Wir haben Ihnen eine E-Mail mit Ihrem Zugangscode an anna.huber@example.org gesendet.", _app.Tap("Button: Senden"));
             _app.Tap("OK");
             var code = (string)_app.Site.Outbox.Last(m => (string)m["to"] == "anna.huber@example.org")["code"];
-            _app.Type("Entry (E-Mail oder Code)", code);
-            _app.Tap("Button: Senden");
+            var anna = _app.Site.Profiles.Single(p => (string)p["hash"] == code);
+            anna["locationid"] = null;
+            try
+            {
+                _app.Type("Entry (E-Mail oder Code)", code);
+                _app.Tap("Button: Senden");
+            }
+            finally
+            {
+                anna["locationid"] = "1";
+            }
             _app.Tap("Button: back");
             var screen = Open("Meine Daten");
             Assert.Contains("Entry (Ihr Name): Huber", screen);
+            Assert.Contains("Straubing): Autohaus Beispiel Regensburg", screen);
             Assert.Contains("Button: Familienauto - R-AH 482", screen);
         }
     }

@@ -410,30 +410,35 @@ namespace NewsApp
         /// <summary>
         /// Fills the backing fields straight from the stored profile, so these fields raise no
         /// change notifications. It runs from the constructor and again on each OnViewPushed, so it
-        /// picks up vehicles added or edited on the car screen.
+        /// picks up vehicles added or edited on the car screen; the other fields are filled only
+        /// on the first run, so edits not yet saved are kept.
         /// </summary>
         void LoadData()
 		{
+			bool firstLoad = _storedProfile == null;
 			_storedProfile = App.Storage.profileStorage.profile;
 
 			if (_storedProfile != null)
 			{
-				// The picker index is the Gender enum's numeric value, so genderList order must
-				// match the enum. Index 0 is the "please choose" entry.
-				_genderPickerValue = (int)_storedProfile.Gender;
-				_nameText = _storedProfile.Name;
-				_firstnameText = _storedProfile.Firstname;
-				_companyText = _storedProfile.Company;
-				_emailText = _storedProfile.Email;
-				_telText = _storedProfile.Tel;
-				_streetText = _storedProfile.Street;
-				_zipcodeText = _storedProfile.Zipcode;
-				_townText = _storedProfile.Town;
-				_countryText = _storedProfile.Country;
-				_telefax = _storedProfile.telefax;
-				_mobilTel = _storedProfile.mobilTel;
+				if (firstLoad)
+				{
+					// The picker index is the Gender enum's numeric value, so genderList order must
+					// match the enum. Index 0 is the "please choose" entry.
+					_genderPickerValue = (int)_storedProfile.Gender;
+					_nameText = _storedProfile.Name;
+					_firstnameText = _storedProfile.Firstname;
+					_companyText = _storedProfile.Company;
+					_emailText = _storedProfile.Email;
+					_telText = _storedProfile.Tel;
+					_streetText = _storedProfile.Street;
+					_zipcodeText = _storedProfile.Zipcode;
+					_townText = _storedProfile.Town;
+					_countryText = _storedProfile.Country;
+					_telefax = _storedProfile.telefax;
+					_mobilTel = _storedProfile.mobilTel;
 
-				this.Birthday = _storedProfile.Birthday;
+					this.Birthday = _storedProfile.Birthday;
+				}
 
 				addCarButtonTitle = "Fahrzeug hinzufügen";
 
@@ -604,9 +609,9 @@ namespace NewsApp
 						location item = info.Locations[index];
 						locationTypeList.Add(item.Title);
 
-						// Location ids are compared case-insensitively. The stored profile must
-						// have a non-null LocationId here, or ToLower throws.
-						if (item.Id.ToLower().Equals(_storedProfile.LocationId.ToLower()))
+						// Location ids are compared case-insensitively; a profile without one
+						// matches none.
+						if (item.Id.ToLower().Equals(_storedProfile.LocationId?.ToLower()))
 						{
 							matchedLocationPosition = index;
 							locationFound = true;

@@ -467,12 +467,11 @@ namespace NewsApp
 			UpdateCarList ();
 		}
 		/// <summary>
-		/// Called on every push. Without refreshCar the entries are appended to the existing list
-		/// again, so the list only starts empty when a refresh is pending.
+		/// Called on every push. The picker gets the new list only when a refresh is pending.
 		/// </summary>
 		private void UpdateCarList(){
 			bool carsFound = false;
-			List<string> cars = carList;
+			List<string> cars = new List<string> ();
 			if (refreshCar) {
 				cars = new List<string> ();
 				// With a refresh pending the picker is set to 1 and then, after the loop, to 0, so
@@ -547,7 +546,7 @@ namespace NewsApp
 
 			// The branch picker index is mapped to a location Id through the same index order used
 			// to build locationsList.
-			if (_dealerInfo.Locations != null && _dealerInfo.Locations.Count > 0) {
+			if (_dealerInfo != null && _dealerInfo.Locations != null && _dealerInfo.Locations.Count > 0) {
 				var location = _dealerInfo.Locations [locationTypePickerValue];
 				profile.LocationId = location.Id;
 			}
@@ -620,7 +619,7 @@ namespace NewsApp
 
 							// The stored LocationId is lowered before comparing, so a match needs
 							// location.Id to already be lower case.
-							if (location.Id.Equals (_storedProfile.LocationId.ToLower ())) {
+							if (location.Id.Equals (_storedProfile.LocationId?.ToLower ())) {
 								storedIndex = i;
 								locationFound = true;
 							}
@@ -747,9 +746,9 @@ namespace NewsApp
 					var vehicle = profile.Vehicles [carPickerValue];
 					string licensePlate = vehicle.Licenseplate;
 
-					// The branch post ID is read by picker index, so the branch list must be
-					// loaded before this runs.
-					int locationPostId = locationPostIDsList [locationTypePickerValue];
+					// The branch post ID is read by picker index; it stays empty until the
+					// branch list has loaded, or when the dealer has no branch.
+					int? locationPostId = locationPostIDsList?[locationTypePickerValue];
 					string locationPostID = locationPostId.ToString ();
 					_storedProfile.LocationPostID = locationPostID;
 
@@ -863,9 +862,9 @@ namespace NewsApp
 				});
 
 			string request = requestTypeList [requestTypePickerValue];
-			string location = locationsList [locationTypePickerValue];
+			string location = locationsList?[locationTypePickerValue];
 
-			int locationPostId = locationPostIDsList [locationTypePickerValue];
+			int? locationPostId = locationPostIDsList?[locationTypePickerValue];
 			string locationPostID = locationPostId.ToString ();
 			string date = string.Format ("{0:d.M.yyyy}", selectedDate);
 			// The time of day is turned into a DateTime at day zero only so it can be formatted as

@@ -179,7 +179,7 @@ namespace Backend
         JsonObject DealerLocation(string postId)
         {
             var all = Site.Objects(S.Dealer["dealerinfo"]["locations"]);
-            return all.FirstOrDefault(l => l["postid"].ToString() == postId) ?? all.FirstOrDefault(l => (bool?)l["default"] == true) ?? all[0];
+            return all.FirstOrDefault(l => l["postid"].ToString() == postId) ?? all.FirstOrDefault(l => (bool?)l["default"] == true) ?? all.FirstOrDefault();
         }
 
         Reply Workshop(string mapps)
@@ -204,6 +204,8 @@ namespace Backend
             if (vehicle == null || string.IsNullOrEmpty((string)vehicle["licenseplate"]))
                 return Fail("Bitte wählen Sie ein Fahrzeug.");
             var branch = DealerLocation((string)profile["locationpostid"]);
+            if (branch == null)
+                return Fail("Kein Standort gefunden.");
             var shop = S.Dealer["workshop"];
             var minutes = (int)operation["minutes"];
             var list = new JsonArray();
