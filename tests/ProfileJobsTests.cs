@@ -101,34 +101,29 @@ namespace NewsApp.Tests
             Assert.Equal("Berger", (string)profile["name"]);
         }
 
-        /// <summary>Runs the steps with the dealer's branches taken away for a while.</summary>
-        void WithoutBranches(System.Action steps)
+        /// <summary>Runs the steps with one value of the site's data replaced for a while.</summary>
+        static void WithSiteValue(JsonNode owner, string key, JsonNode value, System.Action steps)
         {
-            var locations = _app.Site.Dealer["dealerinfo"]["locations"];
-            _app.Site.Dealer["dealerinfo"]["locations"] = new JsonArray();
+            var kept = owner[key];
+            owner[key] = value;
             try
             {
                 steps();
             }
             finally
             {
-                _app.Site.Dealer["dealerinfo"]["locations"] = locations;
+                owner[key] = kept;
             }
         }
+
+        /// <summary>Runs the steps with the dealer's branches taken away for a while.</summary>
+        void WithoutBranches(System.Action steps) =>
+            WithSiteValue(_app.Site.Dealer["dealerinfo"], "locations", new JsonArray(), steps);
 
         [Fact]
         public void ServiceRequestEndsInTheChatsPrefilledMessage()
         {
-            var anna = _app.Site.Profiles.Single(p => (string)p["hash"] == AnnaCode);
-            anna["locationid"] = null;
-            try
-            {
-                StartAsAnna();
-            }
-            finally
-            {
-                anna["locationid"] = "1";
-            }
+            WithSiteValue(_app.Site.Profiles.Single(p => (string)p["hash"] == AnnaCode), "locationid", null, StartAsAnna);
             var screen = Open("Serviceanfrage");
             Assert.Contains("Picker (Inspektion, Reifenwechsel, Unfallschaden, Sonstiges)", screen);
             Assert.Contains("Entry (Kilometerstand): 48200", screen);
@@ -224,17 +219,11 @@ namespace NewsApp.Tests
             Assert.Contains("Wir haben Ihnen eine E-Mail mit Ihrem Zugangscode an anna.huber@example.org gesendet.", _app.Tap("Button: Senden"));
             _app.Tap("OK");
             var code = (string)_app.Site.Outbox.Last(m => (string)m["to"] == "anna.huber@example.org")["code"];
-            var anna = _app.Site.Profiles.Single(p => (string)p["hash"] == code);
-            anna["locationid"] = null;
-            try
+            WithSiteValue(_app.Site.Profiles.Single(p => (string)p["hash"] == code), "locationid", null, () =>
             {
                 _app.Type("Entry (E-Mail oder Code)", code);
                 _app.Tap("Button: Senden");
-            }
-            finally
-            {
-                anna["locationid"] = "1";
-            }
+            });
             _app.Tap("Button: back");
             var screen = Open("Meine Daten");
             Assert.Contains("Entry (Ihr Name): Huber", screen);

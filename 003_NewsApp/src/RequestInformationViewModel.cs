@@ -473,7 +473,6 @@ namespace NewsApp
 			bool carsFound = false;
 			List<string> cars = new List<string> ();
 			if (refreshCar) {
-				cars = new List<string> ();
 				// With a refresh pending the picker is set to 1 and then, after the loop, to 0, so
 				// the change to the first vehicle raises a notification and its mileage is loaded
 				// even if 0 was already selected.
